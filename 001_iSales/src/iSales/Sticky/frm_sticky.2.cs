@@ -1,0 +1,16 @@
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using iSales.Utils;
+using MTVUlti;
+
+namespace iSales.Sticky
+{
+    public partial class frm_sticky : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Parameterless callback signature; listeners receive no note data, only the signal.
+        /// </summary>
+        public delegate void Xem_Ghi_Chu();
+    }
+}

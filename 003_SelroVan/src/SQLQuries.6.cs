@@ -1,0 +1,528 @@
+using System;
+using System.Linq;
+
+namespace SelroVan
+{
+    public partial class SQLQuries
+    {
+        #region report get NXT
+
+        public static string rpt_thong_ke_NXT_ngay_tienban_ps(string str_stock,
+            DateTime fromdate, DateTime todate)
+        {
+            string SELECT = string.Format(@"SELECT tmp.*,
+                                                                   --isnull((select barcode from tbl_product p where p.pro_id = tmp.pro_id ),'') barcode,
+                                                                  -- isnull((select pro_code from tbl_product p where p.pro_id = tmp.pro_id ),'') pro_code,
+                                                                  -- isnull((select pro_name from tbl_product p where p.pro_id = tmp.pro_id ),'') pro_name,
+                                                                  -- isnull((select unit_name from tbl_unit p where p.unit_id = tmp.unit_id ),'') unit_name,
+                                                                   isnull((select store_name from tbl_store p where p.store_id = tmp.store_id ),'') store_name,
+                                                                   isnull((select store_code from tbl_store p where p.store_id = tmp.store_id ),'') store_code
+                                                       FROM
+                                                       ( 
+                                                            SELECT	store_id,pro_id,
+			                                                        sum(slg_dk)		slg_dk,
+			                                                        sum(slg_n)		slg_n,-- sl nhập hàng
+			                                                        sum(slg_nt)		slg_nt,--sl nhập trả cửa hàng
+			                                                        sum(slg_nx)		slg_nx,--sl nhập xuất cửa hàng	
+			                                                        sum(slg_xt)		slg_xt,-- sl xuất trả cửa hàng
+			                                                        sum(slg_xch) 	slg_xch,--sl xuất cửa hàng
+			                                                        sum(slg_x)		    slg_x,	--sl xuat ban le
+			                                                        sum(slg_kk)		slg_kk,--Số lương chênh lệc kiểm kê (+/-)
+                                                                    sum(slg_xvp)		slg_xvp,
+                                                                    sum(slg_xqt)		slg_xqt,
+                                                                    sum(slg_xcn)		slg_xcn,
+			                                                        ((sum(slg_dk) + sum(slg_n) + sum(slg_nt) + sum(slg_nx)) -
+					                                            (sum(slg_xt) + sum(slg_xch) + sum(slg_x) + sum(slg_xvp) + sum(slg_xqt) + sum(slg_xcn) )) + sum(slg_kk) slg_tc,
+                                                                    sum(gia_von) gia_von-- Thành tiền bán hàng trong kỳ (Tiền mặt)
+	                                                        FROM
+	                                                        (
+			                                                        Select	store_id,pro_id,
+				                                                        ((sum(slg_dk) + sum(slg_n) + sum(slg_nt) + sum(slg_nx))
+						                                                        - (sum(slg_xt) + sum(slg_xch) + sum(slg_x)))+sum(slg_kk) slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,--sl nhập trả cửa hàng
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk, --Số lương chênh lệc kiểm kê (+/-)
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ
+                                                                                    0			gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)
+			                                                        From
+			                                                        (							
+					                                                        select	store_id,pro_id,
+						                                                        sum(quanty) slg_dk,							
+							                                                        0			slg_n,
+							                                                        0			slg_nt,--sl nhập trả cửa hàng
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ
+					                                                        from
+					                                                        (	
+						                                                        --Ton dau ky
+						                                                        select store_id,pro_id,quanty
+						                                                        from tbl_exim e inner join tbl_exim_detail d
+								                                                        on e.exim_id = d.exim_id
+						                                                        Where  e.store_id in ({0})
+					                                                        )DK
+					                                                        group by store_id,pro_id
+
+				                                                        union all					
+					                                                        select	 store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        sum(amount)	slg_n,
+							                                                        0			slg_nt,--sl nhập trả cửa hàng
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt ,-- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ
+					                                                        from
+					                                                        (	
+						                                                        --nhập hàng hóa
+						                                                        select store_id,pro_id,amount
+						                                                        from tbl_inward i inner join tbl_inward_detail d
+								                                                        on i.inward_id = d.inward_id
+						                                                        where restock = 0 --Nhập hàng hóa
+								                                                        and datediff(d,date_reg,'{1:yyyy-MM-dd}') > 0
+						                                                        and i.store_id in  ({0})
+					                                                        )nhap_hang_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select 	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        sum(quanty)	slg_nt,--sl nhập trả cửa hàng
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ						
+					                                                        from
+					                                                        (
+						                                                        --Nhập của xuất trả cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (	
+							                                                        select store_id_to store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 1 --xuất trả cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,date_reg,'{1:yyyy-MM-dd}') > 0
+						                                                        )c 
+							                                                        Where c.store_id in ({0})	
+					                                                        )nhap_tra_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select	store_id,pro_id,						  	
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        sum(quanty)	slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ				
+					                                                        from
+					                                                        (
+						                                                        --Xuất từ xuất cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (
+							                                                        select store_id_to store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 0 --xuất cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,date_reg,'{1:yyyy-MM-dd}') > 0
+						                                                        )f
+							                                                        Where f.store_id in ({0})	
+					                                                        )nhap_xuat_ch_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select	store_id,pro_id,						  	
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        sum(quanty)	slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ
+					                                                        from
+					                                                        (
+						                                                        --Xuất của xuất trả cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (
+							                                                        select store_id_from store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 1 --xuất trả cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,date_reg,'{1:yyyy-MM-dd}') > 0
+						                                                        )t
+							                                                        Where t.store_id in ({0})								
+					                                                        )xuat_tra_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng 
+							                                                        sum(quanty)	slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ
+					                                                        from
+					                                                        (
+						                                                        --Xuất của xuất cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (
+							                                                        select store_id_from store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 0 --xuất cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,date_reg,'{1:yyyy-MM-dd}') > 0
+						                                                        )y
+							                                                        Where store_id in ({0})								
+					                                                        )xuat_CH_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all
+					                                                        select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng 
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        sum(amount)	slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ
+					                                                        from
+					                                                        (
+						                                                        --Xuất bán hàng (Bán lẻ)
+						                                                        select store_id,pro_id,(amount + freeAmt +officeAmt) amount
+						                                                        from	tbl_exward e inner join tbl_exward_detail d
+								                                                        on e.exward_id = d.exward_id
+						                                                        where	restock = 0 -- ban hang (Ban le)
+								                                                        and datediff(d,date_reg,'{1:yyyy-MM-dd}') > 0
+							                                                        and e.store_id in ({0})	
+					                                                        )ban_le_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all
+					                                                        select	
+							                                                        store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng 
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        sum(slg_kk) slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn     --Số lượng xuất của chứng từ công nợ
+					                                                        from
+					                                                        (		
+								                                                        --Kiem ke hàng hoa
+								                                                        select 
+										                                                        store_id,pro_id,slg_cl slg_kk			
+								                                                        from tbl_inventory i 
+										                                                        inner join	tbl_invendetail d
+											                                                        on i.inven_id = d.inven_id
+								                                                        where datediff(d,date_reg,'{1:yyyy-MM-dd}') > 0 and i.store_id in ({0})	
+					                                                        )kk
+					                                                        group by store_id,pro_id
+			                                                        )SL_DK
+			                                                        Group By store_id,pro_id
+                                                        ----------------Két thúc tồn đầu kỳ -------------------------------------------
+	                                                        UNION ALL
+                                                        -------------- Trong kỳ ------------------------------------------------------			
+					                                                        select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        sum(amount)	slg_n,
+							                                                        0			slg_nt,--sl nhập trả cửa hàng
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt ,-- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk, --Số lương chênh lệc kiểm kê (+/-)
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ
+                                                                                    0			gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)
+					                                                        from
+					                                                        (	
+						                                                        --nhập hàng hóa
+						                                                        select store_id,pro_id,amount
+						                                                        from tbl_inward i inner join tbl_inward_detail d
+								                                                        on i.inward_id = d.inward_id
+						                                                        where restock = 0 --Nhập hàng hóa
+								                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+						                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
+								                                                        and i.store_id in  ({0})	
+					                                                        )nhap_hang_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select 	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        sum(quanty)	slg_nt,--sl nhập trả cửa hàng
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ	
+                                                                                    0			gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)			
+					                                                        from
+					                                                        (
+						                                                        --Nhập của xuất trả cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (
+							                                                        select store_id_to store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 1 --xuất trả cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+									                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0	
+						                                                        )u 
+							                                                        where u.store_id in ({0})
+					                                                        )nhap_tra_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        sum(quanty)	slg_nx,--sl nhập xuất cửa hàng						
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ	
+                                                                                    0			gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)					
+					                                                        from
+					                                                        (
+						                                                        --Xuất từ xuất cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (
+							                                                        select store_id_to store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 0 --xuất cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+									                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
+						                                                        )h
+							                                                        where h.store_id in ({0})	
+					                                                        )nhap_xuat_ch_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        sum(quanty)	slg_xt, -- sl xuất trả cửa hàng
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ
+                                                                                    0			gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)
+					                                                        from
+					                                                        (
+						                                                        --Xuất của xuất trả cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (
+							                                                        select store_id_from store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 1 --xuất trả cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+										                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
+						                                                        )l
+							                                                        where l.store_id in ({0})	
+					                                                        )xuat_tra_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all	
+					                                                        select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng 
+							                                                        sum(quanty)	slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0           slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0           slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ
+                                                                                    0			gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)
+					                                                        from
+					                                                        (
+						                                                        --Xuất của xuất cửa hàng
+						                                                        Select *
+						                                                        From
+						                                                        (
+							                                                        select store_id_from store_id,pro_id,quanty
+							                                                        from tbl_chward c inner join tbl_chward_detail d
+								                                                        on c.chward_id = d.chward_id
+							                                                        where restock = 0 --xuất cửa hàng
+								                                                        and  apply =1 --đã xác nhận
+							                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+										                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
+						                                                        )p
+							                                                        where p.store_id in ({0})	
+					                                                        )xuat_CH_dk
+					                                                        group by store_id,pro_id
+
+				                                                        union all
+					                                                        select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng 
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        sum(amount)	slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                   sum(officeAmt)	slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    sum(freeAmt)	slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ
+                                                                                    sum(giatri)		gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)
+					                                                        from
+					                                                        (
+						                                                        --Xuất bán hàng (Bán lẻ chỉ tiền mặc, bao gồm xuất văn phòng, tặng)
+						                                                        select store_id,pro_id, amount,(d.amount*d.total)-d.val_discount as giatri,freeAmt,officeAmt
+						                                                        from	tbl_exward e inner join tbl_exward_detail d
+								                                                        on e.exward_id = d.exward_id
+						                                                        where	e.debtor = 0 and restock = 0 -- ban hang (Ban le)
+								                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+										                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
+							                                                        and e.store_id in ({0})	
+					                                                        )ban_le_dk
+					                                                        group by store_id,pro_id
+    
+                                                                        
+                                                                        union all 
+
+                                                                            select	store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng 
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0       	slg_x, --sl xuat ban le
+							                                                        0			slg_kk,
+                                                                                    0          slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0          slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    sum(amount) slg_xcn,     --Số lượng xuất của chứng từ công nợ
+                                                                                     0		gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)
+					                                                        from
+					                                                        (
+						                                                        --Xuất bán hàng (Bán lẻ chỉ công nợ)
+						                                                        select store_id,pro_id,amount
+						                                                        from	tbl_exward e inner join tbl_exward_detail d
+								                                                        on e.exward_id = d.exward_id
+						                                                        where e.debtor = 1 and	restock = 0 -- ban hang (Ban le)
+								                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+										                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
+							                                                        and e.store_id in ({0})	
+					                                                        )ban_le_cn
+					                                                        group by store_id,pro_id
+
+				                                                        union all
+					                                                        select	
+							                                                        store_id,pro_id,
+							                                                        0			slg_dk,
+							                                                        0			slg_n,
+							                                                        0			slg_nt,
+							                                                        0			slg_nx,--sl nhập xuất cửa hàng							
+							                                                        0			slg_xt, -- sl xuất trả cửa hàng 
+							                                                        0			slg_xch,--sl xuất cửa hàng
+							                                                        0			slg_x, --sl xuat ban le
+							                                                        sum(slg_cl) slg_kk,
+                                                                                    0          slg_xvp, -- Số lượng xuất văn phóng
+                                                                                    0          slg_xqt,   -- Số lượng xuất quà tặng
+                                                                                    0           slg_xcn,     --Số lượng xuất của chứng từ công nợ
+                                                                                    0		gia_von -- Thành tiền bán hàng trong kỳ (Tiền mặt)
+					                                                        from
+					                                                        (		
+								                                                        --Kiem ke hàn hòa
+								                                                        select 
+										                                                        store_id,pro_id,slg_cl			
+								                                                        from tbl_inventory i 
+										                                                        inner join	tbl_invendetail d
+											                                                        on i.inven_id = d.inven_id
+								                                                        where datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
+										                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
+											                                                        and i.store_id in ({0})	
+					                                                        )kk
+					                                                        group by store_id,pro_id
+                                                        --------------Kêt thúc nhập xuát trong kỳ ------------------------------------------------------	
+	                                                        )nxt1
+	                                                        GROUP BY	store_id,pro_id
+                                                        )tmp",
+                str_stock, fromdate, todate);
+
+            
+            string SELECT1 = @"SELECT tmp1.*, p.val_per amt_sale, p.barcode , p.pro_code, p.pro_name FROM ("
+                                + SELECT + @") tmp1 inner join tbl_product p on tmp1.pro_id = p.pro_id";
+            return SELECT1;
+        }
+        #endregion
+    }
+}
