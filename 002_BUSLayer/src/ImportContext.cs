@@ -1,6 +1,3 @@
-using DTOLayer;
-using iPOSs;
-using MTVUltilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

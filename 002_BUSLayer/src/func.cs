@@ -1,10 +1,9 @@
-using MTVUlti;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using iSalesClient;
+using iSales;
 
 namespace BUSLayer
 {
@@ -328,7 +327,7 @@ namespace BUSLayer
         /// <summary>
         /// Đơn giá xuất gần nhất
         /// </summary>
-        public static decimal DGiaX_GanNhat(MTVSqlHelper helper, int pro_id, int cus_id)
+        public static decimal DGiaX_GanNhat(DRASALIASqlHelper helper, int pro_id, int cus_id)
         {
             decimal DonGia = 0;
             string sql = string.Format("select top 1 d.* from tbl_exward e inner join tbl_exward_detail d on e.exward_id = d.exward_id where pro_id = {0} and cus_id = {1} order by date_reg desc",

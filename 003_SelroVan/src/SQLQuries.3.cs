@@ -2,7 +2,7 @@ using System;
 
 namespace SelroVan
 {
-    public class SQLQuries
+    public partial class SQLQuries
     {
         public static string old_rpt_thong_ke_NXT_ngay(string str_stock,DateTime fromdate, DateTime todate)
         {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 namespace SelroVan {
-    public class SQLQuries {
+    public partial class SQLQuries {
         public static string rpt_xuatkho_phieu(string exward_id) {
             string rs = @"select 
 						            e.exward_id,date_reg,order_num,recipient,

@@ -1,4 +1,3 @@
-using JalteTo.Model;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -52,7 +52,7 @@ namespace iSales
             }
             catch (Exception ex)
             {
-                throw new ArgumentException(DRASALIAUlti.Get_Exception(ex));
+                throw new ArgumentException(NortaRa.Get_Exception(ex));
             }
             String strToReturn = Encoding.UTF8.GetString(resultArray);
             return strToReturn;
@@ -86,7 +86,7 @@ namespace iSales
             {
                 if (File.Exists(Licx_File))
                 {
-                    string licx_pwd = DRASALIAUlti.LicxPwd(hash_code, serial);
+                    string licx_pwd = NortaRa.LicxPwd(hash_code, serial);
                     string decrypt_file = string.Format("{0}{1}", Path.GetTempPath(), TmpLicx);
                     CryptoHelper.DecryptFile(Licx_File, decrypt_file, licx_pwd, back);
                     FileStream fs = File.OpenRead(decrypt_file);
@@ -112,7 +112,7 @@ namespace iSales
             }
             catch (Exception ex)
             {
-                ExMessage = BUSLayer.DRASALIAUlti.Get_Exception(ex);
+                ExMessage = BUSLayer.NortaRa.Get_Exception(ex);
             }
 
             return false;

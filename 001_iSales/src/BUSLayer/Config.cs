@@ -223,7 +223,7 @@ namespace BUSLayer
 
     public class Alert
     {
-        public class Message : MTVMessage
+        public class Message : DRASALIAMessage
         {
         }
 
@@ -811,12 +811,12 @@ namespace BUSLayer
         #region KIểm tra bản quyền 
         public static bool SaveNoneLic()
         {
-            return MTVCrystalReport._SaveNoneLic(iSales.Properties.Resources.pro_hash, MyInfo.FromDate, MyInfo.ToDate);
+            return DRASALIACrystalReport._SaveNoneLic(iSales.Properties.Resources.pro_hash, MyInfo.FromDate, MyInfo.ToDate);
         }
 
         public static bool LicExpr()
         {
-            return MTVCrystalReport._LicExpr(iSales.Properties.Resources.pro_hash);
+            return DRASALIACrystalReport._LicExpr(iSales.Properties.Resources.pro_hash);
         }
         #endregion
 
@@ -868,7 +868,7 @@ namespace BUSLayer
             }
             catch (Exception e)
             {
-                Alert.Stop(MTVUlti.Get_Exception(e));
+                Alert.Stop(NortaRa.Get_Exception(e));
             }
             return false;
         }
@@ -890,7 +890,7 @@ namespace BUSLayer
             }
             catch (Exception e)
             {
-                Alert.Stop(MTVUlti.Get_Exception(e));
+                Alert.Stop(NortaRa.Get_Exception(e));
             }
             return false;
         }
@@ -1003,10 +1003,10 @@ namespace BUSLayer
         {
             lock (uulti.SynLock)
             {
-                rpt.ShowPrintButton = MTVCrystalReport.ShowPrintButton;
-                rpt.ShowExportButton = MTVCrystalReport.ShowExportButton;
-                rpt.ShowRefreshButton = MTVCrystalReport.ShowRefreshButton;
-                rpt.ShowParameterPanelButton = MTVCrystalReport.ShowParameterPanelButton;
+                rpt.ShowPrintButton = DRASALIACrystalReport.ShowPrintButton;
+                rpt.ShowExportButton = DRASALIACrystalReport.ShowExportButton;
+                rpt.ShowRefreshButton = DRASALIACrystalReport.ShowRefreshButton;
+                rpt.ShowParameterPanelButton = DRASALIACrystalReport.ShowParameterPanelButton;
             }
         }
     }

@@ -282,7 +282,7 @@ namespace iSales
                         Alert.Wait("Bắt đầu phục hồi dữ liệu...");
                         // The connection opens on master, not on the target database, because SQL
                         // Server cannot restore a database while this connection is using it.
-                        MTVSqlHelper sql = new MTVSqlHelper(MySQL.Server, MySQL.UserID, MySQL.Password, "master");
+                        DRASALIASqlHelper sql = new DRASALIASqlHelper(MySQL.Server, MySQL.UserID, MySQL.Password, "master");
                         bool isSucc = sql.Restore(MySQL.Database, dialog.FileName);
                         if (isSucc) Alert.Okie("Đã phục hồi thành công!");
                         else Alert.Stop("Lỗi phục hồi dữ liệu!\n" + sql.SqlExeption);
@@ -290,7 +290,7 @@ namespace iSales
                         // then restarts whether or not the restore worked, so no screen keeps data
                         // from before the restore.
                         Alert.SropWait();
-                        MTVUlti.RestartApp();
+                        NortaRa.RestartApp();
                     }                 
                 }
             }

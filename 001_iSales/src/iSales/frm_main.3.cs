@@ -18,8 +18,6 @@ using iSales.send_mail.offer;
 using iSales.Sticky;
 using iSales.Task_Note;
 using iSales.report_form.ThoiGian;
-using MSDN.Html.Editor;
-using OnBarcode.Barcode;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -371,7 +369,7 @@ namespace iSales
             if (Oki)
             {
                 Alert.Okie("Mật khẩu đã được thay đổi.");
-                MTVUlti.RestartApp();
+                NortaRa.RestartApp();
             }
         }
 

@@ -32,7 +32,6 @@ using DevExpress.XtraSplashScreen;
 using SelroVan;
 
 using Application = System.Windows.Forms.Application;
-using tbl_Users = BUSLayer.tbl_Users;
 using iSales.BaoCaoALNOVAN;
 
 

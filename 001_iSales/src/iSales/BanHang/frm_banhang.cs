@@ -13,11 +13,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using iSalesClient;
+using iSales;
 using System.Data.Entity;
 using System.Collections.Concurrent;
 using DevExpress.Utils;
-using DevExpress.XtraReports.UI;
 namespace iSales.BanHang
 {
     public partial class frm_banhang : DevExpress.XtraEditors.XtraForm

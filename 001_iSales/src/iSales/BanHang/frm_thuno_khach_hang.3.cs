@@ -336,7 +336,7 @@ namespace iSales.BanHang
             }
             catch (Exception ex)
             {
-                Alert.Stop("Lỗi cập nhập phiếu thu nợ khách hàng!\n" + BUSLayer.MTVUlti.Get_Exception(ex));
+                Alert.Stop("Lỗi cập nhập phiếu thu nợ khách hàng!\n" + BUSLayer.NortaRa.Get_Exception(ex));
             }
         }
 

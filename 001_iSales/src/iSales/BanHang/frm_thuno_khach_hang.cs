@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Data.Entity;
-using DevExpress.XtraReports.UI;
 using iSales.BanHang;
 using System.Runtime.Caching;
 

@@ -1,8 +1,6 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using iSales.Utils;
-using MTVUlti;
 
 namespace iSales.Sticky
 {

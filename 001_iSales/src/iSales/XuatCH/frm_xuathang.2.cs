@@ -107,7 +107,7 @@ namespace iSales.XuatCH
 
                     }
                 }
-                catch (Exception ex) { Alert.Stop(string.Format("Có lỗi xãy ra trong khi nạp phiếu nhập hàng.\n\n({0})", BUSLayer.MTVUlti.Get_Exception(ex))); }
+                catch (Exception ex) { Alert.Stop(string.Format("Có lỗi xãy ra trong khi nạp phiếu nhập hàng.\n\n({0})", BUSLayer.NortaRa.Get_Exception(ex))); }
             }
         }
 

@@ -1,12 +1,10 @@
 using BUSLayer;
 using DevExpress.XtraGrid.Views.Grid;
-using Ionic.Utils.Zip;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 using System.Data.Entity;
 using System.Data.OleDb;
 using System.Data;
