@@ -9,7 +9,6 @@ using BUSLayer;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 
 namespace iSales.BanHang
 {

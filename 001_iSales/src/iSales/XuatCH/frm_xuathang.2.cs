@@ -7,7 +7,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using BUSLayer;
-using DevExpress.Data.Mask;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

@@ -1,0 +1,213 @@
+// Stand-in for DevExpress.XtraLayout (not served by any package registry): a panel that keeps its controls
+// where the designer placed them and draws each item's caption and each group's frame.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum Padding { Empty }
+}
+
+namespace DevExpress.XtraLayout
+{
+    using DevExpress.XtraLayout.Utils;
+
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
+    public enum TextLocation { Default, Top, Left, Right, Bottom }
+
+    public class BaseLayoutItem : Component
+    {
+        LayoutVisibility visibility;
+        internal LayoutControl Owner;
+        public string Name { get; set; }
+        public string Text { get; set; } = "";
+        public string CustomizationFormText { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public TextLocation TextLocation { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public System.Windows.Forms.Padding Padding { get; set; }
+        public System.Windows.Forms.Padding Spacing { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Changed(); } }
+        internal bool Shown { get { return visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime; } }
+        public bool Visible { get { return Shown; } }
+        public bool ShowInCustomizationForm { get; set; } = true;
+        protected virtual void Changed() { Owner?.Invalidate(); }
+    }
+
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        Control control;
+        public LayoutControlItem() { }
+        public LayoutControlItem(LayoutControl layout, Control control) { Control = control; layout?.Root.Items.Add(this); }
+        public Control Control { get { return control; } set { control = value; Changed(); } }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool TrimClientAreaToControl { get; set; } = true;
+        public object OptionsToolTip { get; set; }
+        protected override void Changed()
+        {
+            if (control != null && Owner != null) control.Visible = Shown && ParentShown;
+            base.Changed();
+        }
+        internal bool ParentShown = true;
+    }
+
+    public class EmptySpaceItem : BaseLayoutItem
+    {
+        public bool AllowHotTrack { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+    }
+
+    public class SimpleSeparator : BaseLayoutItem { }
+    public class SplitterItem : BaseLayoutItem { }
+    public class SimpleLabelItem : BaseLayoutItem { }
+
+    public class LayoutItemCollection : Collection<BaseLayoutItem>
+    {
+        internal LayoutControlGroup Group;
+        public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
+        protected override void InsertItem(int index, BaseLayoutItem item) { item.Owner = Group?.Owner; base.InsertItem(index, item); Group?.Owner?.Invalidate(); }
+    }
+
+    public class LayoutControlGroup : BaseLayoutItem
+    {
+        public LayoutControlGroup() { Items = new LayoutItemCollection { Group = this }; }
+        public LayoutItemCollection Items { get; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public bool GroupBordersVisible { get; set; } = true;
+        public bool ExpandButtonVisible { get; set; }
+        public bool Expanded { get; set; } = true;
+        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+        public LayoutControlItem AddItem(string text, Control control)
+        {
+            var item = new LayoutControlItem { Text = text, Control = control };
+            Items.Add(item);
+            return item;
+        }
+        protected override void Changed()
+        {
+            base.Changed();
+            foreach (var i in Items.OfType<LayoutControlItem>()) { i.ParentShown = Shown; if (i.Control != null) i.Control.Visible = Shown && i.Shown; }
+        }
+    }
+
+    public class TabbedControlGroup : LayoutControlGroup
+    {
+        public LayoutControlGroup SelectedTabPage { get; set; }
+        public int SelectedTabPageIndex { get; set; }
+        public Collection<LayoutControlGroup> TabPages { get; } = new Collection<LayoutControlGroup>();
+    }
+
+    public class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+    }
+
+    public class OptionsFocus
+    {
+        public bool EnableAutoTabOrder { get; set; } = true;
+    }
+
+    public class OptionsView
+    {
+        public bool UseDefaultDragAndDropRendering { get; set; } = true;
+        public bool AllowItemSkinning { get; set; } = true;
+    }
+
+    public class LayoutAppearances
+    {
+        public AppearanceObject Control { get; } = new AppearanceObject();
+        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
+        public AppearanceObject ControlDropDownHeader { get; } = new AppearanceObject();
+        public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
+        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
+        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
+        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Keeps the designer's control positions; draws item captions and group frames.</summary>
+    public class LayoutControl : Panel, ISupportInitialize
+    {
+        LayoutControlGroup root;
+
+        public LayoutControl() { DoubleBuffered = true; }
+
+        public LayoutControlGroup Root
+        {
+            get { return root ?? (root = new LayoutControlGroup { GroupBordersVisible = false, Owner = this }); }
+            set { root = value; Attach(value); Invalidate(); }
+        }
+
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+        public OptionsView OptionsView { get; } = new OptionsView();
+        public LayoutAppearances Appearance { get; } = new LayoutAppearances();
+        public bool AllowCustomization { get; set; } = true;
+        public object HiddenItems { get; set; }
+
+        void Attach(LayoutControlGroup group)
+        {
+            if (group == null) return;
+            group.Owner = this;
+            foreach (var item in group.Items)
+            {
+                item.Owner = this;
+                if (item is LayoutControlItem i && i.Control != null) i.Control.Visible = i.Shown && group.Shown;
+                if (item is LayoutControlGroup g) Attach(g);
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { Attach(root); Invalidate(); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { Attach(root); Invalidate(); }
+        public void BestFit() { }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (root != null) Paint(e.Graphics, root, true);
+        }
+
+        void Paint(Graphics g, LayoutControlGroup group, bool isRoot)
+        {
+            if (!group.Shown) return;
+            if (!isRoot && group.GroupBordersVisible)
+            {
+                var rect = new Rectangle(group.Location, group.Size);
+                rect.Width -= 1; rect.Height -= 1;
+                g.DrawRectangle(SystemPens.ControlDark, rect);
+                if (group.TextVisible) TextRenderer.DrawText(g, group.Text, group.AppearanceItemCaption.Font ?? Font, new Point(rect.X + 6, rect.Y + 3), ForeColor);
+            }
+            foreach (var item in group.Items.Where(i => i.Shown))
+            {
+                if (item is LayoutControlGroup sub) { Paint(g, sub, false); continue; }
+                if (item is LayoutControlItem ci && ci.TextVisible && ci.Control != null && !string.IsNullOrEmpty(ci.Text))
+                {
+                    var font = ci.AppearanceItemCaption.Font ?? Font;
+                    var size = TextRenderer.MeasureText(ci.Text, font);
+                    int y = ci.Control.Top + (ci.Control.Height - size.Height) / 2;
+                    int x = ci.TextLocation == TextLocation.Top ? ci.Control.Left : Math.Max(ci.Location.X + 2, ci.Control.Left - size.Width - ci.TextToControlDistance);
+                    if (ci.TextLocation == TextLocation.Top) y = ci.Control.Top - size.Height - 2;
+                    TextRenderer.DrawText(g, ci.Text, font, new Point(x, y), ForeColor);
+                }
+            }
+        }
+    }
+}
