@@ -659,7 +659,7 @@ namespace DevExpress.XtraBars.Docking
             }
         }
         public DockingStyle SavedDock { get; set; }
-        public string ID { get; set; }
+        public Guid ID { get; set; }
         public Size OriginalSize { get; set; }
         public Size FloatSize { get; set; }
         public Point FloatLocation { get; set; }

@@ -35,7 +35,17 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public Image IconOptionsImage { get; set; }
+        public FormIconOptions IconOptions { get; }
+        public XtraForm() { IconOptions = new FormIconOptions(this); }
+    }
+
+    public class FormIconOptions
+    {
+        readonly Form form;
+        internal FormIconOptions(Form form) { this.form = form; }
+        public Icon Icon { get { return form.Icon; } set { if (value != null) form.Icon = value; } }
+        public Image Image { get; set; }
+        public bool ShowIcon { get { return form.ShowIcon; } set { form.ShowIcon = value; } }
     }
 
     public class XtraUserControl : UserControl { }

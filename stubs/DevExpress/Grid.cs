@@ -73,7 +73,7 @@ namespace DevExpress.XtraGrid
 
         public BaseView DefaultView { get { return mainView; } }
         public BaseView FocusedView { get { return mainView; } set { } }
-        public Collection<BaseView> ViewCollection { get; } = new ViewCollection();
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
@@ -714,7 +714,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public Rectangle CustomizationFormBounds { get; set; }
-        public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
+        public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } set { } }
         public string GroupFormat { get; set; }
         public string ActiveFilterString { get { return extraFilter ?? ""; } set { extraFilter = value; ApplyColumnsFilterEx(); } }
         public BaseView ParentView { get; internal set; }
@@ -752,6 +752,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void ApplyOptions()
         {
+            if (Appearance.Row.Font != null) Surface.Font = Appearance.Row.Font;
             Surface.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             Surface.MultiSelect = OptionsSelection.MultiSelect;
             Surface.RowHeadersVisible = OptionsView.ShowIndicator;

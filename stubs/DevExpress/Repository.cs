@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors.Controls
         {
             Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image;
         }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, DefaultBoolean enableImageTransparency)
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
             : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image) { ToolTip = toolTip; Tag = tag; }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
@@ -283,6 +283,15 @@ namespace DevExpress.XtraEditors.Repository
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowLines { get; set; } = true;
+
+        /// <summary>One column per field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            Columns.Clear();
+            IList list = ListHelper.ToList(DataSource);
+            if (list == null) return;
+            foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(list)) Columns.Add(new LookUpColumnInfo(p.Name, p.Name));
+        }
     }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase

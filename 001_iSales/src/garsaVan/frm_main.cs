@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-namespace garsaVan
+namespace iSales
 {
     public partial class frm_main : DevExpress.XtraBars.Ribbon.RibbonForm
     {

@@ -14,7 +14,7 @@ namespace garsaVan.KhachTraHang
 {
     public partial class frm_khachTrahang : DevExpress.XtraEditors.XtraForm
     {
-        garsaVan_Entities db;
+        iSales_Entities db;
         private int RecoreID = 1;
         private String _XMLFile = "";
         List<PhieuXuatKho_CT> model;
@@ -151,7 +151,7 @@ namespace garsaVan.KhachTraHang
         /// </summary>
         private void Ds_KhacHang(int store_id)
         {
-            using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+            using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
                 string nsql = "Select * From tbl_customers where visible = 1 and store_id = " + store_id.ToString() + " Order By cus_name";
                 dsKhachHang = db.Database.SqlQuery<tbl_customers>(nsql).ToListAsync().Result;
@@ -171,7 +171,7 @@ namespace garsaVan.KhachTraHang
         /// </summary>
         private void Ds_khohang()
         {
-            using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+            using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
                 string nsql = catsa_queries.rpt_getStockShared(BUSLayer.AccLogin.Acc_Full, BUSLayer.AccLogin.emp_id);
                 cuaHang = db.Database.SqlQuery<tbl_store>(nsql).ToListAsync().Result;
@@ -196,7 +196,7 @@ namespace garsaVan.KhachTraHang
         /// </summary>
         private void Ds_NhanVien()
         {
-            using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+            using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
                 List<tbl_employee> nv = db.Database.SqlQuery<tbl_employee>($"Select * From tbl_employee Where emp_id = {AccLogin.emp_id}").ToListAsync().Result;
 
@@ -211,7 +211,7 @@ namespace garsaVan.KhachTraHang
         /// </summary>
         private async Task DS_HH()
         {
-            using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+            using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
 
                 var ssql = $@"SELECT *
@@ -247,7 +247,7 @@ namespace garsaVan.KhachTraHang
         /// </summary>
         private void DS_Size()
         {
-            using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+            using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
                 var ssql = "Select * From tbl_mSize where size_id in (Select size_id from tbl_product where pro_hidden = 0)";
                 var dsSize = db.Database.SqlQuery<tbl_mSize>(ssql).ToListAsync();
@@ -268,7 +268,7 @@ namespace garsaVan.KhachTraHang
         {
             string kq = string.Empty;
             var curDate = mFunctions.FormatDate(dt_ngay.Text, "dd/MM/yyyy");
-            using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+            using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
                 var sID = mFunctions.ToInt32(cmb_kho.EditValue.ToString());
                 var kho = db.tbl_store.FirstOrDefaultAsync(x => x.store_id == sID).Result;
@@ -319,7 +319,7 @@ namespace garsaVan.KhachTraHang
         /// </summary>
         private void XemPhieu(int ID)
         {
-            using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+            using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
                 if (isedit && ID > 0)
                 {
@@ -491,7 +491,7 @@ namespace garsaVan.KhachTraHang
                 {
                     ThongBao = "Số chứng từ đã được sử dụng!";
                     IEnumerable<tbl_exward> wards;
-                    using (garsaVan_Entities db = uulti.garsaVanUpdateContext())
+                    using (iSales_Entities db = uulti.iSalesUpdateContext())
                     {
                         // In edit mode the slip's own record is excluded, so saving it again under
                         // its unchanged number passes the check.
