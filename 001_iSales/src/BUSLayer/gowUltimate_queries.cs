@@ -278,8 +278,11 @@ namespace BUSLayer
                                             s.store_code,
                                             s.store_name,
                                             g.grp_cus_name,
-                                            exwardID
+                                            exwardID,
+                                            e.moneys
                                         FROM tbl_cus_stock_paid_detail AS d
+                                        LEFT JOIN tbl_exward AS e
+                                            ON d.exwardID = e.exward_id
                                         LEFT JOIN tbl_customers AS c
                                             ON d.cus_id = c.cus_id
                                         LEFT JOIN tbl_store AS s
