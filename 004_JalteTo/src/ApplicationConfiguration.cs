@@ -6,10 +6,8 @@ static class ApplicationConfiguration
     /// </summary>
     public static void Initialize()
     {
-        // Enable the DPI awareness
         Application.EnableVisualStyles();
         // Must run before the first window is created, otherwise it throws.
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }
