@@ -88,12 +88,12 @@ namespace SelroVan
 			                                                        from tbl_exward e inner join tbl_exward_detail d
 				                                                        on e.exward_id = d.exward_id 
 			                                                        where e.debtor = 1 and e.restock = 0
-					                                                        and datediff(d,e.date_reg,'{1}') > 0 and e.store_id in ({0})
+					                                                        and datediff(d,e.date_reg,'{1:yyyy-MM-dd}') > 0 and e.store_id in ({0})
 		                                                        union all
 			                                                        select d.store_id,d.pro_id,0 amount, d.amount amt
 			                                                        from tbl_exward e inner join tbl_cus_stock_paid_detail d
 				                                                        on e.exward_id = d.exwardID
-			                                                        where datediff(d,e.date_reg,'{1}') > 0 and d.store_id in ({0})
+			                                                        where datediff(d,e.date_reg,'{1:yyyy-MM-dd}') > 0 and d.store_id in ({0})
 		                                                        )dk 
 		                                                        group by store_id,pro_id
 	                                                        union all
@@ -104,14 +104,14 @@ namespace SelroVan
 			                                                        from tbl_exward e inner join tbl_exward_detail d
 					                                                        on e.exward_id = d.exward_id 
 			                                                        where e.debtor = 1 and e.restock = 0
-					                                                        and datediff(d,'{1}',e.date_reg) >= 0
-						                                                        and datediff(d,e.date_reg, '{2}') >= 0 and e.store_id in ({0})
+					                                                        and datediff(d,'{1:yyyy-MM-dd}',e.date_reg) >= 0
+						                                                        and datediff(d,e.date_reg, '{2:yyyy-MM-dd}') >= 0 and e.store_id in ({0})
 		                                                        union all
 			                                                        select d.store_id,d.pro_id,0 amount, d.amount amt
 			                                                        from tbl_exward e inner join tbl_cus_stock_paid_detail d
 				                                                        on e.exward_id = d.exwardID
-			                                                        and datediff(d,'{1}',d.date_reg) >= 0
-						                                                        and datediff(d,d.date_reg, '{2}') >= 0 and d.store_id in ({0})
+			                                                        and datediff(d,'{1:yyyy-MM-dd}',d.date_reg) >= 0
+						                                                        and datediff(d,d.date_reg, '{2:yyyy-MM-dd}') >= 0 and d.store_id in ({0})
 		                                                        )tk
 		                                                        group by store_id,pro_id
 	                                                        )tc

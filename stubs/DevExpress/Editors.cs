@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraEditors (not served by any package registry): the editors on the nearest
+// Stand-in for DevExpress.XtraEditors and XtraRichEdit (not served by any package registry): the editors on the nearest
 // Windows Forms controls. EditValue round-trips, EditValueChanged/Changing fire, look-ups bind to their
 // Properties.DataSource by DisplayMember/ValueMember.
 using System;
@@ -541,6 +541,7 @@ namespace DevExpress.XtraEditors
             ReadOnly = true;
             list.Items.Clear();
             IList source = ListHelper.ToList(Properties.DataSource);
+            if (source != null) Properties.Items.Clear();
             if (source != null)
                 foreach (object row in source)
                     Properties.Items.AddSilently(new CheckedListBoxItem(ListHelper.GetValue(row, Properties.ValueMember), Convert.ToString(ListHelper.GetValue(row, Properties.DisplayMember))));
@@ -567,11 +568,13 @@ namespace DevExpress.XtraEditors
             SetValue(Convert.ToString(value));
         }
 
-        void SetValue(string value)
+        void SetValue(string value) { base.EditValue = value; }
+
+        // The box shows the checked items' names; EditValue keeps their values.
+        protected override string FormatValue(object value)
         {
-            base.EditValue = value;
             var names = list.CheckedItems.Cast<CheckedListBoxItem>().Select(i => i.Description).ToList();
-            Text = names.Count == 0 ? Properties.NullText : string.Join(Separator, names);
+            return names.Count == 0 ? Properties.NullText : string.Join(Separator, names);
         }
 
         void UpdateValue()
@@ -719,6 +722,19 @@ namespace DevExpress.XtraEditors
             if (prop == null) return;
             Type t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
             prop.SetValue(row, value == null || value == DBNull.Value ? null : t.IsInstanceOfType(value) ? value : Convert.ChangeType(value, t));
+        }
+    }
+}
+
+namespace DevExpress.XtraRichEdit
+{
+    /// <summary>Rich text editor: a RichTextBox whose RtfText is its document as RTF.</summary>
+    public class RichEditControl : RichTextBox
+    {
+        public string RtfText
+        {
+            get { return Rtf; }
+            set { if (string.IsNullOrEmpty(value)) Text = ""; else Rtf = value; }
         }
     }
 }

@@ -56,16 +56,15 @@ namespace DevExpress.XtraGrid
             get { return mainView; }
             set
             {
-                if (mainView is GridView old) Controls.Remove(old.Surface);
+                if (mainView is GridView old) Controls.Remove(old.Host);
                 mainView = value;
                 if (value == null) return;
                 value.GridControl = this;
                 if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
                 if (value is GridView view)
                 {
-                    view.Surface.Dock = DockStyle.Fill;
-                    Controls.Add(view.Surface);
-                    view.Surface.BringToFront();
+                    Controls.Add(view.Host);
+                    view.Host.BringToFront();
                     if (dataSource != null) view.Bind(dataSource);
                 }
             }
@@ -88,11 +87,7 @@ namespace DevExpress.XtraGrid
 
         internal void ShowDetail(GridView detail, bool show)
         {
-            if (detail != null && detail.Surface.Parent != detailPanel)
-            {
-                detail.Surface.Dock = DockStyle.Fill;
-                detailPanel.Controls.Add(detail.Surface);
-            }
+            if (detail != null && detail.Host.Parent != detailPanel) detailPanel.Controls.Add(detail.Host);
             detailPanel.Visible = splitter.Visible = show;
         }
 
@@ -644,6 +639,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
+        /// <summary>The view's area in its grid control: caption, rows and footer.</summary>
+        internal readonly Panel Host = new Panel { Dock = DockStyle.Fill };
         internal readonly DataGridView Surface = new DataGridView
         {
             AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -664,8 +661,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns = new GridColumnCollection(this);
             GroupSummary = new GridGroupSummaryItemCollection { View = this };
             OptionsView.Changed = OptionsBehavior.Changed = OptionsSelection.Changed = ApplyOptions;
-            Surface.Controls.Add(captionLabel);
-            Surface.Controls.Add(footerLabel);
+            Surface.Dock = DockStyle.Fill;
+            Host.Controls.Add(Surface);
+            Host.Controls.Add(captionLabel);
+            Host.Controls.Add(footerLabel);
             Surface.CellFormatting += OnCellFormatting;
             Surface.CellValueChanged += (s, e) =>
             {
@@ -785,6 +784,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             binding = true;
             try
             {
+                // The open cell editor (EditOnEnter) holds the value shown before: drop it, or unbinding writes it back.
+                Surface.CancelEdit();
                 Surface.DataSource = null;
                 BuildColumns();
                 Surface.DataSource = Shown(list);

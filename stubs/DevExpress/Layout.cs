@@ -22,7 +22,7 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
     public enum TextLocation { Default, Top, Left, Right, Bottom }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
         LayoutVisibility visibility;
         internal LayoutControl Owner;
@@ -44,6 +44,8 @@ namespace DevExpress.XtraLayout
         public bool Visible { get { return Shown; } }
         public bool ShowInCustomizationForm { get; set; } = true;
         protected virtual void Changed() { Owner?.Invalidate(); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class LayoutControlItem : BaseLayoutItem

@@ -304,6 +304,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemLookUpEditBase
     {
+        public RepositoryItemComboBox() { Items.Changed += Apply; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
 

@@ -4,20 +4,10 @@ using DevExpress.Skins;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout.Utils;
 using iSales.BanHang;
-using iSales.DanhMuc;
-using iSales.Help;
 using iSales.KHACHHANG;
-using iSales.KHO;
 using iSales.NGUOIDUNG;
-using iSales.Provider;
-using iSales.QuanLyThietBi;
-using iSales.QuanTHe;
-using iSales.r_Man;
-using iSales.send_mail;
-using iSales.send_mail.offer;
 using iSales.Sticky;
 using iSales.Task_Note;
-using iSales.report_form.ThoiGian;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -27,8 +17,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
-using iSales.BaoHanh.Bang_Ke;
-using iSales.BaoHanh;
 
 namespace iSales
 {
@@ -55,43 +43,43 @@ namespace iSales
                     {
                         // Operational screens show when the role may add, delete or edit. Having
                         // any one of the three is enough, and readonly alone does not show them.
-                        case (int)sellavan_rule._Rule.ban_hang:
+                        case (int)sellavan_rule._Rule.BANLE:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_banhang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.khach_tra_hang:
+                        case (int)sellavan_rule._Rule.KHACHTRA:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_khachtra.Visibility = BarItemVisibility.Always;
                             break;
                         // Report items work differently: Enabled is set straight from the readonly
                         // flag, and visibility follows Enabled. A role without readonly therefore
                         // leaves the item disabled and also leaves its visibility unchanged.
-                        case (int)sellavan_rule._Rule.BC_Tra_hang:
+                        case (int)sellavan_rule._Rule.TKE_KHACHTRA:
                             this.bke_khachtrahang.Enabled = item.@readonly.Value;
                             if (this.bke_khachtrahang.Enabled)
                                 this.bke_khachtrahang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.BC_kiem_ke:
+                        case (int)sellavan_rule._Rule.BKE_KIEMKE:
                             this.btn_BKe_kiemke.Enabled = item.@readonly.Value;
                             if (this.btn_BKe_kiemke.Enabled)
                                 this.btn_BKe_kiemke.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.BC_nhap_hang:
+                        case (int)sellavan_rule._Rule.BKE_MUA:
                             this.mnu_Bke_NhapHang.Enabled = item.@readonly.Value;
                             if (this.mnu_Bke_NhapHang.Enabled)
                                 this.mnu_Bke_NhapHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.BC_ban_Hang:
+                        case (int)sellavan_rule._Rule.BKE_BANHANG:
                             this.btn_BKE_BanHnag.Enabled = item.@readonly.Value;
                             if (this.btn_BKE_BanHnag.Enabled)
                                 this.btn_BKE_BanHnag.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.BC_Xuat_Hang:
+                        case (int)sellavan_rule._Rule.BKE_XUAT_CH:
                             this.btn_bkeXuatHang.Enabled = item.@readonly.Value;
                             if (this.btn_bkeXuatHang.Enabled)
                                 this.btn_bkeXuatHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.BC_xuat_traHang:
+                        case (int)sellavan_rule._Rule.BKE_XUATTRA:
                             this.Bke_xuatTra.Enabled = item.@readonly.Value;
                             if (this.Bke_xuatTra.Enabled)
                                 this.Bke_xuatTra.Visibility = BarItemVisibility.Always;
@@ -99,13 +87,13 @@ namespace iSales
                         // Configuration, database settings, import, restore and backup need all
                         // three of add, delete and edit together. A role with only some of them
                         // never sees these items.
-                        case ((int)sellavan_rule._Rule.cau_hinh_chung):
+                        case ((int)sellavan_rule._Rule.CAIDAT_UD):
                             if (item.C_add.Value
                                 && item.C_delete.Value
                                 && item.C_edit.Value)
                                 this.btn_cauHInhApp.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.CH_CSDL:
+                        case (int)sellavan_rule._Rule.CSDL:
                             if (item.C_add.Value
                                 && item.C_delete.Value
                                 && item.C_edit.Value)
@@ -114,105 +102,105 @@ namespace iSales
                         // Catalogue lists such as goods, customers, suppliers, groups, units,
                         // sizes and shops also show for view-only roles. For these, readonly
                         // counts as a fourth alternative beside add, delete and edit.
-                        case (int)sellavan_rule._Rule.danh_muc_hang_hoa:
+                        case (int)sellavan_rule._Rule.HANGHOA:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_DmHangHoa.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.danh_muc_khach_hang:
+                        case (int)sellavan_rule._Rule.KHACHHANG:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_KhachHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.danh_muc_kiem_ke:
+                        case (int)sellavan_rule._Rule.KIEMKE:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_kiemke.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.danh_muc_NCC:
+                        case (int)sellavan_rule._Rule.NHACC:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_nhaCC.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.Nhan_vien:
+                        case (int)sellavan_rule._Rule.NHANVIEN:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_nhanvien.Visibility = BarItemVisibility.Always;
                             break;
 
-                        case (int)sellavan_rule._Rule.nhap_hang:
+                        case (int)sellavan_rule._Rule.NHAP_HANG:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_NhapHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.nhap_khau:
+                        case (int)sellavan_rule._Rule.NHAPKHAU:
                             if (item.C_add.Value
                                 && item.C_delete.Value
                                 && item.C_edit.Value)
                                 this.mnu_nhapkhau.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.nhom_hang_hoa:
+                        case (int)sellavan_rule._Rule.NHOM_HH:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_nhomHH.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.nhom_nguoi_dung:
+                        case (int)sellavan_rule._Rule.NHOM_USR:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_GroupAcc.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.Nhom_NCC:
+                        case (int)sellavan_rule._Rule.NHOMCC:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_nhomNhaCC.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.nhom_va_the_khach_hang:
+                        case (int)sellavan_rule._Rule.NHOMKH:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_nhomKH.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.notinh_ckuoi:
+                        case (int)sellavan_rule._Rule.NODAU:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_noDK_CH.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.phuc_hoi:
+                        case (int)sellavan_rule._Rule.PHUCHOI:
                             if (item.C_add.Value
                                 && item.C_delete.Value
                                 && item.C_edit.Value)
                                 this.btn_phucHoi.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.DMDVT:
+                        case (int)sellavan_rule._Rule.QL_DVT:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_DVT.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.xac_nhan_hang:
+                        case (int)sellavan_rule._Rule.QL_NHANHANG:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_xacnhanhang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.danh_muc_cua_hang:
+                        case (int)sellavan_rule._Rule.QLKHO:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_kho.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.nguoi_dung:
+                        case (int)sellavan_rule._Rule.QLNGUOIDUNG:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_ngdung.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.Size:
+                        case (int)sellavan_rule._Rule.QLSIZE:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value || item.@readonly.Value)
                                 this.btn_size.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule._sao_luu:
+                        case (int)sellavan_rule._Rule.SAOLUU:
                             if (item.C_add.Value && item.C_delete.Value && item.C_edit.Value)
                                 this.btn_saoLuu.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.thu_no:
+                        case (int)sellavan_rule._Rule.THUNO:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_thuno.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.thu_no_banHang:
+                        case (int)sellavan_rule._Rule.THUNO_KH:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_thu_no_banHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.tra_no_nhacc:
+                        case (int)sellavan_rule._Rule.TRA_NO:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_tra_no.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.ton_tong_hop:
+                        case (int)sellavan_rule._Rule.TKE_BANLE:
                             this.mnu_Tke_BanHang.Enabled = item.@readonly.Value;
                             if (this.mnu_Tke_BanHang.Enabled)
                                 this.mnu_Tke_BanHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.tke_phieu_chi:
+                        case (int)sellavan_rule._Rule.TKE_TRA_NO:
                             this.btn_tke_phieu_chi.Enabled = item.@readonly.Value;
                             if (this.btn_tke_phieu_chi.Enabled)
                                 this.btn_tke_phieu_chi.Visibility = BarItemVisibility.Always;
@@ -220,7 +208,7 @@ namespace iSales
                         // The notes item shows on any of add, edit or delete. The flags are listed
                         // in a different order here, but the test is the same OR as the
                         // operational screens.
-                        case (int)sellavan_rule._Rule.ghi_chu:
+                        case (int)sellavan_rule._Rule.QL_GHICHU:
                             if (item.C_add.Value
                                 || item.C_edit.Value
                                  || item.C_delete.Value)
@@ -228,88 +216,82 @@ namespace iSales
                             break;
                         // Only add or edit counts for tasks. A role that may only delete tasks
                         // does not see the item.
-                        case (int)sellavan_rule._Rule.cong_viec:
+                        case (int)sellavan_rule._Rule.QL_CONGVIEC:
                             if (item.C_add.Value
                                 || item.C_edit.Value)
                                 this.btn_congviec.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.ton_tong_hopHH:
+                        case (int)sellavan_rule._Rule.TKE_MUA:
                             this.mnu_TkeNhapHang.Enabled = item.@readonly.Value;
                             if (this.mnu_TkeNhapHang.Enabled)
                                 this.mnu_TkeNhapHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.TONG_HOP_CONG_NO_TH:
+                        case (int)sellavan_rule._Rule.TKE_NO:
                             this.btn_TKE_CongNo_TH.Enabled = item.@readonly.Value;
                             if (this.btn_TKE_CongNo_TH.Enabled)
                                 this.btn_TKE_CongNo_TH.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.xuat_nhap_ton_chi_tiet:
+                        case (int)sellavan_rule._Rule.TKE_NXT:
                             this.btn_TKE_NXT_CT.Enabled = item.@readonly.Value;
                             if (this.btn_TKE_NXT_CT.Enabled)
                                 this.btn_TKE_NXT_CT.Visibility = BarItemVisibility.Always;
                             break;
-                        // These two rule ids are matched but change nothing. Their rows are
-                        // consumed here and do not fall through to the default branch.
-                        case (int)sellavan_rule._Rule.tke_no_nhacc_th:
-                            break;
-                        case (int)sellavan_rule._Rule.tke_no_khachHang_TH:
-                            break;
-                        case (int)sellavan_rule._Rule.Ton_so_luong:
+                        case (int)sellavan_rule._Rule.TONDAU:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_TonSoLuong.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.xuat_tra_hang:
+                        case (int)sellavan_rule._Rule.TRA_CH:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_xuatTraHang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.TTHetLeDiem:
+                        case (int)sellavan_rule._Rule.TYLEDIEM_TL:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_TyLeDiem.Visibility = BarItemVisibility.Always;
                             break;
                         // These report items only ever become visible and their Enabled state is
                         // never touched, unlike the report items above.
-                        case (int)sellavan_rule._Rule.tong_hop_tien_no_nhacc:
+                        case (int)sellavan_rule._Rule.TKE_CHUKY_KH:
                             if (item.@readonly.Value)
                                 this.btn_tke_chuky_mua.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.xuat_cua_hang:
+                        case (int)sellavan_rule._Rule.XUAT_CH:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_xuatCH.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.tke_phieu_thu_Nhap:
+                        case (int)sellavan_rule._Rule.TKE_PHIEUTHU:
                             if (item.@readonly.Value)
                                 this.btn_TKE_phieuthu.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.theo_doi_hang_ton:
+                        case (int)sellavan_rule._Rule.TKE_TONKHO:
                             if (item.@readonly.Value)
                                 this.btn_TKE_tonkho.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.doanh_thu_diem_Quy_Doi:
+                        case (int)sellavan_rule._Rule.TKE_DT_DiemTL:
                             if (item.@readonly.Value)
                                 this.btn_TKE_doanhthu_DiemTL.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.tong_hop_thu_tien_KH:
+                        case (int)sellavan_rule._Rule.TKE_THU_NO_KH:
                             if (item.@readonly.Value)
                                 this.btn_tke_thu_tien_KH.Visibility = BarItemVisibility.Always;
                             break;
 
-                        case (int)sellavan_rule._Rule.tong_hop_cong_no_kh:
+                        case (int)sellavan_rule._Rule.TKE_CONG_NO_KH:
                             if (item.@readonly.Value)
                                 this.mnu_congno_kh.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule._no_nhacc:
+                        case (int)sellavan_rule._Rule.TKE_CONG_NO_NHACC:
                             if (item.@readonly.Value)
                                 this.mnu_congno_nhacc.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.no_cua_hang:
+                        case (int)sellavan_rule._Rule.TKE_CONG_NO_CUAHANG:
                             if (item.@readonly.Value)
                                 this.mnu_tke_no_cuahang.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.gui_email:
+                        case (int)sellavan_rule._Rule.GUI_EMAIL:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_gui_email.Visibility = BarItemVisibility.Always;
                             break;
-                        case (int)sellavan_rule._Rule.gui_sms:
+                        case (int)sellavan_rule._Rule.GUI_SMS:
                             if (item.C_add.Value || item.C_delete.Value || item.C_edit.Value)
                                 this.btn_gui_sms.Visibility = BarItemVisibility.Always;
                             break;

@@ -141,7 +141,9 @@ namespace iSales
 
         private void btn_sshtunnel_ItemClick(object sender, ItemClickEventArgs e)
         {
-
+            // Starts (or restarts) the tunnel from the saved SSH settings (ssh_config.dat).
+            if (frm_welcome.SshTunnel.StartSSH()) Alert.Okie("SSH tunnel đã được thiết lập.");
+            else Alert.Stop("Không thể mở tunnel SSH!\n" + MessageManager.LastMessage?.Detail);
         }
 
         private void btn_baocaoTH_ItemClick(object sender, ItemClickEventArgs e)

@@ -199,12 +199,13 @@ namespace BUSLayer
                     // returns true even when no address was reached.
                     try
                     {
-                        // This new message replaces the one configured above, so it keeps
-                        // MailMessage defaults such as a plain-text body. The subject doubles as
-                        // the recipient display name.
+                        // This new message replaces the one configured above, so the HTML body
+                        // is set again. The subject doubles as the recipient display name.
                         message = new MailMessage(new MailAddress(account, "Example Software Company"), new MailAddress(e, subject));
                         message.Subject = subject;
                         message.Body = content;
+                        message.IsBodyHtml = true;
+                        message.BodyEncoding = Encoding.UTF8;
                         smtpClient.Send(message);
                     }
                     catch 

@@ -225,7 +225,7 @@ namespace iSales.BanHang
                                 BUSLayer.uulti.RegLogs.RegInvoid(exward.date_reg.Value, exward.order_num,
                          string.Format("Nhân viên '{0}' thêm mới phiếu bán hàng", cmb_nv.Text),
                          BUSLayer.AccLogin.emp_id,
-                         C1Histories.C1Type.isInvoid, exward.exward_id);
+                         C1Histories.C1Type.Outward, exward.exward_id);
                             }
                             else
                             {
@@ -345,7 +345,7 @@ namespace iSales.BanHang
                                 BUSLayer.uulti.RegLogs.RegInvoid(pn.date_reg.Value, pn.order_num,
                                  string.Format("Nhân viên '{0}' sửa phiếu bán hàng", cmb_nv.Text),
                                  BUSLayer.AccLogin.emp_id,
-                                 C1Histories.C1Type.isInvoid, pn.exward_id);
+                                 C1Histories.C1Type.Outward, pn.exward_id);
                             }
                             else
                             {

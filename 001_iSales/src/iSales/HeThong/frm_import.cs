@@ -35,6 +35,8 @@ namespace iSales.HeThong
         private void frm_import_FormClosing(object sender, FormClosingEventArgs e)
         {
             isOpened = false;
+            // Rows saved by a check that was not finished are rolled back.
+            BUSLayer.uulti.transaction?.Dispose();
         }
 
         private void frm_import_Load(object sender, EventArgs e)
@@ -308,11 +310,15 @@ namespace iSales.HeThong
         private bool HS_Save=false;
         /// <summary>
         /// Takes db by ref so the caller's static context is replaced; hs reports whether SaveData
-        /// succeeded and error gets its count of failed rows.
+        /// succeeded and error gets its count of failed rows. The rows are saved inside a new
+        /// transaction that FinishClick commits; the previous try's transaction is rolled back.
         /// </summary>
         private void Thread_Save(ref ImportContext save , ref bool hs , ref iSales_Entities db , DefColumns _model , ref int error , DataTable table)
         {
+            BUSLayer.uulti.transaction?.Dispose();
             db = BUSLayer.uulti.iSalesUpdate();
+            db.Database.Connection.Open();
+            BUSLayer.uulti.transaction = db.Database.BeginTransaction();
             hs = save.SaveData(ref db, _model, ref error , table);
         }
         #endregion

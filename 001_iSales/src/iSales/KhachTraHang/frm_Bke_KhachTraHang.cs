@@ -233,10 +233,10 @@ namespace iSales.KhachTraHang
                         var temp = db.Database.SqlQuery<rpt_xuatkho_vat_ngay_Result>(sqlQry).ToListAsync().Result;
                         if (temp.Count() > 0)
                         {
-                            // The headers are bound before the line items are loaded. The detail
-                            // rows read ct_phieu only when a voucher is expanded.
-                            grid_ds.DataSource = temp;
+                            // The line items are loaded first: the grid may ask for a voucher's
+                            // lines as soon as the headers are bound.
                             Nap_CT_Phieu(date, date2);
+                            grid_ds.DataSource = temp;
                             gridView1.ViewCaption = $"BẢNG KÊ KHÁCH TRẢ HÀNG\nTừ ngày: {date:dd/MM/yyyy} đến ngày: {date2:dd/MM/yyyy}";
                             return;
                         }
@@ -314,6 +314,9 @@ namespace iSales.KhachTraHang
 			uulti.GridviewFont(gridView1);
 			gridView1.OptionsView.ColumnAutoWidth = false;
 			uulti.DevRestoreGridLayout(grid_ds, gridView1, _XMLFile);
+			// Caught here: an exception from a timer tick ends the program under Mono.
+			try
+			{
 			using (iSales_Entities iSales_Update = uulti.iSalesUpdateContext())
 			{
 				List<tbl_store> _DataSource = iSales_Update.Database.SqlQuery<tbl_store>(catsa_queries.rpt_getStockShared(AccLogin.Acc_Full, AccLogin.emp_id)).ToList();
@@ -323,6 +326,11 @@ namespace iSales.KhachTraHang
 				// All stores returned for this account start checked, so a first F9 covers every
 				// permitted store.
 				chkl_cuaHang.CheckAll();
+			}
+			}
+			catch (Exception ex)
+			{
+				Alert.Stop("Lỗi tải danh sách cửa hàng!\n" + uulti.GetFullError(ex));
 			}
 		}
 

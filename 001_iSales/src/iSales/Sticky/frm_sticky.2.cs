@@ -10,5 +10,6 @@ namespace iSales.Sticky
         /// Parameterless callback signature; listeners receive no note data, only the signal.
         /// </summary>
         public delegate void Xem_Ghi_Chu();
+        public Xem_Ghi_Chu _xemGhiChu;
     }
 }

@@ -15,6 +15,20 @@ namespace iSales.Task_Note
 {
     public partial class frm_task_note : DevExpress.XtraEditors.XtraForm
     {
+        public static bool isOpênd = false;
+        private bool isedit = false;
+        private bool saved = true;
+        private int sticky_id = 0;
+        private string XML_File = "";
+        private tbl_ruledETAIL _Role = null;
+
+        public frm_task_note(int ID = 0)
+        {
+            InitializeComponent();
+            sticky_id = ID;
+            if (sticky_id > 0) isedit = true;
+        }
+
         private void frm_sticky_Load(object sender, EventArgs e)
         {
             // The layout file is per employee, so each user keeps their own toolbar arrangement.

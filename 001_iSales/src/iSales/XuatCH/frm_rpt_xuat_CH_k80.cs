@@ -112,7 +112,7 @@ namespace iSales.XuatCH
                     // The report object must exist before its viewer is locked and before data,
                     // parameters and the printer name are applied to it.
                     InitReport();
-                    drasaliaExtention.LockCryStalReport(crystalReportViewer1);
+                    mtvExtention.LockCryStalReport(crystalReportViewer1);
 
                     iSales_Entities dbiSales = uulti.iSalesUpdate();
 

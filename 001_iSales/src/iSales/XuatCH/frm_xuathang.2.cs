@@ -266,7 +266,7 @@ namespace iSales.XuatCH
                     btn_xoa.Enabled = false;
                     // Later edits, deletes and prints work on this id.
                     inward_id = tl.chward_id;
-                    uulti.RegLogs.RegInvoid(tl.date_reg.Value, tl.order_num, string.Format("Nhân viên '{0}' thêm mới phiếu xuất kho", AccLogin.Acc_Name), AccLogin.emp_id, C1Histories.C1Type.PhieuXuatKho, tl.chward_id);
+                    uulti.RegLogs.RegInvoid(tl.date_reg.Value, tl.order_num, string.Format("Nhân viên '{0}' thêm mới phiếu xuất kho", AccLogin.Acc_Name), AccLogin.emp_id, C1Histories.C1Type.Expt_Stock, tl.chward_id);
                 }
             }
         }
@@ -319,7 +319,7 @@ namespace iSales.XuatCH
                     btn_sua.Enabled = true;
                     btn_xoa.Enabled = false;
                     inward_id = tl.chward_id;
-                    uulti.RegLogs.RegInvoid(tl.date_reg.Value, tl.order_num, string.Format("Nhân viên '{0}' sửa phiếu xuất kho", AccLogin.Acc_Name), AccLogin.emp_id, C1Histories.C1Type.PhieuXuatKho, tl.chward_id);
+                    uulti.RegLogs.RegInvoid(tl.date_reg.Value, tl.order_num, string.Format("Nhân viên '{0}' sửa phiếu xuất kho", AccLogin.Acc_Name), AccLogin.emp_id, C1Histories.C1Type.Expt_Stock, tl.chward_id);
                 }
             }
         }
@@ -401,7 +401,7 @@ namespace iSales.XuatCH
                                     foreach (var _item in cwd_lst)
                                         db.tbl_chward_detail.Remove(_item);
 
-                                    uulti.RegLogs.RegInvoid(ctr.date_reg.Value, ctr.order_num, string.Format("Nhân viên '{0}' xóa phiếu xuất Kho", AccLogin.Acc_Name), ctr.emp_id.Value, C1Histories.C1Type.PhieuXuatKho, ctr.chward_id);
+                                    uulti.RegLogs.RegInvoid(ctr.date_reg.Value, ctr.order_num, string.Format("Nhân viên '{0}' xóa phiếu xuất Kho", AccLogin.Acc_Name), ctr.emp_id.Value, C1Histories.C1Type.Expt_Stock, ctr.chward_id);
                                     db.tbl_chward.Remove(ctr);
 
                                     db.SaveChanges();

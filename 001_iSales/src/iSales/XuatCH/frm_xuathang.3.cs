@@ -22,7 +22,7 @@ namespace iSales.XuatCH
                 // Only a saved slip (inward_id above 0) can be printed.
                 if (inward_id > 0)
                 {
-                    frm_rpt_in_XuatCH frm = new frm_rpt_in_XuatCH(inward_id, chk_xemIn.Checked);
+                    frm_rpt_xuat_CH_k80 frm = new frm_rpt_xuat_CH_k80(inward_id, chk_xemIn.Checked);
                     frm.MdiParent = this.MdiParent;
 
                     frm.Show();

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace garsaVan.KhachTraHang
+namespace iSales.KhachTraHang
 {
     public partial class frm_khachTrahang : DevExpress.XtraEditors.XtraForm
     {

@@ -1,0 +1,187 @@
+namespace iSales.BaoCaoBH.DoanhThu
+{
+    partial class frm_doanh_thu_Sach_Da_Ban
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.cmb_tuychon = new DevExpress.XtraEditors.LookUpEdit();
+            this.txt_tungay = new DevExpress.XtraEditors.DateEdit();
+            this.txt_denngay = new DevExpress.XtraEditors.DateEdit();
+            this.chkl_cuaHang = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            this.btn_xem = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_in = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_excel = new DevExpress.XtraEditors.SimpleButton();
+            this.grid_ds = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colStatePay = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colstore_name = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colbarcode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colpro_name = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colamount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.coltotal = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
+            this.layoutControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grid_ds)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            this.SuspendLayout();
+            this.layoutControl1.Controls.Add(this.cmb_tuychon);
+            this.layoutControl1.Controls.Add(this.txt_tungay);
+            this.layoutControl1.Controls.Add(this.txt_denngay);
+            this.layoutControl1.Controls.Add(this.chkl_cuaHang);
+            this.layoutControl1.Controls.Add(this.btn_xem);
+            this.layoutControl1.Controls.Add(this.btn_in);
+            this.layoutControl1.Controls.Add(this.btn_excel);
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.Size = new System.Drawing.Size(1180, 44);
+            this.layoutControl1.Root.AddItem("Thời gian", this.cmb_tuychon);
+            this.layoutControl1.Root.AddItem("Từ ngày", this.txt_tungay);
+            this.layoutControl1.Root.AddItem("Đến ngày", this.txt_denngay);
+            this.layoutControl1.Root.AddItem("Kho", this.chkl_cuaHang);
+            this.cmb_tuychon.Location = new System.Drawing.Point(90, 9);
+            this.cmb_tuychon.Name = "cmb_tuychon";
+            this.cmb_tuychon.Properties.NullText = "Thời gian sao kê";
+            this.cmb_tuychon.Size = new System.Drawing.Size(150, 26);
+            this.cmb_tuychon.EditValueChanged += new System.EventHandler(this.cmb_tuychon_EditValueChanged);
+            this.txt_tungay.Location = new System.Drawing.Point(318, 9);
+            this.txt_tungay.Name = "txt_tungay";
+            this.txt_tungay.Size = new System.Drawing.Size(120, 26);
+            this.txt_denngay.Location = new System.Drawing.Point(528, 9);
+            this.txt_denngay.Name = "txt_denngay";
+            this.txt_denngay.Size = new System.Drawing.Size(120, 26);
+            this.chkl_cuaHang.Location = new System.Drawing.Point(698, 9);
+            this.chkl_cuaHang.Name = "chkl_cuaHang";
+            this.chkl_cuaHang.Properties.NullText = "Chọn cửa hàng";
+            this.chkl_cuaHang.Size = new System.Drawing.Size(190, 26);
+            this.btn_xem.Image = global::iSales.Properties.Resources.Search;
+            this.btn_xem.Location = new System.Drawing.Point(898, 7);
+            this.btn_xem.Name = "btn_xem";
+            this.btn_xem.Size = new System.Drawing.Size(85, 30);
+            this.btn_xem.Text = "Xem";
+            this.btn_xem.ToolTip = "F9";
+            this.btn_xem.Click += new System.EventHandler(this.btn_xem_Click);
+            this.btn_in.Image = global::iSales.Properties.Resources.Report_18;
+            this.btn_in.Location = new System.Drawing.Point(988, 7);
+            this.btn_in.Name = "btn_in";
+            this.btn_in.Size = new System.Drawing.Size(85, 30);
+            this.btn_in.Text = "In";
+            this.btn_in.ToolTip = "F7";
+            this.btn_in.Click += new System.EventHandler(this.btn_in_Click);
+            this.btn_excel.Image = global::iSales.Properties.Resources.Export;
+            this.btn_excel.Location = new System.Drawing.Point(1078, 7);
+            this.btn_excel.Name = "btn_excel";
+            this.btn_excel.Size = new System.Drawing.Size(85, 30);
+            this.btn_excel.Text = "Excel";
+            this.btn_excel.ToolTip = "F8";
+            this.btn_excel.Click += new System.EventHandler(this.btn_excel_Click);
+            this.grid_ds.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grid_ds.MainView = this.gridView1;
+            this.grid_ds.Name = "grid_ds";
+            this.grid_ds.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1 });
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colStatePay, this.colstore_name, this.colbarcode, this.colpro_name, this.colamount, this.coltotal });
+            this.gridView1.GridControl = this.grid_ds;
+            this.gridView1.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "amount", this.colamount, "{0:#,0}"),
+            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "total", this.coltotal, "{0:#,0}")});
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.OptionsView.ColumnAutoWidth = false;
+            this.gridView1.OptionsView.ShowAutoFilterRow = true;
+            this.gridView1.OptionsView.ShowFooter = true;
+            this.gridView1.OptionsView.ShowViewCaption = true;
+            this.gridView1.ViewCaption = "Tổng thành tiền phiếu xuất";
+            this.colStatePay.Caption = "Hình thức thu";
+            this.colStatePay.FieldName = "StatePay";
+            this.colStatePay.Name = "colStatePay";
+            this.colStatePay.GroupIndex = 0;
+            this.colStatePay.Visible = true;
+            this.colStatePay.Width = 150;
+            this.colstore_name.Caption = "Cửa hàng";
+            this.colstore_name.FieldName = "store_name";
+            this.colstore_name.Name = "colstore_name";
+            this.colstore_name.Visible = true;
+            this.colstore_name.VisibleIndex = 0;
+            this.colstore_name.Width = 150;
+            this.colbarcode.Caption = "Mã vạch";
+            this.colbarcode.FieldName = "barcode";
+            this.colbarcode.Name = "colbarcode";
+            this.colbarcode.Visible = true;
+            this.colbarcode.VisibleIndex = 1;
+            this.colbarcode.Width = 130;
+            this.colpro_name.Caption = "Tên sách";
+            this.colpro_name.FieldName = "pro_name";
+            this.colpro_name.Name = "colpro_name";
+            this.colpro_name.Visible = true;
+            this.colpro_name.VisibleIndex = 2;
+            this.colpro_name.Width = 340;
+            this.colamount.Caption = "Số lượng";
+            this.colamount.DisplayFormat.FormatString = "#,0";
+            this.colamount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colamount.FieldName = "amount";
+            this.colamount.Name = "colamount";
+            this.colamount.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "amount", "{0:#,0}") });
+            this.colamount.Visible = true;
+            this.colamount.VisibleIndex = 3;
+            this.colamount.Width = 110;
+            this.coltotal.Caption = "Thành tiền";
+            this.coltotal.DisplayFormat.FormatString = "#,0";
+            this.coltotal.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.coltotal.FieldName = "total";
+            this.coltotal.Name = "coltotal";
+            this.coltotal.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "total", "{0:#,0}") });
+            this.coltotal.Visible = true;
+            this.coltotal.VisibleIndex = 4;
+            this.coltotal.Width = 130;
+            this.timer1.Enabled = true;
+            this.timer1.Interval = 500;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 19F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1180, 600);
+            this.Controls.Add(this.grid_ds);
+            this.Controls.Add(this.layoutControl1);
+            this.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.Name = "frm_doanh_thu_Sach_Da_Ban";
+            this.ShowIcon = false;
+            this.Text = "Tổng thành tiền phiếu xuất";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_FormClosing);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
+            this.layoutControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grid_ds)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraEditors.LookUpEdit cmb_tuychon;
+        private DevExpress.XtraEditors.DateEdit txt_tungay;
+        private DevExpress.XtraEditors.DateEdit txt_denngay;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit chkl_cuaHang;
+        private DevExpress.XtraEditors.SimpleButton btn_xem;
+        private DevExpress.XtraEditors.SimpleButton btn_in;
+        private DevExpress.XtraEditors.SimpleButton btn_excel;
+        private DevExpress.XtraGrid.GridControl grid_ds;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn colStatePay;
+        private DevExpress.XtraGrid.Columns.GridColumn colstore_name;
+        private DevExpress.XtraGrid.Columns.GridColumn colbarcode;
+        private DevExpress.XtraGrid.Columns.GridColumn colpro_name;
+        private DevExpress.XtraGrid.Columns.GridColumn colamount;
+        private DevExpress.XtraGrid.Columns.GridColumn coltotal;
+        private System.Windows.Forms.Timer timer1;
+    }
+}

@@ -1,0 +1,279 @@
+namespace iSales.HangHoa.SLDK
+{
+    partial class frm_SoLuongDK
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.grid_ds = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.pro_code = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.pro_name = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.unit_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.quanty = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.amount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.cbo_kho = new DevExpress.XtraEditors.LookUpEdit();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.rep_ma = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.rep_ten = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.rep_dvt = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.btn_them = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_sua = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_xoa = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_in = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_excel = new DevExpress.XtraEditors.SimpleButton();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
+            this.layoutControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grid_ds)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbo_kho)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
+            this.groupControl1.SuspendLayout();
+            this.SuspendLayout();
+            this.layoutControl1.Controls.Add(this.grid_ds);
+            this.layoutControl1.Controls.Add(this.cbo_kho);
+            this.layoutControl1.Controls.Add(this.groupControl1);
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.layoutControl1.Size = new System.Drawing.Size(1000, 356);
+            this.grid_ds.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grid_ds.Location = new System.Drawing.Point(12, 46);
+            this.grid_ds.MainView = this.gridView1;
+            this.grid_ds.Name = "grid_ds";
+            this.grid_ds.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.rep_ma,
+            this.rep_ten,
+            this.rep_dvt});
+            this.grid_ds.Size = new System.Drawing.Size(976, 256);
+            this.grid_ds.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView1});
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.pro_code,
+            this.pro_name,
+            this.unit_id,
+            this.quanty,
+            this.amount});
+            this.gridView1.GridControl = this.grid_ds;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsView.ShowViewCaption = true;
+            this.gridView1.ViewCaption = "Số lượng tồn đầu kỳ (dòng chưa lưu: nhập số lượng rồi bấm Thêm)";
+            this.cbo_kho.Location = new System.Drawing.Point(110, 12);
+            this.cbo_kho.Name = "cbo_kho";
+            this.cbo_kho.Size = new System.Drawing.Size(300, 26);
+            this.cbo_kho.EditValueChanged += new System.EventHandler(this.cbo_kho_EditValueChanged);
+            this.pro_code.Caption = "Mã sách";
+            this.pro_code.ColumnEdit = this.rep_ma;
+            this.pro_code.FieldName = "pro_id";
+            this.pro_code.Name = "pro_code";
+            this.pro_code.OptionsColumn.AllowEdit = false;
+            this.pro_code.Visible = true;
+            this.pro_code.VisibleIndex = 0;
+            this.pro_code.Width = 120;
+            this.pro_name.Caption = "Tên sách";
+            this.pro_name.ColumnEdit = this.rep_ten;
+            this.pro_name.FieldName = "pro_id";
+            this.pro_name.Name = "pro_name";
+            this.pro_name.OptionsColumn.AllowEdit = false;
+            this.pro_name.Visible = true;
+            this.pro_name.VisibleIndex = 1;
+            this.pro_name.Width = 300;
+            this.unit_id.Caption = "Đơn vị tính";
+            this.unit_id.ColumnEdit = this.rep_dvt;
+            this.unit_id.FieldName = "unit_id";
+            this.unit_id.Name = "unit_id";
+            this.unit_id.OptionsColumn.AllowEdit = false;
+            this.unit_id.Visible = true;
+            this.unit_id.VisibleIndex = 2;
+            this.unit_id.Width = 100;
+            this.quanty.Caption = "Số lượng";
+            this.quanty.FieldName = "quanty";
+            this.quanty.Name = "quanty";
+            this.quanty.Visible = true;
+            this.quanty.VisibleIndex = 3;
+            this.quanty.Width = 100;
+            this.amount.Caption = "Đơn giá";
+            this.amount.FieldName = "amount";
+            this.amount.Name = "amount";
+            this.amount.Visible = true;
+            this.amount.VisibleIndex = 4;
+            this.amount.Width = 120;
+            this.rep_ma.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("pro_code", "Mã sách")});
+            this.rep_ma.DisplayMember = "pro_code";
+            this.rep_ma.Name = "rep_ma";
+            this.rep_ma.ValueMember = "pro_id";
+            this.rep_ten.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("pro_name", "Tên sách")});
+            this.rep_ten.DisplayMember = "pro_name";
+            this.rep_ten.Name = "rep_ten";
+            this.rep_ten.ValueMember = "pro_id";
+            this.rep_dvt.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("unit_name", "Đơn vị tính")});
+            this.rep_dvt.DisplayMember = "unit_name";
+            this.rep_dvt.Name = "rep_dvt";
+            this.rep_dvt.ValueMember = "unit_id";
+            this.groupControl1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupControl1.Controls.Add(this.btn_them);
+            this.groupControl1.Controls.Add(this.btn_sua);
+            this.groupControl1.Controls.Add(this.btn_xoa);
+            this.groupControl1.Controls.Add(this.btn_in);
+            this.groupControl1.Controls.Add(this.btn_excel);
+            this.groupControl1.Location = new System.Drawing.Point(12, 306);
+            this.groupControl1.Name = "groupControl1";
+            this.groupControl1.ShowCaption = false;
+            this.groupControl1.Size = new System.Drawing.Size(976, 38);
+            this.btn_them.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_them.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.btn_them.Appearance.Options.UseFont = true;
+            this.btn_them.Enabled = false;
+            this.btn_them.Image = global::iSales.Properties.Resources._new;
+            this.btn_them.Location = new System.Drawing.Point(464, 2);
+            this.btn_them.Name = "btn_them";
+            this.btn_them.Size = new System.Drawing.Size(94, 34);
+            this.btn_them.Text = "Thêm";
+            this.btn_them.ToolTip = "F2: lưu các dòng mới có số lượng";
+            this.btn_them.Click += new System.EventHandler(this.btn_them_Click);
+            this.btn_sua.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_sua.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.btn_sua.Appearance.Options.UseFont = true;
+            this.btn_sua.Enabled = false;
+            this.btn_sua.Image = global::iSales.Properties.Resources.Data;
+            this.btn_sua.Location = new System.Drawing.Point(568, 2);
+            this.btn_sua.Name = "btn_sua";
+            this.btn_sua.Size = new System.Drawing.Size(94, 34);
+            this.btn_sua.Text = "Sửa";
+            this.btn_sua.ToolTip = "F3: lưu dòng đang chọn";
+            this.btn_sua.Click += new System.EventHandler(this.btn_sua_Click);
+            this.btn_xoa.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_xoa.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.btn_xoa.Appearance.Options.UseFont = true;
+            this.btn_xoa.Enabled = false;
+            this.btn_xoa.Image = global::iSales.Properties.Resources.delete;
+            this.btn_xoa.Location = new System.Drawing.Point(672, 2);
+            this.btn_xoa.Name = "btn_xoa";
+            this.btn_xoa.Size = new System.Drawing.Size(94, 34);
+            this.btn_xoa.Text = "Xóa";
+            this.btn_xoa.ToolTip = "F6";
+            this.btn_xoa.Click += new System.EventHandler(this.btn_xoa_Click);
+            this.btn_in.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_in.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.btn_in.Appearance.Options.UseFont = true;
+            this.btn_in.Enabled = false;
+            this.btn_in.Image = global::iSales.Properties.Resources.Report_18;
+            this.btn_in.Location = new System.Drawing.Point(776, 2);
+            this.btn_in.Name = "btn_in";
+            this.btn_in.Size = new System.Drawing.Size(94, 34);
+            this.btn_in.Text = "In";
+            this.btn_in.ToolTip = "F7";
+            this.btn_in.Click += new System.EventHandler(this.btn_in_Click);
+            this.btn_excel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_excel.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.btn_excel.Appearance.Options.UseFont = true;
+            this.btn_excel.Enabled = false;
+            this.btn_excel.Image = global::iSales.Properties.Resources.Export;
+            this.btn_excel.Location = new System.Drawing.Point(880, 2);
+            this.btn_excel.Name = "btn_excel";
+            this.btn_excel.Size = new System.Drawing.Size(94, 34);
+            this.btn_excel.Text = "Exccel";
+            this.btn_excel.ToolTip = "F8";
+            this.btn_excel.Click += new System.EventHandler(this.btn_excel_Click);
+            this.timer1.Interval = 500;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem1,
+            this.layoutControlItem2,
+            this.layoutControlItem3});
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            this.layoutControlGroup1.Size = new System.Drawing.Size(1000, 356);
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlItem1.Control = this.grid_ds;
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.Size = new System.Drawing.Size(980, 294);
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem2.Control = this.groupControl1;
+            this.layoutControlItem2.Location = new System.Drawing.Point(0, 294);
+            this.layoutControlItem2.MaxSize = new System.Drawing.Size(0, 42);
+            this.layoutControlItem2.MinSize = new System.Drawing.Size(104, 42);
+            this.layoutControlItem2.Name = "layoutControlItem2";
+            this.layoutControlItem2.Size = new System.Drawing.Size(980, 42);
+            this.layoutControlItem2.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem2.TextVisible = false;
+            this.layoutControlItem3.Control = this.cbo_kho;
+            this.layoutControlItem3.Name = "layoutControlItem3";
+            this.layoutControlItem3.Text = "Cửa hàng:";
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 19F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 356);
+            this.Controls.Add(this.layoutControl1);
+            this.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.KeyPreview = true;
+            this.Name = "frm_SoLuongDK";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Số lượng hàng hóa đầu kỳ";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_SoLuongDK_FormClosing);
+            this.Load += new System.EventHandler(this.frm_SoLuongDK_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm_SoLuongDK_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
+            this.layoutControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grid_ds)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbo_kho)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
+            this.groupControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraGrid.GridControl grid_ds;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn pro_code;
+        private DevExpress.XtraGrid.Columns.GridColumn pro_name;
+        private DevExpress.XtraGrid.Columns.GridColumn unit_id;
+        private DevExpress.XtraGrid.Columns.GridColumn quanty;
+        private DevExpress.XtraGrid.Columns.GridColumn amount;
+        private DevExpress.XtraEditors.LookUpEdit cbo_kho;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit rep_ma;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit rep_ten;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit rep_dvt;
+        private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.SimpleButton btn_them;
+        private DevExpress.XtraEditors.SimpleButton btn_sua;
+        private DevExpress.XtraEditors.SimpleButton btn_xoa;
+        private DevExpress.XtraEditors.SimpleButton btn_in;
+        private DevExpress.XtraEditors.SimpleButton btn_excel;
+        private System.Windows.Forms.Timer timer1;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Linq;
+using BUSLayer;
+using iSales.HeThong;
+using Xunit;
+
+namespace iSales.Tests
+{
+    public class StartTests : IDisposable
+    {
+        readonly string oldDir = Environment.CurrentDirectory;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "isales_start_" + Guid.NewGuid().ToString("N"));
+
+        public StartTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = oldDir;
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void Login_takes_the_active_account_whose_stored_hash_matches_the_password()
+        {
+            // user_pss as Create_Admin stores it: EncryptPwd("123456"), MD5 of the MD5 hex.
+            var accounts = new[]
+            {
+                new tbl_Account { user_code = "admin", user_pss = "F59BD65F7EDAFB087A81D4DCA06C4910", users_state = true, acc_id = 7 },
+                new tbl_Account { user_code = "khoa", user_pss = "F59BD65F7EDAFB087A81D4DCA06C4910", users_state = false, acc_id = 8 },
+            }.AsQueryable();
+
+            Assert.Equal(7, frm_welcome.TimTaiKhoan(accounts, "admin", "123456").acc_id);
+            Assert.Null(frm_welcome.TimTaiKhoan(accounts, "admin", "12345"));
+            Assert.Null(frm_welcome.TimTaiKhoan(accounts, "admin", ""));
+            Assert.Null(frm_welcome.TimTaiKhoan(accounts, "khoa", "123456"));
+        }
+
+        [Fact]
+        public void The_settings_writer_saves_what_ReadConfig_reads_back()
+        {
+            Assert.True(SetupData.WWriteConfig(@"srv\SQLEXPRESS", "catsa_data", "sa", "p@ss"));
+            Assert.True(SetupData.ReadConfig());
+            Assert.Equal(new[] { @"srv\SQLEXPRESS", "catsa_data", "sa", "p@ss" }, new[] { MySQL.Server, MySQL.Database, MySQL.UserID, MySQL.Password });
+        }
+
+        [Fact]
+        public void Without_a_licence_file_the_program_stays_the_trial_version()
+        {
+            frm_welcome.BanQuyen();
+
+            Assert.Equal("Phiên bản dùng thử", MyInfo.UseStatus);
+            Assert.False(MyInfo.RealRpt);
+            Assert.False(File.Exists(iSalesClient.DRASALIALicx));
+        }
+    }
+}
