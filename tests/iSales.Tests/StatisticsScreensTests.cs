@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BUSLayer;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace iSales.Tests
+{
+    public class StatisticsScreensTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        static object Get(object o, string field) { return o.GetType().GetField(field, Any)?.GetValue(o); }
+
+        static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+
+        // Opens the screen as its ribbon handler does (an MDI child, built with false where it takes a bool),
+        // in the vi-VN culture, and sets the period 05/03/2024 - 31/03/2024 and the stores 1 and 4.
+        static void WithScreen(Type type, Action<Form> test)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("vi-VN");
+            using (var parent = new Form { IsMdiContainer = true })
+            {
+                parent.Show();
+                ConstructorInfo ctor = type.GetConstructors()[0];
+                var form = (Form)ctor.Invoke(ctor.GetParameters().Select(p => (object)false).ToArray());
+                form.MdiParent = parent;
+                form.Show();
+                ((DateEdit)Get(form, "txt_tungay")).DateTime = new DateTime(2024, 3, 5);
+                ((DateEdit)Get(form, "txt_denngay")).DateTime = new DateTime(2024, 3, 31);
+                if (Get(form, "chkl_cuaHang") is CheckedComboBoxEdit stores)
+                {
+                    stores.Properties.DataSource = new List<tbl_store> { new tbl_store { store_id = 1, store_name = "CH 1" }, new tbl_store { store_id = 4, store_name = "CH 4" } };
+                    stores.Properties.DisplayMember = "store_name";
+                    stores.Properties.ValueMember = "store_id";
+                    stores.CheckAll();
+                }
+                try { test(form); }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(KiemKe.frm_TKE_KiemKe_HH), "tbl_invendetail")]
+        [InlineData(typeof(NXT.frm_TKE_TON_KHO), "p1.pro_name")]
+        [InlineData(typeof(BaoCaoALNOVAN.frm_bc_main), "gia_von")]
+        [InlineData(typeof(BaoCaoBH.SLDaBan.frm_SL_Sach_Da_Ban), "debtAmt")]
+        [InlineData(typeof(BaoCaoBH.SLDaBan.frm_SL_Sach_Da_Ban_CT), "note_detail")]
+        [InlineData(typeof(BaoCaoBH.CNO_SachBan.frm_SL_Sach_No_Da_Ban), "tbl_cus_stock_paid_detail")]
+        [InlineData(typeof(BaoCaoBH.DoanhThu.frm_doanh_thu_Sach_Da_Ban), "StatePay")]
+        public void Stock_and_book_statistics_query_the_checked_stores_over_the_period(Type screen, string ownColumn)
+        {
+            WithScreen(screen, form =>
+            {
+                string sql = (string)Call(form, "TaoSQL");
+
+                Assert.Contains(ownColumn, sql);
+                Assert.Contains("(1,4)", sql);
+                Assert.Contains("'2024-03-05'", sql);
+                Assert.Contains("'2024-03-31'", sql);
+                ((CheckedComboBoxEdit)Get(form, "chkl_cuaHang")).EditValue = "";
+                Assert.Null(Call(form, "TaoSQL"));
+            });
+        }
+
+        [Fact]
+        public void Loyalty_points_statistics_query_the_period()
+        {
+            WithScreen(typeof(KHACHHANG.frm_TKE_KH_DiemTL), form =>
+            {
+                string sql = (string)Call(form, "TaoSQL");
+
+                Assert.Contains("datediff(d, '2024-03-05', e.date_reg) >= 0 and datediff(d, e.date_reg, '2024-03-31') >= 0", sql);
+            });
+        }
+
+        [Fact]
+        public void Purchase_cycle_passes_the_stores_and_the_period_as_parameters()
+        {
+            WithScreen(typeof(BanHang.frm_tke_chuky_khachang), form =>
+            {
+                var parameters = ((SqlParameter[])Call(form, "ThamSo")).ToDictionary(p => p.ParameterName, p => p.Value);
+                string sql = (string)Get(form, "sql_chuky");
+
+                Assert.Equal("1,4", parameters["@stores"]);
+                Assert.Equal(new DateTime(2024, 3, 5), parameters["@tungay"]);
+                Assert.Equal(new DateTime(2024, 3, 31), parameters["@denngay"]);
+                Assert.Contains("',' + @stores + ',' like '%,' + cast(i.store_id as varchar(10)) + ',%'", sql);
+                Assert.Contains("datediff(d, @tungay, t.date_f) >= 0 and datediff(d, t.date_f, @denngay) >= 0", sql);
+            });
+        }
+
+        [Fact]
+        public void Customer_debt_is_limited_to_the_checked_stores()
+        {
+            WithScreen(typeof(BanHang.frm_tke_congno_kh), form => Assert.Equal("store_id in (1,4)", Call(form, "WhereStock")));
+        }
+
+        [Fact]
+        public void Summary_report_values_goods_in_out_and_in_stock_at_the_product_price()
+        {
+            var row = new rpt_nxt_ngay { amt_sale = 10000, slg_dk = 2, slg_n = 5, slg_nt = 1, slg_nx = 3, slg_x = 4, slg_xvp = 1, slg_xcn = 2, slg_xt = 1, slg_xch = 1, slg_tc = 3 };
+
+            var x = (rpt_xnt_ngay_giavon)typeof(BaoCaoALNOVAN.frm_bc_main).GetMethod("GiaVon", Any).Invoke(null, new object[] { row });
+
+            Assert.Equal(7, x.slg_x);
+            Assert.Equal(70000, x.ttien_x);
+            Assert.Equal(20000, x.ttien_dk);
+            Assert.Equal(50000, x.ttien_n);
+            Assert.Equal(10000, x.ttien_n_tra);
+            Assert.Equal(30000, x.ttien_nc);
+            Assert.Equal(30000, x.ttien_c);
+        }
+
+        [Fact]
+        public void Customer_debt_detail_totals_the_stores_counting_a_missing_amount_as_zero()
+        {
+            var rows = new[]
+            {
+                new rpt_cong_no_khach_hang { amount_f = 100000, amount = 50000, remain = 150000 },
+                new rpt_cong_no_khach_hang { amount = 20000, paid = 20000, remain = 0 }
+            };
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                string text = (string)typeof(BanHang.frm_congno_khachang_chitiet).GetMethod("TongKet", Any).Invoke(null, new object[] { rows });
+
+                Assert.Equal("Nợ đầu kỳ: 100,000    Phát sinh: 70,000    Đã trả: 20,000    Còn nợ: 150,000", text);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+    }
+}
