@@ -65,6 +65,7 @@ namespace DevExpress.XtraGrid
                 {
                     Controls.Add(view.Host);
                     view.Host.BringToFront();
+                    view.KeyDown += (s, e) => OnKeyDown(e);
                     if (dataSource != null) view.Bind(dataSource);
                 }
             }

@@ -5,7 +5,7 @@ namespace iSales.HeThong
 {
     /// <summary>
     /// Busy dialog: shows its caption, waits the given milliseconds, then runs _SaveData on the UI thread and
-    /// closes itself. Works shown modal or modeless.
+    /// closes itself; an error of the callback is shown. Works shown modal or modeless.
     /// </summary>
     public partial class frm_Loading_Save : DevExpress.XtraEditors.XtraForm
     {
@@ -34,6 +34,10 @@ namespace iSales.HeThong
             try
             {
                 _SaveData?.Invoke();
+            }
+            catch (Exception ex)
+            {
+                BUSLayer.Alert.Stop(BUSLayer.uulti.GetFullError(ex));
             }
             finally
             {

@@ -84,10 +84,14 @@ namespace iSales.BaoCaoBH.InBill
                         if (hoa_don.Count == 0) { this.Close(); return; }
                         var ds = new System.Data.DataSet("ds_bill");
                         ds.Tables.Add(hoa_don.ToDataTable());
+                        ds.Tables[0].TableName = "hoa_don";
                         if (loai == PhieuThuNo)
+                        {
                             ds.Tables.Add(db.tbl_cus_stock_paid_detail.Where(x => x.exwardID == Exward_ID)
                                 .Join(db.tbl_product, d => d.pro_id, p => p.pro_id, (d, p) => new { d.order_num, d.date_reg, p.pro_code, p.pro_name, d.amount, d.curr_debt, d.paid })
                                 .OrderBy(x => x.date_reg).ToList().ToDataTable());
+                            ds.Tables[1].TableName = "thu_no";
+                        }
                         rpt_bill.SetDataSource(ds);
 
                         var hd = hoa_don[0];
