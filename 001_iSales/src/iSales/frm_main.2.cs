@@ -312,6 +312,7 @@ namespace iSales
             {
                 frm_import1 = new HeThong.frm_import();
                 frm_import1.MdiParent = this;
+                HeThong.frm_import.isOpened = true;
                 frm_import1.Show();
             }
             frm_import1.Focus();

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using BUSLayer;
+using DevExpress.XtraEditors;
+using MappingContext;
+using Xunit;
+
+namespace iSales.Tests
+{
+    public class MessagingTests
+    {
+        static T Get<T>(object form, string field) { return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); }
+
+        /// <summary>Clicks the button through its handler and answers the message boxes it shows; returns their texts.</summary>
+        static List<string> Click(Form form, string handler)
+        {
+            var shown = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) ?? box.Text));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            return shown;
+        }
+
+        static T Open<T>(params tbl_customers[] customers) where T : XtraForm, new()
+        {
+            var form = new T();
+            form.Show();
+            Get<Timer>(form, "timer1").Enabled = false;
+            Get<DevExpress.XtraGrid.GridControl>(form, "grid_ds").DataSource = customers.ToList();
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").SelectAll();
+            Get<SimpleButton>(form, "btn_gui").Enabled = true;
+            return form;
+        }
+
+        /// <summary>A one-connection SMTP server on 127.0.0.1 that returns every line the client sent.</summary>
+        static Task<string> SmtpServer(TcpListener listener)
+        {
+            return Task.Run(() =>
+            {
+                var said = new StringBuilder();
+                using (var client = listener.AcceptTcpClient())
+                using (var stream = client.GetStream())
+                {
+                    var reader = new StreamReader(stream);
+                    var writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
+                    writer.WriteLine("220 localhost");
+                    bool data = false;
+                    for (string line; (line = reader.ReadLine()) != null;)
+                    {
+                        said.AppendLine(line);
+                        if (data) { if (line == ".") { data = false; writer.WriteLine("250 OK"); } }
+                        else if (line.StartsWith("DATA")) { data = true; writer.WriteLine("354 Go on"); }
+                        else if (line.StartsWith("QUIT")) { writer.WriteLine("221 Bye"); break; }
+                        else writer.WriteLine("250 OK");
+                    }
+                }
+                return said.ToString();
+            });
+        }
+
+        [Fact]
+        public async Task An_email_entered_on_frm_email_reaches_the_listener_for_the_valid_addresses_only()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Task<string> received = SmtpServer(listener);
+                using (var form = Open<EmailMaketing.frm_email>(new tbl_customers { cus_name = "Không email" }, new tbl_customers { cus_name = "Sai", email = "khong-hop-le" }))
+                {
+                    Get<TextEdit>(form, "txt_smtp").Text = "127.0.0.1";
+                    Get<TextEdit>(form, "txt_port").Text = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+                    Get<TextEdit>(form, "txt_email").Text = "cuahang@example.com";
+                    Get<TextEdit>(form, "txt_tieude").Text = "Khuyen mai";
+                    Get<MemoEdit>(form, "txt_noidung").Text = "<b>Giam 10%</b>";
+
+                    Assert.Equal(new[] { "Khách hàng được chọn không có email hợp lệ!" }, Click(form, "btn_gui_Click"));
+                    Assert.False(received.IsCompleted);
+
+                    Get<DevExpress.XtraGrid.GridControl>(form, "grid_ds").DataSource = new List<tbl_customers> { new tbl_customers { email = "khong-hop-le" }, new tbl_customers { email = " an@example.com " } };
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").SelectAll();
+                    Assert.Equal(new[] { "Đã gửi email đến 1 địa chỉ!" }, Click(form, "btn_gui_Click"));
+                }
+                Assert.Same(received, await Task.WhenAny(received, Task.Delay(10000)));
+                string mail = await received;
+                Assert.Contains("MAIL FROM:<cuahang@example.com>", mail);
+                Assert.Single(mail.Split('\n'), l => l.StartsWith("RCPT TO:"));
+                Assert.Contains("RCPT TO:<an@example.com>", mail);
+                Assert.Contains("Subject: Khuyen mai", mail);
+                Assert.Contains("Content-Type: text/html", mail);
+                Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("<b>Giam 10%</b>")), mail);
+            }
+            finally { listener.Stop(); }
+        }
+
+        [Fact]
+        public void frm_sms_refuses_customers_without_a_phone_and_reports_a_port_it_cannot_open()
+        {
+            using (var form = Open<SmsMarketing.frm_sms>(new tbl_customers { cus_name = "Không số", phone = " " }))
+            {
+                Assert.Equal(new[] { "Khách hàng được chọn không có số điện thoại!" }, Click(form, "btn_gui_Click"));
+
+                Get<DevExpress.XtraGrid.GridControl>(form, "grid_ds").DataSource = new List<tbl_customers> { new tbl_customers { cel_phone = "0909000111" } };
+                Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").SelectAll();
+                Get<ComboBoxEdit>(form, "cmb_port").Text = "/dev/khong_co_cong";
+                Assert.StartsWith("Không mở được cổng /dev/khong_co_cong!", Click(form, "btn_gui_Click").Single());
+            }
+        }
+
+        [Fact]
+        public void Import_refuses_the_workbook_rows_whose_code_column_was_not_mapped()
+        {
+            var excel = new ExcelContext(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "hanghoa.xlsx"));
+            excel.OpenSheet(0);
+            var map = excel.DefaultColumns(DefaultTable.GetTable(DefColumns.Stocks));
+            map.Rows[1]["Selected"] = "1";
+            DataTable rows = excel.GetTable(map);
+            rows.Columns.Add("RowNum", typeof(int));
+            rows.Columns.Add("DevNum", typeof(int));
+            for (int i = 0; i < rows.Rows.Count; i++) rows.Rows[i]["DevNum"] = i + 1;
+
+            var import = new ImportContext();
+            int errors = 0;
+            iSales_Entities db = uulti.iSalesUpdate();
+            Assert.True(import.SaveData(ref db, DefColumns.Stocks, ref errors, rows));
+            Assert.Equal(3, errors);
+            Assert.Equal(new[] { 1, 2, 3 }, import.NumberError);
+            Assert.Equal("Dòng 2, mã kho rỗng!", import.SomeError[1]);
+        }
+
+        [Fact]
+        public void The_screens_open_as_mdi_children_and_clear_their_flag_on_closing()
+        {
+            using (var main = new Form { IsMdiContainer = true })
+            {
+                main.Show();
+                var screens = new List<Tuple<Form, Func<bool>>>
+                {
+                    Tuple.Create<Form, Func<bool>>(new EmailMaketing.frm_email(), () => EmailMaketing.frm_email.isOpened),
+                    Tuple.Create<Form, Func<bool>>(new SmsMarketing.frm_sms(), () => SmsMarketing.frm_sms.isOpened),
+                    Tuple.Create<Form, Func<bool>>(new Sticky.frm_stick_list(), () => Sticky.frm_stick_list.isopened),
+                    Tuple.Create<Form, Func<bool>>(new HeThong.frm_import(), () => HeThong.frm_import.isOpened),
+                    Tuple.Create<Form, Func<bool>>(new HeThong.frm_donggoi_data(), () => false),
+                };
+                EmailMaketing.frm_email.isOpened = SmsMarketing.frm_sms.isOpened = Sticky.frm_stick_list.isopened = HeThong.frm_import.isOpened = true;
+                foreach (var screen in screens)
+                {
+                    screen.Item1.MdiParent = main;
+                    screen.Item1.Show();
+                    Assert.True(screen.Item1.Visible);
+                    screen.Item1.Close();
+                    Assert.False(screen.Item2());
+                }
+            }
+        }
+    }
+}
