@@ -68,7 +68,12 @@ namespace iSales.KiemKe
                     var kho = db.Database.SqlQuery<tbl_store>(catsa_queries.rpt_getStockShared(AccLogin.Acc_Full, AccLogin.emp_id)).ToList();
                     cmb_kho.Properties.DataSource = kho;
                     if (isedit) NapDL(db);
-                    else cmb_kho.EditValue = kho.Select(x => (int?)x.store_id).FirstOrDefault();
+                    else
+                    {
+                        // Cleared first so that choosing the same store again still gives a new count its number.
+                        cmb_kho.EditValue = null;
+                        cmb_kho.EditValue = kho.Select(x => (int?)x.store_id).FirstOrDefault();
+                    }
                 }
             }
             catch (Exception ex) { Alert.Stop(string.Format("Có lỗi xãy ra trong khi nạp phiếu kiểm kê.\n\n({0})", uulti.GetFullError(ex))); }

@@ -69,6 +69,8 @@ namespace iSales.NhapHang
                     cmb_ncc.Properties.DataSource = db.tbl_provider.OrderBy(x => x.prov_name).ToList();
                     var kho = db.Database.SqlQuery<tbl_store>(catsa_queries.rpt_getStockShared(AccLogin.Acc_Full, AccLogin.emp_id)).ToList();
                     cmb_kho.Properties.DataSource = kho;
+                    // Cleared first so that choosing the same store again still gives a new slip its number.
+                    cmb_kho.EditValue = null;
                     cmb_kho.EditValue = kho.Select(x => (int?)x.store_id).FirstOrDefault();
                     if (isedit) NapDL(db);
                 }

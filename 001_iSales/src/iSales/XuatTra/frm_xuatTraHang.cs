@@ -76,7 +76,12 @@ namespace iSales.XuatTra
                     cmb_chGiao.Properties.DataSource = dsCuaHang;
                     cmb_chNhan.Properties.DataSource = db.tbl_store.OrderBy(x => x.store_code).ToList();
                     if (isedit) NapDL(db);
-                    else cmb_chGiao.EditValue = dsCuaHang.Select(x => (int?)x.store_id).FirstOrDefault();
+                    else
+                    {
+                        // Cleared first so that choosing the same store again still gives a new slip its number.
+                        cmb_chGiao.EditValue = null;
+                        cmb_chGiao.EditValue = dsCuaHang.Select(x => (int?)x.store_id).FirstOrDefault();
+                    }
                 }
             }
             catch (Exception ex) { Alert.Stop(string.Format("Có lỗi xãy ra trong khi nạp phiếu trả hàng.\n\n({0})", uulti.GetFullError(ex))); }
