@@ -176,7 +176,45 @@ namespace DevExpress.XtraLayout
         }
 
         public void BeginInit() { }
-        public void EndInit() { Attach(root); Invalidate(); }
+        public void EndInit() { Attach(root); Anchor(); Invalidate(); }
+
+        /// <summary>
+        /// Lets the layout follow a resize as the items' places imply: an item whose column or row ends at the
+        /// layout's edge (directly or through fixed-size items after it) grows with it, or moves with it when its
+        /// own size is fixed by MaxSize.
+        /// </summary>
+        void Anchor()
+        {
+            if (root == null) return;
+            var items = new System.Collections.Generic.List<LayoutControlItem>();
+            Collect(root, items);
+            Size full = root.Size.IsEmpty ? ClientSize : root.Size;
+            foreach (var item in items.Where(i => i.Control != null))
+            {
+                bool down = Chain(item, items, full, true), right = Chain(item, items, full, false);
+                AnchorStyles a = down ? (item.MaxSize.Height > 0 ? AnchorStyles.Bottom : AnchorStyles.Top | AnchorStyles.Bottom) : AnchorStyles.Top;
+                a |= right ? (item.MaxSize.Width > 0 ? AnchorStyles.Right : AnchorStyles.Left | AnchorStyles.Right) : AnchorStyles.Left;
+                item.Control.Anchor = a;
+            }
+        }
+
+        static void Collect(LayoutControlGroup group, System.Collections.Generic.List<LayoutControlItem> items)
+        {
+            foreach (var i in group.Items)
+            {
+                if (i is LayoutControlItem ci) items.Add(ci);
+                else if (i is LayoutControlGroup g) Collect(g, items);
+            }
+        }
+
+        static bool Chain(LayoutControlItem item, System.Collections.Generic.List<LayoutControlItem> items, Size full, bool vertical)
+        {
+            var r = new Rectangle(item.Location, item.Size);
+            if ((vertical ? r.Bottom : r.Right) >= (vertical ? full.Height : full.Width) - 24) return true;
+            var next = items.Where(o => o != item && (vertical ? o.Location.Y == r.Bottom && o.Location.X < r.Right && o.Location.X + o.Size.Width > r.Left
+                                                               : o.Location.X == r.Right && o.Location.Y < r.Bottom && o.Location.Y + o.Size.Height > r.Top)).ToList();
+            return next.Count > 0 && next.All(o => (vertical ? o.MaxSize.Height : o.MaxSize.Width) > 0 && Chain(o, items, full, vertical));
+        }
         public void BeginUpdate() { }
         public void EndUpdate() { Attach(root); Invalidate(); }
         public void BestFit() { }
