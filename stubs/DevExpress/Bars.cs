@@ -542,6 +542,8 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
         }
 
+        /// <summary>The designer's height is the ribbon's; the menu bar keeps its own.</summary>
+        public new Size Size { get { return base.Size; } set { base.Size = new Size(value.Width, base.Size.Height); } }
         public RibbonPageCollection Pages { get; }
         public RibbonBarItems Items { get; } = new RibbonBarItems();
         public BarItem ExpandCollapseItem { get; } = new BarButtonItem { Visibility = BarItemVisibility.Never };
@@ -580,12 +582,13 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var group in page.Groups.Where(g => g.Visible))
                 {
                     var target = top.DropDownItems;
-                    if (page.Groups.Count > 1)
+                    if (page.Groups.Count > 1 && !string.IsNullOrEmpty(group.Text))
                     {
                         var sub = new ToolStripMenuItem(group.Text);
                         top.DropDownItems.Add(sub);
                         target = sub.DropDownItems;
                     }
+                    else if (target.Count > 0) target.Add(new ToolStripSeparator());
                     foreach (var link in group.ItemLinks)
                     {
                         if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
@@ -613,6 +616,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         void Build()
         {
+            while (Items.Count > 0) Items[0].Dispose();
             foreach (var link in ItemLinks)
             {
                 var entry = new ToolStripStatusLabel(link.Item.Caption, link.Item.ImageOptions.Image) { Visible = link.Item.IsVisible, Enabled = link.Item.Enabled };
