@@ -93,18 +93,15 @@ namespace DevExpress.XtraBars
         internal bool IsVisible { get { return visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing; } }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
-        public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public int ImageIndex { get; set; } = -1;
         public string Hint { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarMenuMerge MergeType { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject ItemAppearance { get { return Appearance; } }
         public BarManager Manager { get; set; }
         public string Description { get; set; }
         public event ItemClickEventHandler ItemClick;
@@ -157,37 +154,6 @@ namespace DevExpress.XtraBars
         public BarButtonItem(BarManager manager, string caption) : base(manager, caption) { }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool Down { get; set; }
-        public bool AllowAllUp { get; set; }
-        public object DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
-    }
-
-    public class BarLargeButtonItem : BarButtonItem { }
-
-    public class BarCheckItem : BarItem
-    {
-        bool isChecked;
-        public bool Checked { get { return isChecked; } set { isChecked = value; CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public event ItemClickEventHandler CheckedChanged;
-        protected override void OnClick(ItemClickEventArgs e) { Checked = !Checked; base.OnClick(e); }
-    }
-
-    public class BarStaticItem : BarItem
-    {
-        public StringAlignment TextAlignment { get; set; }
-        public bool AutoSize { get; set; }
-        public int Width { get; set; }
-    }
-
-    public class BarHeaderItem : BarItem { }
-
-    public class BarEditItem : BarItem
-    {
-        public object EditValue { get; set; }
-        public XtraEditors.Repository.RepositoryItem Edit { get; set; }
-        public int EditWidth { get; set; }
-        public event EventHandler EditValueChanged;
-        internal void RaiseEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>A sub-menu: its links (LinksPersistInfo, ItemLinks, AddItem) become entries below it.</summary>
@@ -252,32 +218,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class PopupMenu : Component
-    {
-        public PopupMenu() { }
-        public PopupMenu(IContainer container) { container?.Add(this); }
-        public BarManager Manager { get; set; }
-        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public void ShowPopup(Point screenPoint)
-        {
-            var menu = new ContextMenuStrip();
-            foreach (var info in LinksPersistInfo) menu.Items.Add(info.Item.CreateMenuItem(new BarItemLink(info.Item, info.BeginGroup)));
-            foreach (var link in ItemLinks) menu.Items.Add(link.Item.CreateMenuItem(link));
-            menu.Show(screenPoint);
-        }
-    }
-
-    public class BarOptions
-    {
-        public bool UseWholeRow { get; set; }
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool DrawDragBorder { get; set; } = true;
-        public bool MultiLine { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool DrawBorder { get; set; } = true;
-    }
-
     /// <summary>A toolbar: a ToolStrip with one entry per link, shown in the manager's dock control.</summary>
     public class Bar
     {
@@ -286,11 +226,8 @@ namespace DevExpress.XtraBars
         public Bar(BarManager manager, string name) : this() { BarName = name; manager?.Bars.Add(this); }
         public string BarName { get; set; }
         public string Text { get; set; }
-        public int DockCol { get; set; }
-        public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public Point FloatLocation { get; set; }
-        public BarOptions OptionsBar { get; } = new BarOptions();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public bool Visible { get { return Strip.Visible; } set { Strip.Visible = value; } }
@@ -347,14 +284,11 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; } = new BarDockControls();
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
-        public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public BarAndDockingController Controller { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
         public ImageCollection Images { get; set; }
-        public object LargeImages { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
 
@@ -393,16 +327,12 @@ namespace DevExpress.XtraBars
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
         public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     public class SubMenuAppearances
     {
         public AppearanceObject MenuBar { get; } = new AppearanceObject();
         public AppearanceObject Menu { get; } = new AppearanceObject();
-        public AppearanceObject MenuCaption { get; } = new AppearanceObject();
-        public AppearanceObject SideStrip { get; } = new AppearanceObject();
     }
 
     public class ControllerAppearancesBar
@@ -411,14 +341,12 @@ namespace DevExpress.XtraBars
         public AppearanceObject Dock { get; } = new AppearanceObject();
         public Font ItemsFont { get; set; }
         public SubMenuAppearances SubMenu { get; } = new SubMenuAppearances();
-        public AppearanceObject StatusBarAppearance { get; } = new AppearanceObject();
     }
 
     public class ControllerAppearancesRibbon
     {
         public AppearanceObject FormCaption { get; } = new AppearanceObject();
         public AppearanceObject Item { get; } = new AppearanceObject();
-        public AppearanceObject ItemDescription { get; } = new AppearanceObject();
         public AppearanceObject ItemDescriptionDisabled { get; } = new AppearanceObject();
         public AppearanceObject ItemDescriptionHovered { get; } = new AppearanceObject();
         public AppearanceObject ItemDescriptionPressed { get; } = new AppearanceObject();
@@ -475,7 +403,6 @@ namespace DevExpress.XtraBars.Ribbon
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, TabletOffice, OfficeUniversal, Office2019, MacOffice }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
-    public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
 
     public class RibbonPageGroup
     {
@@ -485,9 +412,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public string Text { get; set; }
         public bool Visible { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
@@ -550,13 +474,8 @@ namespace DevExpress.XtraBars.Ribbon
         public int MaxItemId { get; set; }
         public BarAndDockingController Controller { get; set; }
         public BarItemImageOptions ApplicationButtonImageOptions { get; } = new BarItemImageOptions();
-        public string ApplicationButtonText { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
-        public bool ShowApplicationButton { get; set; } = true;
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-        public bool ShowToolbarCustomizeItem { get; set; } = true;
-        public bool ShowExpandCollapseButton { get; set; } = true;
-        public bool ShowQatLocationSelector { get; set; } = true;
         public bool Minimized { get; set; }
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public RibbonStatusBar StatusBar { get; set; }
@@ -638,7 +557,6 @@ namespace DevExpress.XtraBars.Ribbon
             set { ribbon = value; if (value != null) MainMenuStrip = value; }
         }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 }
 
@@ -662,10 +580,8 @@ namespace DevExpress.XtraBars.Docking
                 base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None;
             }
         }
-        public DockingStyle SavedDock { get; set; }
         public Guid ID { get; set; }
         public Size OriginalSize { get; set; }
-        public Size FloatSize { get; set; }
         public Point FloatLocation { get; set; }
         public DockVisibility Visibility { get { return Visible ? DockVisibility.Visible : DockVisibility.Hidden; } set { Visible = value != DockVisibility.Hidden; } }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
@@ -709,13 +625,6 @@ namespace DevExpress.XtraTab
 {
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InAllTabPagesAndTabControlHeader, InActiveTabPageAndTabControlHeader, InTabControlHeader }
 
-    public class XtraTabPage : TabPage { }
-
-    public class XtraTabControl : TabControl
-    {
-        public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
-        public TabPageCollection TabPages2 { get { return TabPages; } }
-    }
 }
 
 namespace DevExpress.XtraTabbedMdi

@@ -48,15 +48,12 @@ namespace DevExpress.XtraEditors
         public bool ShowIcon { get { return form.ShowIcon; } set { form.ShowIcon = value; } }
     }
 
-    public class XtraUserControl : UserControl { }
-
     public class ImageOptions
     {
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
         public ImageLocation Location { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public object ImageList { get; set; }
     }
 
     public class StyleController : Component
@@ -122,13 +119,6 @@ namespace DevExpress.XtraEditors
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
     }
 
-    public class SplitContainerControl : SplitContainer
-    {
-        public SplitterPanel Panel1Control { get { return Panel1; } }
-        public int SplitterPosition { get { return SplitterDistance; } set { SplitterDistance = value; } }
-        public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
-    }
-
     /// <summary>Text editor: a TextBox whose EditValue keeps the value it was given.</summary>
     public class TextEdit : TextBox, ISupportInitialize
     {
@@ -146,7 +136,6 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
         public new BorderStyles BorderStyle { get; set; }
-        public bool EnterMoveNextControl { get; set; }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -451,10 +440,6 @@ namespace DevExpress.XtraEditors
             SelectedIndex = -1;
         }
 
-        public object GetColumnValue(string fieldName)
-        {
-            return SelectedItem == null ? null : ListHelper.GetValue(SelectedItem, fieldName);
-        }
 
         public object GetSelectedDataRow() { return SelectedItem; }
 
@@ -514,8 +499,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemGridLookUpEdit Properties { get { return (RepositoryItemGridLookUpEdit)base.Properties; } }
         public string AutoSearchText { get { return SelectedIndex < 0 ? Text : ""; } }
     }
-
-    public class SearchLookUpEdit : GridLookUpEdit { }
 
     /// <summary>A combo of check boxes: EditValue is the checked values joined by Properties.SeparatorChar.</summary>
     public class CheckedComboBoxEdit : ButtonEdit
@@ -590,7 +573,6 @@ namespace DevExpress.XtraEditors
             UpdateValue();
         }
 
-        public void SetEditValue(object value) { EditValue = value; }
 
         protected override void OnShowPopup()
         {
@@ -620,17 +602,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SpinEdit : TextEdit
-    {
-        public decimal Value
-        {
-            get { decimal.TryParse(Convert.ToString(EditValue), out decimal d); return d; }
-            set { EditValue = value; }
-        }
-    }
-
-    public class CalcEdit : SpinEdit { }
-
     /// <summary>A container shown as the drop-down of a PopupContainerEdit.</summary>
     public class PopupContainerControl : PanelControl
     {
@@ -658,34 +629,6 @@ namespace DevExpress.XtraEditors
         }
 
         public new void ClosePopup() { drop?.Close(); }
-    }
-
-    public class ListBoxControl : ListBox
-    {
-        public new object DataSource { get { return base.DataSource; } set { base.DataSource = ListHelper.ToList(value); } }
-    }
-
-    public class CheckedListBoxControl : CheckedListBox
-    {
-        public new object DataSource { get { return base.DataSource; } set { base.DataSource = ListHelper.ToList(value); } }
-    }
-
-    public class PictureEdit : PictureBox
-    {
-        public object EditValue { get { return Image; } set { Image = value as Image; } }
-        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
-    }
-
-    public class ProgressBarControl : ProgressBar
-    {
-        public object EditValue { get { return Value; } set { Value = Convert.ToInt32(value); } }
-    }
-
-    public class HyperLinkEdit : TextEdit { }
-
-    public class XtraScrollableControl : Panel
-    {
-        public XtraScrollableControl() { AutoScroll = true; }
     }
 
     /// <summary>Reads values from list items: DataRowView columns or properties by name.</summary>

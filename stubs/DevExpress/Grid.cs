@@ -29,8 +29,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         object dataSource;
         BaseView mainView;
@@ -49,7 +47,6 @@ namespace DevExpress.XtraGrid
             set { dataSource = value; (mainView as GridView)?.Bind(value); }
         }
 
-        public string DataMember { get; set; }
 
         public BaseView MainView
         {
@@ -71,14 +68,11 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView DefaultView { get { return mainView; } }
-        public BaseView FocusedView { get { return mainView; } set { } }
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
         public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
 
         public void RefreshDataSource() { (mainView as GridView)?.Bind(dataSource); }
@@ -101,7 +95,6 @@ namespace DevExpress.XtraGrid
                 dialog.ShowDialog(FindForm());
         }
 
-        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
 
         public void Print()
         {
@@ -110,7 +103,6 @@ namespace DevExpress.XtraGrid
 
         /// <summary>Writes the visible columns and rows (their display text) to an .xlsx workbook.</summary>
         public void ExportToXlsx(string path) { Printable.ExportToXlsx(path); }
-        public void ExportToXls(string path) { Printable.ExportToXlsx(path); }
     }
 
     public class ViewCollection : Collection<BaseView>
@@ -145,8 +137,6 @@ namespace DevExpress.XtraGrid
     {
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
-
-    public enum ColumnGroupSummaryLocation { Default, Group, Footer }
 
     public class GridSummaryItem
     {
@@ -212,11 +202,8 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; Changed?.Invoke(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public DefaultBoolean AllowGroup { get; set; }
-        public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool TabStop { get; set; } = true;
     }
@@ -225,7 +212,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public AutoFilterCondition AutoFilterCondition { get; set; }
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     public class GridColumnSummaryItemCollection : Collection<GridColumnSummaryItem>
@@ -284,12 +270,8 @@ namespace DevExpress.XtraGrid.Columns
             set { visibleIndex = value; visible = value >= 0; Changed(); }
         }
         public int Width { get { return width; } set { width = value; Changed(); } }
-        public int MinWidth { get; set; }
-        public int MaxWidth { get; set; }
         public int GroupIndex { get { return groupIndex; } set { groupIndex = value; Changed(); } }
-        public int SortIndex { get; set; } = -1;
         public ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; Changed(); } }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();
@@ -305,13 +287,9 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public FixedStyle Fixed { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
-        public Type ColumnType { get { return View?.FieldType(FieldName) ?? typeof(object); } }
         public void BestFit() { }
         public override string ToString() { return Caption; }
     }
@@ -326,8 +304,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); }
         }
 
-        public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
-        public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
 
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
 
@@ -368,7 +344,6 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
     {
         public void AddRange(GridColumnSortInfo[] items) { foreach (var i in items) { i.Column.SortOrder = i.SortOrder; Add(i); } }
-        public void ClearAndAddRange(GridColumnSortInfo[] items) { Clear(); AddRange(items); }
     }
 }
 
@@ -383,7 +358,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
         public virtual void RefreshData() { }
-        public virtual void LayoutChanged() { }
         public virtual void SaveLayoutToXml(string xmlFile) { }
         public virtual void RestoreLayoutFromXml(string xmlFile) { }
     }
@@ -396,8 +370,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; internal set; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; internal set; }
-        public int GroupRowHandle { get; internal set; }
-        public bool IsForGroupRow { get { return false; } }
     }
 
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
@@ -420,14 +392,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
-
-    public class InitNewRowEventArgs : EventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
-    }
-
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
     public class ValidateRowEventArgs : EventArgs
     {
@@ -457,9 +421,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
         public bool InRow { get { return RowHandle >= 0; } }
-        public bool InRowCell { get { return RowHandle >= 0 && Column != null; } }
         public bool InColumn { get; internal set; }
-        public bool InDataRow { get { return InRow; } }
     }
 }
 
@@ -483,17 +445,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowViewCaption { get { return showViewCaption; } set { showViewCaption = value; Changed?.Invoke(); } }
         public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; Changed?.Invoke(); } }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool ShowColumnHeaders { get; set; } = true;
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public DefaultBoolean ShowButtonMode { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
     }
 
     public class GridOptionsBehavior
@@ -503,11 +456,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get { return editable; } set { editable = value; Changed?.Invoke(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed?.Invoke(); } }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
     }
 
     public class GridOptionsSelection
@@ -516,18 +465,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool multiSelect;
         public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
         public GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
     }
 
     public class GridOptionsDetail
     {
         public DetailMode DetailMode { get; set; }
-        public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowExpandEmptyDetails { get; set; }
-        public bool SmartDetailExpand { get; set; } = true;
     }
 
     public class GridOptionsCustomization
@@ -536,37 +478,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-    }
-
-    public class GridOptionsFind
-    {
-        public bool AlwaysVisible { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-    }
-
-    public class GridOptionsPrint
-    {
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool AutoWidth { get; set; } = true;
     }
 
     public class GridViewAppearances
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
     }
 
@@ -575,7 +494,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
 
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
@@ -709,14 +627,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
-        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
-        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public Rectangle CustomizationFormBounds { get; set; }
         public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } set { } }
         public string GroupFormat { get; set; }
-        public string ActiveFilterString { get { return extraFilter ?? ""; } set { extraFilter = value; ApplyColumnsFilterEx(); } }
         public BaseView ParentView { get; internal set; }
 
         public override string ViewCaption
@@ -739,7 +653,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown;
-        public event InitNewRowEventHandler InitNewRow;
         public event ValidateRowEventHandler ValidateRow;
         public event MasterRowEmptyEventHandler MasterRowEmpty;
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
@@ -763,14 +676,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             UpdateFooter();
         }
 
-        internal Type FieldType(string field)
-        {
-            if (bound is System.Data.DataView dv) return dv.Table.Columns.Contains(field) ? dv.Table.Columns[field].DataType : null;
-            if (bound == null) return null;
-            var prop = ListBindingHelperProperties().Find(field, true);
-            return prop?.PropertyType;
-        }
-
         PropertyDescriptorCollection ListBindingHelperProperties() { return ListBindingHelper.GetListItemProperties(bound); }
 
         /// <summary>Binds the view to a data source: the rows shown are the source's, filtered and sorted as the view says.</summary>
@@ -779,7 +684,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             source = dataSource;
             int keep = FocusedRowHandle;
             IList list = ListHelper.ToList(dataSource);
-            if (list is System.Data.DataView dataView) list = dataView;
             bound = list;
             if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             binding = true;
@@ -839,11 +743,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         void ApplyColumnsFilterEx()
         {
             if (GridControl != null) Bind(source);
-            FilterApplied?.Invoke(Shown(bound) as IList);
         }
 
-        internal event Action<IList> FilterApplied;
-        internal void SetLookupSource(object dataSource) { source = dataSource; bound = ListHelper.ToList(dataSource); }
 
         public void PopulateColumns()
         {
@@ -1014,25 +915,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowCount { get { return Surface.Rows.Count; } }
-        public int DataRowCount { get { return Surface.Rows.Count; } }
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Surface.Rows.Count; }
-        public bool IsGroupRow(int rowHandle) { return false; }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle); }
-        public int GetVisibleRowHandle(int rowVisibleIndex) { return rowVisibleIndex; }
-        public int GetRowHandle(int dataSourceIndex)
-        {
-            object row = bound != null && dataSourceIndex >= 0 && dataSourceIndex < bound.Count ? bound[dataSourceIndex] : null;
-            for (int i = 0; i < Surface.Rows.Count; i++) if (ReferenceEquals(Surface.Rows[i].DataBoundItem, row)) return i;
-            return GridControl.InvalidRowHandle;
-        }
-        public int GetDataSourceRowIndex(int rowHandle) { return IsDataRow(rowHandle) && bound != null ? bound.IndexOf(GetRow(rowHandle)) : -1; }
 
         public object GetRow(int rowHandle) { return IsDataRow(rowHandle) ? Surface.Rows[rowHandle].DataBoundItem : null; }
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
         public System.Data.DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as System.Data.DataRowView)?.Row; }
-        public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
         public object GetRowCellValue(int rowHandle, string fieldName) { return ListHelper.GetValue(GetRow(rowHandle), fieldName); }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
@@ -1047,7 +934,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomColumnDisplayText?.Invoke(this, args);
             return args.DisplayText;
         }
-        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName }, value); }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
@@ -1063,12 +949,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
 
-        public int LocateByValue(string fieldName, object value)
-        {
-            for (int i = 0; i < Surface.Rows.Count; i++)
-                if (Equals(Convert.ToString(GetRowCellValue(i, fieldName)), Convert.ToString(value))) return i;
-            return GridControl.InvalidRowHandle;
-        }
 
         public int[] GetSelectedRows()
         {
@@ -1077,74 +957,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rows;
         }
         public void SelectRow(int rowHandle) { if (IsDataRow(rowHandle)) Surface.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (IsDataRow(rowHandle)) Surface.Rows[rowHandle].Selected = false; }
         public void SelectAll() { Surface.SelectAll(); }
         public void ClearSelection() { Surface.ClearSelection(); }
-        public bool IsRowSelected(int rowHandle) { return IsDataRow(rowHandle) && Surface.Rows[rowHandle].Selected; }
 
-        public void AddNewRow()
-        {
-            if (bound == null || bound.IsFixedSize) return;
-            object row;
-            if (bound is System.Data.DataView dv) row = dv.AddNew();
-            else
-            {
-                Type type = bound.GetType().IsGenericType ? bound.GetType().GetGenericArguments()[0] : typeof(object);
-                row = Activator.CreateInstance(type);
-                bound.Add(row);
-            }
-            Bind(source);
-            int handle = Surface.Rows.Cast<DataGridViewRow>().Where(r => ReferenceEquals(r.DataBoundItem, row)).Select(r => r.Index).DefaultIfEmpty(Surface.Rows.Count - 1).First();
-            FocusRow(handle);
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(handle));
-        }
 
-        public void DeleteRow(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            if (row == null || bound == null || bound.IsFixedSize) return;
-            if (row is System.Data.DataRowView drv) drv.Delete(); else bound.Remove(row);
-            Bind(source);
-        }
 
-        public void DeleteSelectedRows()
-        {
-            var rows = GetSelectedRows().Select(GetRow).ToList();
-            foreach (var row in rows) { if (row is System.Data.DataRowView drv) drv.Delete(); else bound?.Remove(row); }
-            Bind(source);
-        }
 
-        public bool UpdateCurrentRow() { Surface.EndEdit(); return true; }
         public bool PostEditor() { Surface.EndEdit(); return true; }
-        public void CloseEditor() { Surface.EndEdit(); }
-        public void ShowEditor() { Surface.BeginEdit(true); }
-        public void HideEditor() { Surface.CancelEdit(); }
         public override void RefreshData() { Bind(source); }
         public void RefreshRow(int rowHandle) { if (IsDataRow(rowHandle)) Surface.InvalidateRow(rowHandle); UpdateFooter(); }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ExpandMasterRow(int rowHandle) { FocusedRowHandle = rowHandle; ShowDetailOf(rowHandle); }
-        public void CollapseMasterRow(int rowHandle) { GridControl?.ShowDetail(detailView, false); }
-        public void BestFitColumns() { Surface.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = Surface.Rows.Count - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
-        public void ClearColumnsFilter() { extraFilter = null; Bind(source); }
-        public void ClearSorting() { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; ColumnsChanged(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); }
-        public void ShowCustomization() { }
-        public void ShowFindPanel() { }
-        public GridHitInfo CalcHitInfo(Point point)
-        {
-            var hit = Surface.HitTest(point.X, point.Y);
-            return new GridHitInfo { RowHandle = hit.RowIndex >= 0 ? hit.RowIndex : GridControl.InvalidRowHandle, Column = ColumnOf(hit.ColumnIndex), InColumn = hit.Type == DataGridViewHitTestType.ColumnHeader };
-        }
         public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
-        public object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item) { return ComputeSummary(item, VisibleRows()); }
 
         /// <summary>Writes the columns (field, caption, visibility, order, width) to an XML file.</summary>
         public override void SaveLayoutToXml(string xmlFile)

@@ -19,7 +19,6 @@ namespace DevExpress.XtraLayout
     using DevExpress.XtraLayout.Utils;
 
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
     public enum TextLocation { Default, Top, Left, Right, Bottom }
 
     public class BaseLayoutItem : Component, ISupportInitialize
@@ -32,12 +31,10 @@ namespace DevExpress.XtraLayout
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public int TextToControlDistance { get; set; } = 5;
-        public TextAlignModeItem TextAlignMode { get; set; }
         public TextLocation TextLocation { get; set; }
         public Point Location { get; set; }
         public Size Size { get; set; }
         public System.Windows.Forms.Padding Padding { get; set; }
-        public System.Windows.Forms.Padding Spacing { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Changed(); } }
         internal bool Shown { get { return visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime; } }
@@ -58,8 +55,6 @@ namespace DevExpress.XtraLayout
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public ContentAlignment ControlAlignment { get; set; }
-        public bool TrimClientAreaToControl { get; set; } = true;
-        public object OptionsToolTip { get; set; }
         protected override void Changed()
         {
             if (control != null && Owner != null) control.Visible = Shown && ParentShown;
@@ -70,15 +65,10 @@ namespace DevExpress.XtraLayout
 
     public class EmptySpaceItem : BaseLayoutItem
     {
-        public bool AllowHotTrack { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
     }
-
-    public class SimpleSeparator : BaseLayoutItem { }
-    public class SplitterItem : BaseLayoutItem { }
-    public class SimpleLabelItem : BaseLayoutItem { }
 
     public class LayoutItemCollection : Collection<BaseLayoutItem>
     {
@@ -93,9 +83,6 @@ namespace DevExpress.XtraLayout
         public LayoutItemCollection Items { get; }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
-        public bool ExpandButtonVisible { get; set; }
-        public bool Expanded { get; set; } = true;
-        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public LayoutControlItem AddItem(string text, Control control)
         {
             var item = new LayoutControlItem { Text = text, Control = control };
@@ -107,13 +94,6 @@ namespace DevExpress.XtraLayout
             base.Changed();
             foreach (var i in Items.OfType<LayoutControlItem>()) { i.ParentShown = Shown; if (i.Control != null) i.Control.Visible = Shown && i.Shown; }
         }
-    }
-
-    public class TabbedControlGroup : LayoutControlGroup
-    {
-        public LayoutControlGroup SelectedTabPage { get; set; }
-        public int SelectedTabPageIndex { get; set; }
-        public Collection<LayoutControlGroup> TabPages { get; } = new Collection<LayoutControlGroup>();
     }
 
     public class OptionsCustomizationForm
@@ -128,8 +108,6 @@ namespace DevExpress.XtraLayout
 
     public class OptionsView
     {
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
-        public bool AllowItemSkinning { get; set; } = true;
     }
 
     public class LayoutAppearances
@@ -137,10 +115,6 @@ namespace DevExpress.XtraLayout
         public AppearanceObject Control { get; } = new AppearanceObject();
         public AppearanceObject ControlFocused { get; } = new AppearanceObject();
         public AppearanceObject ControlDropDownHeader { get; } = new AppearanceObject();
-        public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
-        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
     }
 
     /// <summary>Keeps the designer's control positions; draws item captions and group frames.</summary>
@@ -161,7 +135,6 @@ namespace DevExpress.XtraLayout
         public OptionsView OptionsView { get; } = new OptionsView();
         public LayoutAppearances Appearance { get; } = new LayoutAppearances();
         public bool AllowCustomization { get; set; } = true;
-        public object HiddenItems { get; set; }
 
         void Attach(LayoutControlGroup group)
         {

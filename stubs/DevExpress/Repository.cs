@@ -117,12 +117,6 @@ namespace DevExpress.XtraEditors.Mask
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool BeepOnError { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool ShowPlaceHolders { get; set; } = true;
         public System.Globalization.CultureInfo Culture { get; set; }
     }
 }
@@ -141,9 +135,6 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; } = "";
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get; set; }
@@ -173,9 +164,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool HideSelection { get; set; } = true;
-        public bool AllowNullInput { get; set; }
         public TextEditStyles TextEditStyle { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -197,22 +186,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
         public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
-        public bool IsFloatValue { get; set; } = true;
     }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
-        public Size PopupFormMinSize { get; set; }
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemButtonEdit
@@ -226,17 +204,11 @@ namespace DevExpress.XtraEditors.Repository
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; } = "(Select All)";
         public bool IncrementalSearch { get; set; }
-        public bool ShowButtons { get; set; } = true;
-        public bool SelectAllItemVisible { get; set; } = true;
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         public string Caption { get; set; }
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -252,37 +224,16 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get { return dataSource; } set { dataSource = value; Apply(); } }
         public string DisplayMember { get { return displayMember; } set { displayMember = value; Apply(); } }
         public string ValueMember { get { return valueMember; } set { valueMember = value; Apply(); } }
-        public int PopupWidth { get; set; }
-        public Size PopupFormSize { get; set; }
         public BestFitMode BestFitMode { get; set; }
         public SearchMode SearchMode { get; set; }
-        public bool ImmediatePopup { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
-        public int DropDownRows { get; set; } = 7;
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            IList list = ListHelper.ToList(dataSource);
-            if (list == null) return null;
-            foreach (object row in list)
-                if (Equals(Convert.ToString(ListHelper.GetValue(row, valueMember)), Convert.ToString(keyValue))) return ListHelper.GetValue(row, displayMember);
-            return null;
-        }
-        public object GetDataSourceRowByKeyValue(object keyValue)
-        {
-            IList list = ListHelper.ToList(dataSource);
-            if (list == null) return null;
-            foreach (object row in list)
-                if (Equals(Convert.ToString(ListHelper.GetValue(row, valueMember)), Convert.ToString(keyValue))) return row;
-            return null;
-        }
     }
 
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public bool ShowLines { get; set; } = true;
 
         /// <summary>One column per field of the data source.</summary>
         public void PopulateColumns()
@@ -300,13 +251,10 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; }
     }
 
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit { }
-
     public class RepositoryItemComboBox : RepositoryItemLookUpEditBase
     {
         public RepositoryItemComboBox() { Items.Changed += Apply; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
 
-    public class RepositoryItemMemoExEdit : RepositoryItemMemoEdit { }
 }

@@ -12,9 +12,7 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { Default, True, False }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Locations { Default, Top, Bottom, Left, Right }
 
     public class FormatInfo
     {
@@ -32,7 +30,6 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
     }
 
@@ -41,9 +38,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class AppearanceObject
@@ -51,16 +45,11 @@ namespace DevExpress.Utils
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
-
-    public class AppearanceDefault : AppearanceObject { }
 
     public class KeyShortcut
     {
@@ -86,7 +75,6 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public List<Image> Images { get; } = new List<Image>();
-        public Size ImageSize { get; set; }
     }
 }
 
@@ -94,7 +82,6 @@ namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
 
 namespace DevExpress.Data.Filtering
@@ -132,79 +119,33 @@ namespace DevExpress.Data.Filtering
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string ActiveSkinName { get { return SkinName; } }
         public string SkinName { get; set; } = "DevExpress Style";
-        public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public event EventHandler StyleChanged;
-        public void SetSkinStyle(string skinName)
-        {
-            SkinName = skinName;
-            StyleChanged?.Invoke(this, EventArgs.Empty);
-        }
+        public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 }
 
+// Namespaces that the screens import and use nothing from; each holds the one type it is known for.
 namespace DevExpress.Skins
 {
-    public static class SkinManager
-    {
-        public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
-    }
+    public static class SkinManager { }
 }
 
 namespace DevExpress.UserSkins
 {
-    public static class BonusSkins
-    {
-        public static void Register() { }
-    }
+    public static class BonusSkins { }
 }
 
 namespace DevExpress.XtraWaitForm
 {
-    public class WaitForm : XtraEditors.XtraForm
-    {
-        public virtual void SetCaption(string caption) { Text = caption; }
-        public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
-    }
-
-    public class ProgressPanel : Panel
-    {
-        public string Caption { get; set; }
-        public string Description { get; set; }
-    }
+    public class WaitForm : XtraEditors.XtraForm { }
 }
 
 namespace DevExpress.XtraSplashScreen
 {
-    /// <summary>Shows one wait or splash form of the given type at a time.</summary>
-    public class SplashScreenManager : Component
-    {
-        static Form current;
-
-        public static void ShowForm(Type formType) { ShowForm(null, formType); }
-        public static void ShowForm(Form parent, Type formType, bool useFadeIn = false, bool useFadeOut = false, bool throwExceptionIfAlreadyOpened = false)
-        {
-            CloseForm(false);
-            current = (Form)Activator.CreateInstance(formType);
-            current.StartPosition = FormStartPosition.CenterScreen;
-            current.Show();
-            current.Refresh();
-        }
-        public static void CloseForm(bool throwExceptionIfAlreadyClosed = false)
-        {
-            current?.Close();
-            current = null;
-        }
-        public static bool IsSplashFormVisible { get { return current != null; } }
-    }
+    public class SplashScreenManager : Component { }
 }

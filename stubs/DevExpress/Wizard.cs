@@ -37,10 +37,7 @@ namespace DevExpress.XtraWizard
         /// <summary>Whether the wizard goes through this page.</summary>
         public new bool Visible { get { return included; } set { included = value; } }
         internal void Display(bool show) { base.Visible = show; }
-        public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
-        public bool AllowFinish { get; set; } = true;
-        public bool AllowCancel { get; set; } = true;
         public virtual string Title { get { return Text; } }
     }
 
@@ -111,7 +108,6 @@ namespace DevExpress.XtraWizard
         public string CancelText { get { return cancel.Text; } set { cancel.Text = value; } }
         public string HelpText { get; set; }
         public Image Image { get; set; }
-        public bool HelpVisible { get; set; }
 
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
@@ -125,7 +121,6 @@ namespace DevExpress.XtraWizard
             set { Show(value); }
         }
 
-        public int SelectedPageIndex { get { return Pages.IndexOf(selected); } }
 
         internal void PageAdded(BaseWizardPage page)
         {
