@@ -11,8 +11,6 @@ using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.Shared
 {
-    public enum ExportFormatType { NoFormat, CrystalReport, RichText, WordForWindows, Excel, PortableDocFormat, HTML32, HTML40, ExcelRecord, Text, CharacterSeparatedValues, TabSeperatedText, EditableRTF, Xml, RPTR, ExcelWorkbook }
-
     public abstract class ParameterValue { }
 
     public class ParameterDiscreteValue : ParameterValue
@@ -41,7 +39,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal ParameterFieldDefinition(string name) { Name = name; }
         public string Name { get; }
         public ParameterValues CurrentValues { get; } = new ParameterValues();
-        public void ApplyCurrentValues(ParameterValues values) { CurrentValues.Clear(); CurrentValues.AddRange(values); }
     }
 
     public class ParameterFields
@@ -69,9 +66,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public string FileName { get; set; }
         public object DataSource { get; private set; }
         public ParameterFields ParameterFields { get; } = new ParameterFields();
-        public ParameterFields DataDefinitionParameterFields { get { return ParameterFields; } }
         public PrintOptions PrintOptions { get; } = new PrintOptions();
-        public bool IsLoaded { get { return !string.IsNullOrEmpty(FileName); } }
 
         public void Load(string filename) { FileName = filename; }
         public void SetDataSource(DataSet dataSet) { DataSource = dataSet; }
@@ -79,7 +74,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void SetDataSource(System.Collections.IEnumerable enumerable) { DataSource = enumerable; }
         public void SetParameterValue(string name, object value) { ParameterFields[name].CurrentValues.Clear(); ParameterFields[name].CurrentValues.AddValue(value); }
         public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN) { NotHere.Say("Printing a report"); }
-        public void ExportToDisk(ExportFormatType formatType, string fileName) { NotHere.Say("Exporting a report"); }
         public void Close() { }
     }
 }
@@ -114,7 +108,6 @@ namespace CrystalDecisions.Windows.Forms
         public bool ShowParameterPanelButton { get; set; }
         public bool ShowGroupTreeButton { get; set; }
         public bool ShowLogo { get; set; }
-        public bool DisplayGroupTree { get; set; }
         public int ActiveViewIndex { get; set; }
         public ToolPanelViewType ToolPanelView { get; set; }
 
@@ -146,6 +139,5 @@ namespace CrystalDecisions.Windows.Forms
 
         public void PrintReport() { NotHere.Say("Printing a report"); }
         public void ExportReport() { NotHere.Say("Exporting a report"); }
-        public void RefreshReport() { Show(reportSource as ReportDocument); }
     }
 }
