@@ -16,9 +16,18 @@ namespace iSales.Tests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        static object Get(object o, string field) { return o.GetType().GetField(field, Any)?.GetValue(o); }
+        static object Get(object o, string field) { return (o.GetType().GetField(field, Any) ?? o.GetType().BaseType.GetField(field, Any))?.GetValue(o); }
 
         static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+
+        static string Kho(Form form) { return (string)typeof(BangKe.frm_bang_ke).GetMethod("GetStoreIdList", Any).Invoke(form, null); }
+
+        // What the screen builds for its period and checked stores on F9; null when no store is checked (F9 queries nothing).
+        static object Query(Form form, string method)
+        {
+            string ids = Kho(form);
+            return ids == "" ? null : Call(form, method, ((DateEdit)Get(form, "txt_tungay")).DateTime, ((DateEdit)Get(form, "txt_denngay")).DateTime, ids);
+        }
 
         // Opens the screen as its ribbon handler does (an MDI child, built with false where it takes a bool),
         // in the vi-VN culture, and sets the period 05/03/2024 - 31/03/2024 and the stores 1 and 4.
@@ -59,14 +68,14 @@ namespace iSales.Tests
         {
             WithScreen(screen, form =>
             {
-                string sql = (string)Call(form, "TaoSQL");
+                string sql = (string)Query(form, "TaoSQL");
 
                 Assert.Contains(ownColumn, sql);
                 Assert.Contains("(1,4)", sql);
                 Assert.Contains("'2024-03-05'", sql);
                 Assert.Contains("'2024-03-31'", sql);
                 ((CheckedComboBoxEdit)Get(form, "chkl_cuaHang")).EditValue = "";
-                Assert.Null(Call(form, "TaoSQL"));
+                Assert.Null(Query(form, "TaoSQL"));
             });
         }
 
@@ -86,7 +95,7 @@ namespace iSales.Tests
         {
             WithScreen(typeof(BanHang.frm_tke_chuky_khachang), form =>
             {
-                var parameters = ((SqlParameter[])Call(form, "ThamSo")).ToDictionary(p => p.ParameterName, p => p.Value);
+                var parameters = ((SqlParameter[])Query(form, "ThamSo")).ToDictionary(p => p.ParameterName, p => p.Value);
                 string sql = (string)Get(form, "sql_chuky");
 
                 Assert.Equal("1,4", parameters["@stores"]);
@@ -100,7 +109,7 @@ namespace iSales.Tests
         [Fact]
         public void Customer_debt_is_limited_to_the_checked_stores()
         {
-            WithScreen(typeof(BanHang.frm_tke_congno_kh), form => Assert.Equal("store_id in (1,4)", Call(form, "WhereStock")));
+            WithScreen(typeof(BanHang.frm_tke_congno_kh), form => Assert.Equal("store_id in (1,4)", Call(form, "WhereStock", Kho(form))));
         }
 
         [Fact]

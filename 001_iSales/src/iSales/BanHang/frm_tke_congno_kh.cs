@@ -1,100 +1,33 @@
 using System;
+using System.Collections;
 using System.Linq;
-using System.Windows.Forms;
 using BUSLayer;
-using DevExpress.XtraEditors;
 
 namespace iSales.BanHang
 {
-    public partial class frm_tke_congno_kh : XtraForm
+    public partial class frm_tke_congno_kh : BangKe.frm_bang_ke
     {
         public static bool isOpened = false;
 
-        private string _XMLFile;
-
-        public frm_tke_congno_kh()
+        public frm_tke_congno_kh() : base(false)
         {
             InitializeComponent();
-            _XMLFile = uulti.GetTempalte("TKE_CongNo_KH");
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            switch (keyData)
-            {
-            case Keys.Escape: Close(); break;
-            case Keys.F9: btn_xem_Click(uulti.SynLock, EventArgs.Empty); break;
-            case Keys.F7: btn_in_Click(uulti.SynLock, EventArgs.Empty); break;
-            case Keys.F8: btn_excel_Click(uulti.SynLock, EventArgs.Empty); break;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void timer1_Tick(object sender, EventArgs e)
-        {
-            timer1.Enabled = false;
-            cmb_tuychon.Properties.DataSource = func.TuyChonKeIn();
-            cmb_tuychon.Properties.DisplayMember = "Ten";
-            cmb_tuychon.Properties.ValueMember = "STT";
-            cmb_tuychon.EditValue = 2;
-            uulti.GridviewFont(gridView1);
-            uulti.DevRestoreGridLayout(grid_ds, gridView1, _XMLFile);
-            try
-            {
-                using (iSales_Entities db = uulti.iSalesUpdateContext())
-                {
-                    chkl_cuaHang.Properties.DataSource = db.Database.SqlQuery<tbl_store>(catsa_queries.rpt_getStockShared(AccLogin.Acc_Full, AccLogin.emp_id)).ToList();
-                    chkl_cuaHang.Properties.DisplayMember = "store_name";
-                    chkl_cuaHang.Properties.ValueMember = "store_id";
-                    chkl_cuaHang.CheckAll();
-                }
-            }
-            catch (Exception ex) { Alert.Stop("Lỗi tải danh sách cửa hàng!\n" + uulti.GetFullError(ex)); }
-        }
-
-        private void cmb_tuychon_EditValueChanged(object sender, EventArgs e)
-        {
-            if (cmb_tuychon.EditValue == null) return;
-            string iFromDate = "", iToDate = "";
-            func.ChonKeIn(mFunctions.ToInt32(cmb_tuychon.EditValue.ToString()), ref iFromDate, ref iToDate);
-            txt_tungay.DateTime = mFunctions.FormatDate(iFromDate);
-            txt_denngay.DateTime = mFunctions.FormatDate(iToDate);
-        }
-
-        // The checked stores as the predicate "store_id in (1,4)"; null when none is checked.
-        private string WhereStock()
-        {
-            string storeId = string.Join(",", Convert.ToString(chkl_cuaHang.EditValue).Split(',').Select(s => mFunctions.ToInt32(s.Trim())).Where(id => id > 0));
-            return storeId.Length == 0 ? null : "store_id in (" + storeId + ")";
-        }
-
-        private void btn_xem_Click(object sender, EventArgs e)
-        {
-            lock (uulti.SynLock)
-            {
-                grid_ds.DataSource = null;
-                string where = WhereStock();
-                if (where == null) return;
-                // The query gives null when it fails.
-                grid_ds.DataSource = gowUltimate_queries.rpt_cong_no_kh(txt_tungay.DateTime, txt_denngay.DateTime, where)?.ToList();
-                gridView1.ViewCaption = $"TỔNG HỢP CÔNG NỢ KHÁCH HÀNG\nTừ ngày: {txt_tungay.DateTime:dd/MM/yyyy} đến ngày: {txt_denngay.DateTime:dd/MM/yyyy}";
-            }
-        }
-
-        private void btn_in_Click(object sender, EventArgs e)
-        {
-            uulti.GridControlPrinter(grid_ds);
-        }
-
-        private void btn_excel_Click(object sender, EventArgs e)
-        {
-            uulti.ExportExcel(grid_ds);
-        }
-
-        private void frm_FormClosing(object sender, FormClosingEventArgs e)
+        protected override void DongCo()
         {
             isOpened = false;
-            uulti.DevSaveGridLayout(gridView1, _XMLFile);
+        }
+
+        private static string WhereStock(string ids)
+        {
+            return "store_id in (" + ids + ")";
+        }
+
+        protected override IList Nap(iSales_Entities db, DateTime tu, DateTime den, string ids)
+        {
+            // The query gives null when it fails.
+            return (IList)gowUltimate_queries.rpt_cong_no_kh(tu, den, WhereStock(ids))?.ToList() ?? new object[0];
         }
     }
 }
