@@ -605,6 +605,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A container shown as the drop-down of a PopupContainerEdit.</summary>
     public class PopupContainerControl : PanelControl
     {
+        /// <summary>Hidden where the designer placed it; shown only as its edit's drop-down.</summary>
+        public PopupContainerControl() { Visible = false; }
         public PopupContainerEdit OwnerEdit { get; internal set; }
     }
 

@@ -73,12 +73,16 @@ namespace iSales.Tests
             // Its deferred setup would ask the server for the store list: the tests check the stores themselves.
             Get<System.Windows.Forms.Timer>(frm, "timer1").Enabled = false;
             frm.Show();
+            // The filter panel is the drop-down of popupContainerEdit1.
+            var filter = Get<PopupContainerEdit>(frm, "popupContainerEdit1");
+            filter.ShowPopup();
             Application.DoEvents();
             foreach (var name in new[] { "popupContainerEdit1", "layoutControl1", "chkl_cuaHang", "grid_ds" })
             {
                 var c = Get<Control>(frm, name);
                 Assert.True(c.Visible && c.Width > 0 && c.Height > 0, type + "." + name);
             }
+            filter.ClosePopup();
             return frm;
         }
 
