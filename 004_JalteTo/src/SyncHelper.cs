@@ -197,9 +197,7 @@ public class SyncHelper
         catch (Exception e)
         {
             msg = "❌ Lỗi upload: " + e.Message;
-            // Failure returns (0, 0), the same pair as an upload with no changes, so only msg
-            // tells the two apart.
-            return (0, 0);
+            return (-1, -1);
         }
 
     }
@@ -224,7 +222,7 @@ public class SyncHelper
         catch (Exception e)
         {
             msg = "❌ Lỗi upload: " + e.Message;
-            return (0, 0);
+            return (-1, -1);
         }
 
     }
@@ -268,7 +266,7 @@ public class SyncHelper
 
     #region Reset database (Cập nhật lại cơ sở dữ liệu)
     /// <summary>
-    /// Returns uploaded rows and resolved conflicts. On failure it returns (0, 0) and puts the
+    /// Returns uploaded rows and resolved conflicts. On failure it returns (-1, -1) and puts the
     /// error in msg.
     /// </summary>
     public static async Task<(long, long)> ReInstallDataAsync(string[] tables, string api, string scopeName)
@@ -287,7 +285,7 @@ public class SyncHelper
         catch (Exception e)
         {
             msg = "❌ Lỗi upload: " + e.Message;
-            return (0, 0);
+            return (-1, -1);
         }
 
     }

@@ -58,10 +58,12 @@ namespace JalteTo
                     // A count of zero or more means the sync completed; a negative count is taken
                     // as failure.
                     textBox1.Text += $"Đồng bộ chứng từ xong: {bytesDownloaded} bản ghi, {conflictCount} xung đột giải quyết" + Environment.NewLine;
+                    lblStatus.Text = $"Thành công: Đã đồng bộ chứng từ thành công" + Environment.NewLine;
                 }
                 else
                 {
                     textBox1.Text += "Đồng bộ chứng từ thất bại. Xem console để biết lỗi." + Environment.NewLine;
+                    lblStatus.Text = "Lỗi: Đồng bộ chứng từ thất bại";
                 }
 
                 // Hiển thị thông điệp tổng hợp
@@ -69,16 +71,9 @@ namespace JalteTo
             }
             catch (Exception ex)
             {
-                // The error is also copied into the text box, because the finally block replaces
-                // the label text next.
+                // The error is also copied into the text box.
                 lblStatus.Text = $"Lỗi: {ex.Message}";
                 textBox1.Text += lblStatus.Text + Environment.NewLine;                
-            } finally
-            {
-                // Runs after both success and failure, so the label always ends with this text;
-                // errors remain readable only in the text box.
-                lblStatus.Text = $"Thành công: Đã đồng bộ chứng từ thành công" + Environment.NewLine;
-                
             }
         }
 

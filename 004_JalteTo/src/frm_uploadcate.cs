@@ -55,10 +55,12 @@ namespace JalteTo
                     // A non-negative count marks success; a negative count marks failure without
                     // an exception.
                     textBox1.Text += $"Download xong: {bytesDownloaded} bản ghi, {conflictCount} xung đột giải quyết" + Environment.NewLine;
+                    lblStatus.Text = $"Thành công: Đã download thành công";
                 }
                 else
                 {
                     textBox1.Text += "Download thất bại. Xem console để biết lỗi." + Environment.NewLine;
+                    lblStatus.Text = "Lỗi: Download thất bại";
                 }
 
                 // Hiển thị thông điệp tổng hợp
@@ -66,16 +68,9 @@ namespace JalteTo
             }
             catch (Exception ex)
             {
-                // The message is written to the text box too, since the label is overwritten in
-                // finally.
+                // The message is written to the text box too.
                 lblStatus.Text = $"Lỗi: {ex.Message}";
                 textBox1.Text += lblStatus.Text + Environment.NewLine;                
-            } finally
-            {
-                // Always runs last, so the label reads as success even after an error; check the
-                // text box for the real result.
-                lblStatus.Text = $"Thành công: Đã download thành công";
-                
             }
         }
 

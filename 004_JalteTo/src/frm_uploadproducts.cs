@@ -55,10 +55,12 @@ namespace JalteTo
                     // Only a non-negative count is reported as success; a negative one falls
                     // through to the failure line.
                     textBox1.Text += $"Upload xong: {bytesDownloaded} bản ghi, {conflictCount} xung đột giải quyết\n";
+                    lblStatus.Text = $"Thành công: Đã upload thành công";
                 }
                 else
                 {
                     textBox1.Text += "Upload thất bại. Xem console để biết lỗi.\n";
+                    lblStatus.Text = "Lỗi: Upload thất bại";
                 }
 
                 // Hiển thị thông điệp tổng hợp
@@ -66,14 +68,9 @@ namespace JalteTo
             }
             catch (Exception ex)
             {
-                // Kept in the text box as well, because finally resets the label.
+                // Kept in the text box as well.
                 lblStatus.Text = $"Lỗi: {ex.Message}";
                 textBox1.Text += lblStatus.Text + "\n";
-                
-            } finally
-            {
-                // Executes on every path, so this label text replaces any error shown above.
-                lblStatus.Text = $"Thành công: Đã upload thành công";
                 
             }
         }

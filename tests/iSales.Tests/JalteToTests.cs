@@ -4,6 +4,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using JalteTo;
 using Xunit;
 
@@ -36,18 +38,7 @@ namespace iSales.Tests
         }
 
         [Fact]
-        public void Each_mode_syncs_its_own_tables()
-        {
-            // objects-sync: the tables iSales' btn_syncCusProv stamps before it starts JalteTo
-            Assert.Equal(new[] { "tbl_provider", "tbl_CusLocation", "tbl_customers", "tbl_group_customer", "tbl_group_provider" }, SyncHelper.cdgdobject);
-            // get-products/sync-products and objects-sync take catalogue tables (down-cate's); tranc-sync none of them
-            Assert.Empty(SyncHelper.productsToSync.Except(SyncHelper.tablesToSync));
-            Assert.Empty(SyncHelper.cdgdobject.Except(SyncHelper.tablesToSync));
-            Assert.Empty(SyncHelper.trancToSync.Intersect(SyncHelper.tablesToSync));
-        }
-
-        [Fact]
-        public async System.Threading.Tasks.Task Upload_to_an_unreachable_server_gives_the_failure_message_and_no_counts()
+        public void A_document_sync_that_cannot_reach_the_server_ends_with_the_failure_text()
         {
             // Every request goes through a proxy on a closed 127.0.0.1 port, so the server's own address is never asked.
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -55,17 +46,26 @@ namespace iSales.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             var oldProxy = WebRequest.DefaultWebProxy;
+            var oldContext = SynchronizationContext.Current;
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
-                var result = await SyncHelper.UploadDataAsync(SyncHelper.trancToSync, "tranc-sync", "tranc_sync");
+                using (var form = new frm_syncTranc())
+                {
+                    form.Show();
+                    var status = (Label)typeof(frm_syncTranc).GetField("lblStatus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    for (var until = DateTime.Now.AddSeconds(30); status.Text.StartsWith("Xin") && DateTime.Now < until; Thread.Sleep(20))
+                        Application.DoEvents();
 
-                Assert.Equal((0L, 0L), result);
-                Assert.StartsWith("❌ Lỗi upload: ", SyncHelper.msg);
+                    Assert.Equal("Lỗi: Đồng bộ chứng từ thất bại", status.Text);
+                    Assert.Contains("❌ Lỗi upload: ", form.Controls.OfType<TextBox>().Single().Text);
+                }
             }
             finally
             {
                 WebRequest.DefaultWebProxy = oldProxy;
+                SynchronizationContext.SetSynchronizationContext(oldContext);
             }
         }
     }

@@ -148,6 +148,44 @@ namespace iSales.Tests
         }
 
         [Fact]
+        public void Summary_report_takes_the_cost_price_of_the_end_dates_month_and_not_the_sale_price()
+        {
+            using (var main = new Form { IsMdiContainer = true, Width = 1100, Height = 700 })
+            {
+                main.Show();
+                var frm = new BaoCaoALNOVAN.frm_bc_main { MdiParent = main };
+                Get<System.Windows.Forms.Timer>(frm, "timer1").Enabled = false;
+                frm.Show();
+                var call = Xem(frm, c =>
+                {
+                    var table = new DataTable();
+                    // The report's row (sale price 10,000), then the costing record of March 2024 (cost 6,500 for product 7).
+                    if (c.CommandText.Contains("gia_von"))
+                    {
+                        foreach (var p in typeof(rpt_nxt_ngay).GetProperties()) table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+                        var row = table.Rows.Add(table.Columns.Cast<DataColumn>().Select(d => d.DataType.IsValueType ? Activator.CreateInstance(d.DataType) : null).ToArray());
+                        row["pro_id"] = 7; row["store_id"] = 41; row["amt_sale"] = 10000m; row["slg_x"] = 2m; row["slg_tc"] = 3m;
+                    }
+                    else if (c.CommandText.Contains("COUNT(1)")) { table.Columns.Add("C1", typeof(int)); table.Rows.Add(1); }
+                    else
+                    {
+                        var known = new Dictionary<string, object> { ["cost_id"] = 5, ["pro_id"] = 7, ["Id"] = Guid.NewGuid(), ["date_reg"] = new DateTime(2024, 3, 1), ["amount"] = 6500m, ["C1"] = 1m };
+                        var cols = System.Text.RegularExpressions.Regex.Matches(c.CommandText.Substring(0, c.CommandText.IndexOf("FROM")), @"AS \[(\w+)\]").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+                        foreach (var n in cols) table.Columns.Add(n, known.TryGetValue(n, out var v) ? v.GetType() : typeof(string));
+                        table.Rows.Add(cols.Select(n => known.TryGetValue(n, out var v) ? v : DBNull.Value).ToArray());
+                    }
+                    return table.CreateDataReader();
+                });
+                var x = (rpt_xnt_ngay_giavon)((IList)Get<DevExpress.XtraGrid.GridControl>(frm, "grid_ds").DataSource)[0];
+
+                Assert.Contains(call.Sql, q => q.Contains("FROM [dbo].[tbl_sale_cost]") && q.EndsWith("\np__linq__0=3\np__linq__1=2024"));
+                Assert.Equal(6500m, x.giavon);
+                Assert.Equal(13000m, x.ttien_x);
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void Procedure_rows_are_kept_for_the_checked_stores_and_a_voucher_shows_its_own_lines()
         {
             using (var main = new Form { IsMdiContainer = true, Width = 1100, Height = 700 })

@@ -147,6 +147,39 @@ namespace iSales.Tests
             Assert.Equal("Dòng 2, mã kho rỗng!", import.SomeError[1]);
         }
 
+        [Theory]
+        [InlineData(DialogResult.No, true)]
+        [InlineData(DialogResult.Yes, false)]
+        public void The_import_wizard_Cancel_closes_it_only_when_the_user_answers_Yes(DialogResult answer, bool staysOpen)
+        {
+            using (var form = new HeThong.frm_import())
+            {
+                form.Show();
+                var wizard = Get<DevExpress.XtraWizard.WizardControl>(form, "wizardControl1");
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                Button cancel = all(wizard).OfType<Button>().Single(b => b.Text == wizard.CancelText);
+                var asked = new List<string>();
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            asked.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box)));
+                            box.DialogResult = answer;
+                        }
+                    };
+                    timer.Start();
+                    cancel.PerformClick();
+                }
+                Application.DoEvents();
+
+                Assert.Equal(new[] { "Tiền trình nhập khẩu sẽ kết thúc?" }, asked);
+                Assert.Equal(staysOpen, form.Visible && !form.IsDisposed);
+            }
+        }
+
         [Fact]
         public void The_screens_open_as_mdi_children_and_clear_their_flag_on_closing()
         {

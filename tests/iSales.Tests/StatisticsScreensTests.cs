@@ -113,11 +113,11 @@ namespace iSales.Tests
         }
 
         [Fact]
-        public void Summary_report_values_goods_in_out_and_in_stock_at_the_product_price()
+        public void Summary_report_values_goods_in_out_and_in_stock_at_the_cost_price()
         {
-            var row = new rpt_nxt_ngay { amt_sale = 10000, slg_dk = 2, slg_n = 5, slg_nt = 1, slg_nx = 3, slg_x = 4, slg_xvp = 1, slg_xcn = 2, slg_xt = 1, slg_xch = 1, slg_tc = 3 };
+            var row = new rpt_nxt_ngay { amt_sale = 99000, slg_dk = 2, slg_n = 5, slg_nt = 1, slg_nx = 3, slg_x = 4, slg_xvp = 1, slg_xcn = 2, slg_xt = 1, slg_xch = 1, slg_tc = 3 };
 
-            var x = (rpt_xnt_ngay_giavon)typeof(BaoCaoALNOVAN.frm_bc_main).GetMethod("GiaVon", Any).Invoke(null, new object[] { row });
+            var x = (rpt_xnt_ngay_giavon)typeof(BaoCaoALNOVAN.frm_bc_main).GetMethod("GiaVon", Any).Invoke(null, new object[] { row, 10000m });
 
             Assert.Equal(7, x.slg_x);
             Assert.Equal(70000, x.ttien_x);

@@ -58,9 +58,8 @@ namespace iSales.HeThong
                 e.Cancel = true;
                 this.Close();
             }
-            // Always resets Cancel to false after the prompt, so the value set inside the if does
-            // not last.
-            e.Cancel = false;
+            // The wizard does not close the form itself: Yes has closed it, No leaves it open.
+            e.Cancel = true;
         }
         #endregion
 
