@@ -585,11 +585,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             Host.Controls.Add(captionLabel);
             Host.Controls.Add(footerLabel);
             Surface.CellFormatting += OnCellFormatting;
+            // Mono's DataGridView raises CellValueChanged for every committed edit (also when the grid only loses
+            // focus); DevExpress raises it only when the edited cell's value changed.
+            object editStart = null;
+            Surface.CellBeginEdit += (s, e) => editStart = GetRowCellValue(e.RowIndex, ColumnOf(e.ColumnIndex));
             Surface.CellValueChanged += (s, e) =>
             {
                 if (binding || e.RowIndex < 0) return;
                 var column = ColumnOf(e.ColumnIndex);
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, GetRowCellValue(e.RowIndex, column)));
+                object value = GetRowCellValue(e.RowIndex, column);
+                if (Surface.IsCurrentCellInEditMode && Surface.CurrentCell?.RowIndex == e.RowIndex && Surface.CurrentCell.ColumnIndex == e.ColumnIndex && Equals(editStart, value)) return;
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
                 UpdateFooter();
             };
             Surface.CurrentCellDirtyStateChanged += (s, e) => { if (Surface.CurrentCell is DataGridViewCheckBoxCell) Surface.CommitEdit(DataGridViewDataErrorContexts.Commit); };

@@ -124,6 +124,31 @@ namespace iSales.Tests
         }
 
         [Fact]
+        public void Goods_in_lines_raise_CellValueChanged_for_a_typed_value_only_and_not_when_the_screen_is_activated()
+        {
+            var f = Open(new iSales.NhapHang.frm_nhaphang(0), "Có lỗi xãy ra trong khi nạp phiếu nhập hàng");
+            var view = (GridView)Get(f, "gridView_ds");
+            var changed = new List<string>();
+            view.CellValueChanged += (s, e) => changed.Add(e.Column.FieldName + "=" + e.Value);
+            var grid = (Control)Get(f, "grid_ds");
+            var cells = grid.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<DataGridView>().Single();
+            grid.Focus();
+            Pump(() => cells.IsCurrentCellInEditMode);
+            f.Activate();
+            ((Control)Get(f, "txt_ghichu")).Focus();
+            Application.DoEvents();
+            Assert.Empty(changed);
+            Assert.Empty(boxes);
+
+            cells.CurrentCell = cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "amount");
+            cells.BeginEdit(true);
+            cells.EditingControl.Text = "3";
+            cells.EndEdit();
+            Assert.Equal(new[] { "amount=3" }, changed);
+            f.Close();
+        }
+
+        [Fact]
         public void Return_credits_the_returning_store_refuses_a_zero_quantity_and_builds_an_unconfirmed_restock_slip()
         {
             var f = Open(new iSales.XuatTra.frm_xuatTraHang(0, false), "Có lỗi xãy ra trong khi nạp phiếu trả hàng");

@@ -44,6 +44,7 @@ namespace iSales.NGUOIDUNG
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
             this.layoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grid_ds)).BeginInit();
@@ -235,14 +236,20 @@ namespace iSales.NGUOIDUNG
             this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem1,
+            this.layoutControlItem3,
             this.layoutControlItem2});
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.layoutControlGroup1.Size = new System.Drawing.Size(1000, 356);
             this.layoutControlGroup1.TextVisible = false;
             this.layoutControlItem1.Control = this.grid_ds;
             this.layoutControlItem1.Name = "layoutControlItem1";
-            this.layoutControlItem1.Size = new System.Drawing.Size(980, 294);
+            this.layoutControlItem1.Size = new System.Drawing.Size(336, 294);
             this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem3.Control = this.grid_quyen;
+            this.layoutControlItem3.Location = new System.Drawing.Point(336, 0);
+            this.layoutControlItem3.Name = "layoutControlItem3";
+            this.layoutControlItem3.Size = new System.Drawing.Size(644, 294);
+            this.layoutControlItem3.TextVisible = false;
             this.layoutControlItem2.Control = this.groupControl1;
             this.layoutControlItem2.Location = new System.Drawing.Point(0, 294);
             this.layoutControlItem2.MaxSize = new System.Drawing.Size(0, 42);
@@ -304,6 +311,7 @@ namespace iSales.NGUOIDUNG
         private System.Windows.Forms.Timer timer1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
     }
 }
