@@ -1,134 +1,36 @@
-using System;
-using System.Collections.Generic;
-using System.Data.Entity;
 using System.Linq;
-using System.Windows.Forms;
 using BUSLayer;
 
 namespace iSales.KV_KH
 {
-    public partial class frm_khuvuc_kh : DevExpress.XtraEditors.XtraForm
+    public partial class frm_khuvuc_kh : DanhMuc.frm_danh_muc<tbl_CusLocation>
     {
-        public static Boolean isOpened = false;
-        // The grid edits these rows in place; the last one is blank, typed into and saved by Thêm.
-        private List<tbl_CusLocation> ds = new List<tbl_CusLocation>();
-        public frm_khuvuc_kh()
+        public static bool isOpened = false;
+
+        public frm_khuvuc_kh() : base(63)
         {
             InitializeComponent();
         }
-        private void XemDS()
-        {
-            try
-            {
-                using (iSales_Entities db = uulti.iSalesUpdateContext())
-                {
-                    ds = db.tbl_CusLocation.AsNoTracking().OrderBy(x => x.localCode).ToListAsync().Result;
-                }
-            }
-            catch { ds = new List<tbl_CusLocation>(); }
-            ds.Add(new tbl_CusLocation());
-            grid_ds.DataSource = ds;
-        }
-        private void Luu(tbl_CusLocation m)
-        {
-            gridView1.PostEditor();
-            if (string.IsNullOrWhiteSpace(m.localCode) || string.IsNullOrWhiteSpace(m.localName))
-            {
-                Alert.Stop("Chưa nhập mã hoặc tên khu vực!");
-                return;
-            }
-            try
-            {
-                using (iSales_Entities db = uulti.iSalesUpdateContext())
-                {
-                    db.Entry(m).State = m.Id == Guid.Empty ? EntityState.Added : EntityState.Modified;
-                    db.SaveChanges();
-                }
-                Alert.Okie("Lưu thành công!");
-                XemDS();
-            }
-            catch (Exception ex) { Alert.Stop("Lỗi lưu dữ liệu!\n" + ex.Message); }
-        }
-        private void xoa()
-        {
-            var m = gridView1.GetFocusedRow() as tbl_CusLocation;
-            if (m == null || m.Id == Guid.Empty) { Alert.Stop("Chưa chọn đối tượng muốn xóa!"); return; }
-            try
-            {
-                using (iSales_Entities db = uulti.iSalesUpdateContext())
-                {
-                    int? id = m.localID;
-                    if (db.tbl_customers.Any(x => x.localID == id))
-                    {
-                        Alert.Stop("Khu vực đã có khách hàng!");
-                        return;
-                    }
-                    db.Entry(m).State = EntityState.Deleted;
-                    db.SaveChanges();
-                }
-                Alert.Okie("Đã xóa thành công!");
-                XemDS();
-            }
-            catch (Exception ex) { Alert.Stop(ex.Message); }
-        }
-        private void frm_khuvuc_kh_Load(object sender, EventArgs e)
-        {
-            uulti.GridviewFont(gridView1);
-            timer1.Enabled = true;
-        }
-        private void frm_khuvuc_kh_FormClosing(object sender, FormClosingEventArgs e)
+
+        protected override void DongCo()
         {
             isOpened = false;
         }
-        private void timer1_Tick(object sender, EventArgs e)
+
+        protected override IQueryable<tbl_CusLocation> Xep(IQueryable<tbl_CusLocation> q)
         {
-            timer1.Enabled = false;
-            this.Cursor = Cursors.WaitCursor;
-            XemDS();
-            this.Cursor = Cursors.Default;
-            tbl_ruledETAIL role = uulti.Role.First(x => x.rule_id.GetValueOrDefault() == 63);
-            btn_them.Enabled = role.C_add.Value;
-            btn_sua.Enabled = role.C_edit.Value;
-            btn_xoa.Enabled = role.C_delete.Value;
-            btn_in.Enabled = btn_excel.Enabled = role.@readonly.Value;
+            return q.OrderBy(x => x.localCode);
         }
-        private void btn_them_Click(object sender, EventArgs e)
+
+        protected override string Thieu(tbl_CusLocation m)
         {
-            if (btn_them.Enabled)
-                Luu(ds[ds.Count - 1]);
+            return string.IsNullOrWhiteSpace(m.localCode) || string.IsNullOrWhiteSpace(m.localName) ? "Chưa nhập mã hoặc tên khu vực!" : null;
         }
-        private void btn_sua_Click(object sender, EventArgs e)
+
+        protected override string DaDung(iSales_Entities db, tbl_CusLocation m)
         {
-            if (btn_sua.Enabled)
-            {
-                var m = gridView1.GetFocusedRow() as tbl_CusLocation;
-                if (m == null || m.Id == Guid.Empty) Alert.Stop("chưa chọn đối tượng cần sửa!");
-                else Luu(m);
-            }
-        }
-        private void btn_xoa_Click(object sender, EventArgs e)
-        {
-            if (btn_xoa.Enabled && Alert.YesNo("Bạn có đồng ý xóa không?"))
-                xoa();
-        }
-        private void btn_in_Click(object sender, EventArgs e)
-        {
-            if (btn_in.Enabled)
-                uulti.GridControlPrinter(grid_ds);
-        }
-        private void btn_excel_Click(object sender, EventArgs e)
-        {
-            if (btn_excel.Enabled)
-                uulti.ExportExcel(grid_ds);
-        }
-        private void frm_khuvuc_kh_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.F2) btn_them_Click(sender, e);
-            if (e.KeyCode == Keys.F3) btn_sua_Click(sender, e);
-            if (e.KeyCode == Keys.F6 && btn_xoa.Enabled) xoa();
-            if (e.KeyCode == Keys.F7) btn_in_Click(sender, e);
-            if (e.KeyCode == Keys.F8) btn_excel_Click(sender, e);
-            if (e.KeyCode == Keys.Escape) this.Close();
+            int? id = m.localID;
+            return db.tbl_customers.Any(x => x.localID == id) ? "Khu vực đã có khách hàng!" : null;
         }
     }
 }

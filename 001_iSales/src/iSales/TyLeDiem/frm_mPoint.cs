@@ -1,134 +1,46 @@
 using System;
-using System.Collections.Generic;
-using System.Data.Entity;
 using System.Linq;
-using System.Windows.Forms;
 using BUSLayer;
 
 namespace iSales.TyLeDiem
 {
-    public partial class frm_mPoint : DevExpress.XtraEditors.XtraForm
+    public partial class frm_mPoint : DanhMuc.frm_danh_muc<tbl_perPoint>
     {
-        public static Boolean isOpened = false;
-        // The grid edits these rows in place; the last one is blank, typed into and saved by Thêm.
-        private List<tbl_perPoint> ds = new List<tbl_perPoint>();
-        public frm_mPoint()
+        public static bool isOpened = false;
+
+        public frm_mPoint() : base(2)
         {
             InitializeComponent();
         }
-        private void XemDS()
-        {
-            try
-            {
-                using (iSales_Entities db = uulti.iSalesUpdateContext())
-                {
-                    ds = db.tbl_perPoint.AsNoTracking().OrderBy(x => x.date_reg).ToListAsync().Result;
-                }
-            }
-            catch { ds = new List<tbl_perPoint>(); }
-            ds.Add(new tbl_perPoint { date_reg = DateTime.Today, apply = false });
-            grid_ds.DataSource = ds;
-        }
-        private void Luu(tbl_perPoint m)
-        {
-            gridView1.PostEditor();
-            if (string.IsNullOrWhiteSpace(m.point_number) || !(m.moneys > 0))
-            {
-                Alert.Stop("Chưa nhập số hiệu, hoặc số tiền không lớn hơn 0!");
-                return;
-            }
-            try
-            {
-                using (iSales_Entities db = uulti.iSalesUpdateContext())
-                {
-                    if (m.Id == Guid.Empty) m.point_id = Rand.NextIn32();
-                    m.date_sys = DateTime.Now;
-                    // Sales use the one row with apply set, so applying this row withdraws the others.
-                    if (m.apply == true)
-                        foreach (var p in db.tbl_perPoint.Where(x => x.apply == true && x.point_id != m.point_id))
-                            p.apply = false;
-                    db.Entry(m).State = m.Id == Guid.Empty ? EntityState.Added : EntityState.Modified;
-                    db.SaveChanges();
-                }
-                Alert.Okie("Lưu thành công!");
-                XemDS();
-            }
-            catch (Exception ex) { Alert.Stop("Lỗi lưu dữ liệu!\n" + ex.Message); }
-        }
-        private void xoa()
-        {
-            var m = gridView1.GetFocusedRow() as tbl_perPoint;
-            if (m == null || m.Id == Guid.Empty) { Alert.Stop("Chưa chọn đối tượng muốn xóa!"); return; }
-            try
-            {
-                using (iSales_Entities db = uulti.iSalesUpdateContext())
-                {
-                    db.Entry(m).State = EntityState.Deleted;
-                    db.SaveChanges();
-                }
-                Alert.Okie("Đã xóa thành công!");
-                XemDS();
-            }
-            catch (Exception ex) { Alert.Stop(ex.Message); }
-        }
-        private void frm_mPoint_Load(object sender, EventArgs e)
-        {
-            uulti.GridviewFont(gridView1);
-            timer1.Enabled = true;
-        }
-        private void frm_mPoint_FormClosing(object sender, FormClosingEventArgs e)
+
+        protected override void DongCo()
         {
             isOpened = false;
         }
-        private void timer1_Tick(object sender, EventArgs e)
+
+        protected override IQueryable<tbl_perPoint> Xep(IQueryable<tbl_perPoint> q)
         {
-            timer1.Enabled = false;
-            this.Cursor = Cursors.WaitCursor;
-            XemDS();
-            this.Cursor = Cursors.Default;
-            tbl_ruledETAIL role = uulti.Role.First(x => x.rule_id.GetValueOrDefault() == 2);
-            btn_them.Enabled = role.C_add.Value;
-            btn_sua.Enabled = role.C_edit.Value;
-            btn_xoa.Enabled = role.C_delete.Value;
-            btn_in.Enabled = btn_excel.Enabled = role.@readonly.Value;
+            return q.OrderBy(x => x.date_reg);
         }
-        private void btn_them_Click(object sender, EventArgs e)
+
+        protected override string Thieu(tbl_perPoint m)
         {
-            if (btn_them.Enabled)
-                Luu(ds[ds.Count - 1]);
+            return string.IsNullOrWhiteSpace(m.point_number) || !(m.moneys > 0) ? "Chưa nhập số hiệu, hoặc số tiền không lớn hơn 0!" : null;
         }
-        private void btn_sua_Click(object sender, EventArgs e)
+
+        protected override tbl_perPoint DongMoi()
         {
-            if (btn_sua.Enabled)
-            {
-                var m = gridView1.GetFocusedRow() as tbl_perPoint;
-                if (m == null || m.Id == Guid.Empty) Alert.Stop("chưa chọn đối tượng cần sửa!");
-                else Luu(m);
-            }
+            return new tbl_perPoint { date_reg = DateTime.Today, apply = false };
         }
-        private void btn_xoa_Click(object sender, EventArgs e)
+
+        protected override void TruocLuu(iSales_Entities db, tbl_perPoint m)
         {
-            if (btn_xoa.Enabled && Alert.YesNo("Bạn có đồng ý xóa không?"))
-                xoa();
-        }
-        private void btn_in_Click(object sender, EventArgs e)
-        {
-            if (btn_in.Enabled)
-                uulti.GridControlPrinter(grid_ds);
-        }
-        private void btn_excel_Click(object sender, EventArgs e)
-        {
-            if (btn_excel.Enabled)
-                uulti.ExportExcel(grid_ds);
-        }
-        private void frm_mPoint_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.F2) btn_them_Click(sender, e);
-            if (e.KeyCode == Keys.F3) btn_sua_Click(sender, e);
-            if (e.KeyCode == Keys.F6 && btn_xoa.Enabled) xoa();
-            if (e.KeyCode == Keys.F7) btn_in_Click(sender, e);
-            if (e.KeyCode == Keys.F8) btn_excel_Click(sender, e);
-            if (e.KeyCode == Keys.Escape) this.Close();
+            if (m.Id == Guid.Empty) m.point_id = Rand.NextIn32();
+            m.date_sys = DateTime.Now;
+            // Sales use the one row with apply set, so applying this row withdraws the others.
+            if (m.apply == true)
+                foreach (var p in db.tbl_perPoint.Where(x => x.apply == true && x.point_id != m.point_id))
+                    p.apply = false;
         }
     }
 }
