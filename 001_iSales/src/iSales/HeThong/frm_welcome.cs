@@ -28,7 +28,7 @@ namespace iSales.HeThong
         private void frm_welcome_Shown(object sender, EventArgs e)
         {
             BanQuyen();
-            if (!KetNoi()) Environment.Exit(0);
+            if (!KetNoi()) Close();
             lbl_trangthai.Text = string.Format("Máy chủ: {0} - Dữ liệu: {1}", MySQL.Server, MySQL.Database);
             btn_dangnhap.Enabled = true;
             txt_user.Focus();
@@ -133,7 +133,13 @@ namespace iSales.HeThong
 
         private void frm_welcome_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (DialogResult != DialogResult.OK) Environment.Exit(0);
+            if (DialogResult != DialogResult.OK)
+            {
+                // Disposed first: the message boxes it owns are not disposed by Mono, and left to the finalizer
+                // they would lay out this form after its font is gone.
+                Dispose();
+                Environment.Exit(0);
+            }
         }
     }
 }
