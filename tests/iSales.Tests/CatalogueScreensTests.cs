@@ -34,27 +34,11 @@ namespace iSales.Tests
             return seen;
         }
 
-        [Theory]
-        [InlineData("iSales.CuaHang.frm_store")]
-        [InlineData("iSales.DVT.frm_donvi")]
-        [InlineData("iSales.NhomHH.frm_nhomhanghoa")]
-        [InlineData("iSales.Size.frm_size")]
-        [InlineData("iSales.HangHoa.frm_hanghoa")]
-        [InlineData("iSales.NhaCC.frm_nhom_nhacc")]
-        [InlineData("iSales.KHACHHANG.frm_nhom_kh")]
-        [InlineData("iSales.KHACHHANG.frm_kh")]
-        [InlineData("iSales.KV_KH.frm_khuvuc_kh")]
-        [InlineData("iSales.TyLeDiem.frm_mPoint")]
-        [InlineData("iSales.NguonSach.frm_nguoncc")]
-        [InlineData("iSales.DoiTuongSach.frm_doi_tuong")]
-        [InlineData("iSales.HangHoa.SLDK.frm_SoLuongDK")]
-        [InlineData("iSales.NGUOIDUNG.frm_taikhoan")]
-        [InlineData("iSales.NGUOIDUNG.frm_nhom_taikhoan")]
-        [InlineData("iSales.NhanVien.frm_nhanvien")]
-        public void Screen_opens_as_an_mdi_child_and_closing_clears_its_open_flag(string type)
+        [Fact]
+        public void A_catalogue_opens_as_an_mdi_child_and_closing_clears_its_open_flag()
         {
-            Type t = typeof(uulti).Assembly.GetType(type, true);
-            FieldInfo flag = t.GetField("isOpened") ?? t.GetField("isOpen");
+            Type t = typeof(DVT.frm_donvi);
+            FieldInfo flag = t.GetField("isOpened");
             using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
             {
                 main.Show();

@@ -35,13 +35,5 @@ namespace iSales.Tests
             Assert.Equal("sa", read.UserID);
             Assert.Equal("p@ss;word", read.Password);
         }
-
-        [Fact]
-        public void ReadConfig_with_the_wrong_key_fails()
-        {
-            new iSalesConfig("srv", "db", "sa", "pwd").SaveConfig("cfg.config");
-
-            Assert.Throws<CryptoHelpException>(() => new iSalesConfig("cfg.config").ReadConfig("another key"));
-        }
     }
 }

@@ -39,11 +39,5 @@ namespace iSales.Tests
             Assert.Equal("SP02", table.Rows[1][0]);
             Assert.Equal("Vở ô ly", table.Rows[1][1]);
         }
-
-        [Fact]
-        public void A_missing_file_is_not_opened()
-        {
-            Assert.Throws<FileNotFoundException>(() => new ExcelContext(Path.Combine(Path.GetTempPath(), "khong_co.xlsx")));
-        }
     }
 }

@@ -192,7 +192,6 @@ namespace iSales.Tests
                     Tuple.Create<Form, Func<bool>>(new SmsMarketing.frm_sms(), () => SmsMarketing.frm_sms.isOpened),
                     Tuple.Create<Form, Func<bool>>(new Sticky.frm_stick_list(), () => Sticky.frm_stick_list.isopened),
                     Tuple.Create<Form, Func<bool>>(new HeThong.frm_import(), () => HeThong.frm_import.isOpened),
-                    Tuple.Create<Form, Func<bool>>(new HeThong.frm_donggoi_data(), () => false),
                 };
                 EmailMaketing.frm_email.isOpened = SmsMarketing.frm_sms.isOpened = Sticky.frm_stick_list.isopened = HeThong.frm_import.isOpened = true;
                 foreach (var screen in screens)

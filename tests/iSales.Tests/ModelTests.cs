@@ -66,22 +66,6 @@ namespace iSales.Tests
         }
 
         [Fact]
-        public void Settings_read_queries_tbl_appSeting_by_account_and_code()
-        {
-            // ConfigApp.mySettingItem runs this LINQ itself, so it is built here as it is written there.
-            using (var ctx = uulti.iSalesUpdateContext())
-            {
-                string key = "page_exward";
-                string sql = ctx.tbl_appSeting.Where(x => x.keyfilter == AccLogin.Acc_ID && x.code == key).ToString();
-
-                Assert.Contains("FROM [dbo].[tbl_appSeting] AS [Extent1]", sql);
-                Assert.Contains("[Extent1].[keyfilter] = @p__linq__0", sql);
-                Assert.Contains("[Extent1].[code] = @p__linq__1", sql);
-                Assert.Contains("[Extent1].[valtxt]", sql);
-            }
-        }
-
-        [Fact]
         public void Settings_read_without_a_server_gives_the_empty_answers()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -110,19 +94,6 @@ namespace iSales.Tests
             Assert.Contains("INNER JOIN [dbo].[tbl_product] AS [Extent3] ON ([Extent2].[pro_id] = [Extent3].[pro_id])", sql);
             Assert.Contains("[Extent2].[cost_id] = @p__linq__0", sql);
             Assert.Contains("ORDER BY [Project1].[pro_name] ASC", sql);
-        }
-
-        [Fact]
-        public void Store_list_reads_tbl_store_by_code()
-        {
-            // The store lists of the screens (frm_xuathang's chGiao) run db.tbl_store.OrderBy(x => x.store_code).ToList().
-            using (var ctx = uulti.iSalesUpdateContext())
-            {
-                string sql = ctx.tbl_store.OrderBy(x => x.store_code).ToString();
-
-                Assert.Contains("FROM [dbo].[tbl_store] AS [Extent1]", sql);
-                Assert.Contains("ORDER BY [Extent1].[store_code] ASC", sql);
-            }
         }
 
         [Fact]

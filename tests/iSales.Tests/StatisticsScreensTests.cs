@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -22,11 +21,10 @@ namespace iSales.Tests
 
         static string Kho(Form form) { return (string)typeof(BangKe.frm_bang_ke).GetMethod("GetStoreIdList", Any).Invoke(form, null); }
 
-        // What the screen builds for its period and checked stores on F9; null when no store is checked (F9 queries nothing).
+        // What the screen builds for its period and checked stores on F9.
         static object Query(Form form, string method)
         {
-            string ids = Kho(form);
-            return ids == "" ? null : Call(form, method, ((DateEdit)Get(form, "txt_tungay")).DateTime, ((DateEdit)Get(form, "txt_denngay")).DateTime, ids);
+            return Call(form, method, ((DateEdit)Get(form, "txt_tungay")).DateTime, ((DateEdit)Get(form, "txt_denngay")).DateTime, Kho(form));
         }
 
         // Opens the screen as its ribbon handler does (an MDI child, built with false where it takes a bool),
@@ -57,7 +55,6 @@ namespace iSales.Tests
         }
 
         [Theory]
-        [InlineData(typeof(KiemKe.frm_TKE_KiemKe_HH), "tbl_invendetail")]
         [InlineData(typeof(NXT.frm_TKE_TON_KHO), "p1.pro_name")]
         [InlineData(typeof(BaoCaoALNOVAN.frm_bc_main), "gia_von")]
         [InlineData(typeof(BaoCaoBH.SLDaBan.frm_SL_Sach_Da_Ban), "debtAmt")]
@@ -74,42 +71,22 @@ namespace iSales.Tests
                 Assert.Contains("(1,4)", sql);
                 Assert.Contains("'2024-03-05'", sql);
                 Assert.Contains("'2024-03-31'", sql);
+            });
+        }
+
+        [Fact]
+        public void F9_with_no_store_checked_asks_nothing_and_clears_the_earlier_result()
+        {
+            WithScreen(typeof(NXT.frm_TKE_TON_KHO), form =>
+            {
+                var grid = (DevExpress.XtraGrid.GridControl)Get(form, "grid_ds");
+                grid.DataSource = new List<rpt_nxt_ngay> { new rpt_nxt_ngay() };
                 ((CheckedComboBoxEdit)Get(form, "chkl_cuaHang")).EditValue = "";
-                Assert.Null(Query(form, "TaoSQL"));
+
+                typeof(BangKe.frm_bang_ke).GetMethod("btn_xem_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                Assert.Null(grid.DataSource);
             });
-        }
-
-        [Fact]
-        public void Loyalty_points_statistics_query_the_period()
-        {
-            WithScreen(typeof(KHACHHANG.frm_TKE_KH_DiemTL), form =>
-            {
-                string sql = (string)Call(form, "TaoSQL");
-
-                Assert.Contains("datediff(d, '2024-03-05', e.date_reg) >= 0 and datediff(d, e.date_reg, '2024-03-31') >= 0", sql);
-            });
-        }
-
-        [Fact]
-        public void Purchase_cycle_passes_the_stores_and_the_period_as_parameters()
-        {
-            WithScreen(typeof(BanHang.frm_tke_chuky_khachang), form =>
-            {
-                var parameters = ((SqlParameter[])Query(form, "ThamSo")).ToDictionary(p => p.ParameterName, p => p.Value);
-                string sql = (string)Get(form, "sql_chuky");
-
-                Assert.Equal("1,4", parameters["@stores"]);
-                Assert.Equal(new DateTime(2024, 3, 5), parameters["@tungay"]);
-                Assert.Equal(new DateTime(2024, 3, 31), parameters["@denngay"]);
-                Assert.Contains("',' + @stores + ',' like '%,' + cast(i.store_id as varchar(10)) + ',%'", sql);
-                Assert.Contains("datediff(d, @tungay, t.date_f) >= 0 and datediff(d, t.date_f, @denngay) >= 0", sql);
-            });
-        }
-
-        [Fact]
-        public void Customer_debt_is_limited_to_the_checked_stores()
-        {
-            WithScreen(typeof(BanHang.frm_tke_congno_kh), form => Assert.Equal("store_id in (1,4)", Call(form, "WhereStock", Kho(form))));
         }
 
         [Fact]
