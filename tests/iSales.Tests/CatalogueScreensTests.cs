@@ -138,5 +138,23 @@ namespace iSales.Tests
                 Assert.Null(acc.user_code);
             }
         }
+
+        [Fact]
+        public void The_supplier_dialog_hands_on_no_supplier_without_a_name_or_a_group()
+        {
+            var handed = new List<tbl_provider>();
+            using (var f = new iSales.NhaCC.frm_nha_cung_cap_themmoi())
+            {
+                f._themmoi = handed.Add;
+                MethodInfo save = f.GetType().GetMethod("btn_luu_Click", Any);
+                Action luu = () => save.Invoke(f, new object[] { null, EventArgs.Empty });
+                ((Control)Field(f, "txt_ma")).Text = "NCC0001";
+                ((Control)Field(f, "txt_ten")).Text = "  ";
+                Assert.Equal(new[] { "Xin điền tên nhà cung cấp!" }, Messages(luu));
+                ((Control)Field(f, "txt_ten")).Text = "Công ty Sách Việt";
+                Assert.Equal(new[] { "Xin chọn nhóm nhà cung cấp!" }, Messages(luu));
+                Assert.Empty(handed);
+            }
+        }
     }
 }

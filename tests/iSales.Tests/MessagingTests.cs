@@ -181,6 +181,87 @@ namespace iSales.Tests
         }
 
         [Fact]
+        public void The_script_package_holds_the_script_the_database_setup_reads_first()
+        {
+            const string script = "CREATE TABLE tbl_unit (unit_id int)\nGO\nCREATE TABLE tbl_size (size_id int)";
+            string folder = Path.Combine(Path.GetTempPath(), "isales_pkg_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var shown = new List<string>();
+            try
+            {
+                using (var form = new HeThong.frm_donggoi_data())
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    form.Show();
+                    Get<MemoEdit>(form, "txt_table").Text = script;
+                    var dialog = Get<FolderBrowserDialog>(form, "folderBrowserDialog1");
+                    // Mono's folder dialog is given the folder; the message boxes are read and closed.
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            if (text != null) { shown.Add((string)text.GetValue(box)); box.Close(); continue; }
+                            dialog.SelectedPath = folder;
+                            Get<Button>(dialog, "okButton").PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    form.GetType().GetMethod("btn_luu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+
+                Assert.Equal(new[] { "Dữ liệu đã được đóng gói thành công" }, shown);
+                // SetupData.RunScript (it needs the server) reads the package's first length-prefixed string.
+                using (var reader = new BinaryReader(File.OpenRead(Path.Combine(folder, "iSales_data.pkg"))))
+                    Assert.Equal(script, reader.ReadString());
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void A_note_is_not_saved_without_the_note_add_right()
+        {
+            var role = uulti.Role;
+            uulti.Role = new[] { 46, 47 }.Select(i => new tbl_ruledETAIL { rule_id = i, C_add = i != 47, C_edit = true, C_delete = true, @readonly = true }).ToList();
+            var seen = new HashSet<string>();
+            // Message boxes are read and closed; the busy dialogs run their work and close themselves.
+            var timer = new Timer { Interval = 50, Enabled = true };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    seen.Add(box.GetType().Name);
+                    if (box.GetType().Name == "MessageBoxForm") box.Close();
+                }
+            };
+            try
+            {
+                using (var form = new Sticky.frm_sticky())
+                {
+                    form.Show();
+                    Get<Timer>(form, "timer1").Enabled = false;
+                    // The rights, then the employee list, whose loading fails without a server.
+                    form.GetType().GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Get<DevExpress.XtraRichEdit.RichEditControl>(form, "richEdit_note").Text = "Gọi lại khách hàng";
+                    seen.Clear();
+                    var save = Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_luu");
+                    form.GetType().GetMethod("btn_luu_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { save, new DevExpress.XtraBars.ItemClickEventArgs(save, null) });
+
+                    // Without the right the save neither starts its busy dialog nor reaches the database.
+                    Assert.Empty(seen);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                uulti.Role = role;
+            }
+        }
+
+        [Fact]
         public void The_screens_open_as_mdi_children_and_clear_their_flag_on_closing()
         {
             using (var main = new Form { IsMdiContainer = true })
