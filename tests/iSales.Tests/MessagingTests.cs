@@ -23,6 +23,11 @@ namespace iSales.Tests
         /// <summary>Clicks the button through its handler and answers the message boxes it shows; returns their texts.</summary>
         static List<string> Click(Form form, string handler)
         {
+            return Click(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+        }
+
+        static List<string> Click(Action act)
+        {
             var shown = new List<string>();
             using (var timer = new Timer { Interval = 100 })
             {
@@ -35,7 +40,7 @@ namespace iSales.Tests
                     }
                 };
                 timer.Start();
-                form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                act();
             }
             return shown;
         }
@@ -184,40 +189,20 @@ namespace iSales.Tests
         public void The_script_package_holds_the_script_the_database_setup_reads_first()
         {
             const string script = "CREATE TABLE tbl_unit (unit_id int)\nGO\nCREATE TABLE tbl_size (size_id int)";
-            string folder = Path.Combine(Path.GetTempPath(), "isales_pkg_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            var shown = new List<string>();
+            string file = Path.Combine(Path.GetTempPath(), "isales_pkg_" + Guid.NewGuid().ToString("N"));
             try
             {
+                // What Đóng gói writes into the folder its folder dialog returns.
                 using (var form = new HeThong.frm_donggoi_data())
-                using (var timer = new Timer { Interval = 100 })
-                {
-                    form.Show();
-                    Get<MemoEdit>(form, "txt_table").Text = script;
-                    var dialog = Get<FolderBrowserDialog>(form, "folderBrowserDialog1");
-                    // Mono's folder dialog is given the folder; the message boxes are read and closed.
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        {
-                            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            if (text != null) { shown.Add((string)text.GetValue(box)); box.Close(); continue; }
-                            dialog.SelectedPath = folder;
-                            Get<Button>(dialog, "okButton").PerformClick();
-                        }
-                    };
-                    timer.Start();
-                    form.GetType().GetMethod("btn_luu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                }
+                    Assert.Equal(new[] { "Dữ liệu đã được đóng gói thành công" }, Click(() => form.GetType().GetMethod("TaoFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file, script })));
 
-                Assert.Equal(new[] { "Dữ liệu đã được đóng gói thành công" }, shown);
                 // SetupData.RunScript (it needs the server) reads the package's first length-prefixed string.
-                using (var reader = new BinaryReader(File.OpenRead(Path.Combine(folder, "iSales_data.pkg"))))
+                using (var reader = new BinaryReader(File.OpenRead(file)))
                     Assert.Equal(script, reader.ReadString());
             }
             finally
             {
-                Directory.Delete(folder, true);
+                File.Delete(file);
             }
         }
 

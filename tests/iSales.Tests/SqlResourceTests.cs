@@ -73,8 +73,8 @@ namespace iSales.Tests
             Q(typeof(rpt_nxt_ngay_Result), () => catsa_queries.rpt_nxt_ngay_wheresyntax(F, T, "41,42"), Dk, Dt, "(41,42)"),
             Q(typeof(rpt_kiemke_ngay_Result), () => catsa_queries.rpt_tke_KiemKe(F, T, "41,42"), Dk, Dt, "(41,42)"),
             // frm_xuathang's debt of the receiving store, up to today.
-            Q(typeof(rpt_candoicongno_Result), Run(() => typeof(XuatCH.frm_xuathang).GetMethod("CongNoCH", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(new XuatCH.frm_xuathang(), new object[] { 7002, 7001 })), DateTime.Now.ToString("yyyy-MM-dd"), "to_store_id = 7001"),
+            Q(typeof(rpt_candoicongno_Result), Run(() => { using (var f = new XuatCH.frm_xuathang()) typeof(XuatCH.frm_xuathang).GetMethod("CongNoCH", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { 7002, 7001 }); }), DateTime.Now.ToString("yyyy-MM-dd"), "to_store_id = 7001"),
             Q(typeof(rpt_no_cu_nhacc), Run(() => gowUltimate_queries.rpt_no_cu_nhacc(7001)), "7001"),
             Q(typeof(rpt_no_cu_nhacc), Run(() => gowUltimate_queries.rpt_no_cu_nhacc_phieu_chi(7001, 7002)), "7001", "7002"),
             Q(typeof(rpt_no_cu_khach_hang), Run(() => gowUltimate_queries.rpt_no_cu_khach_hang(7001, 7002)), "7001", "7002"),

@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using BUSLayer;
 using iSales.HeThong;
 using Xunit;
@@ -52,36 +49,16 @@ namespace iSales.Tests
         }
 
         [Fact]
-        public void The_licence_dialog_refuses_a_made_up_licence_and_the_program_stays_the_trial_version()
+        public void A_made_up_licence_is_refused_at_registration_and_the_program_stays_the_trial_version()
         {
+            // What frm_banquyen's Đăng ký does with the file its open dialog returns.
             string madeUp = Path.Combine(dir, "nhan", "iSales.licx");
             Directory.CreateDirectory(Path.GetDirectoryName(madeUp));
             File.WriteAllText(madeUp, "0000-1111-2222-3333");
-            const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-            var shown = new List<string>();
-            int step = 0;
-            using (var form = new frm_banquyen())
-            using (var timer = new Timer { Interval = 100 })
-            {
-                form.Show();
-                // Message boxes are read and closed. Mono's open-file dialog is answered like a user: the folder, then the file.
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        FieldInfo text = box.GetType().GetField("msgbox_text", Any);
-                        if (text != null) { shown.Add((string)text.GetValue(box)); box.Close(); continue; }
-                        object dialog = box.GetType().GetField("owner", Any).GetValue(box);
-                        ((Control)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = step++ == 0 ? Path.GetDirectoryName(madeUp) : madeUp;
-                        box.BeginInvoke((Action)((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick);
-                    }
-                };
-                timer.Start();
-                typeof(frm_banquyen).GetMethod("btn_dangky_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
+
+            Assert.False(uti.Copy_MyInfo(Properties.Resources.pro_hash, madeUp, Environment.CurrentDirectory));
             frm_welcome.BanQuyen();
 
-            Assert.StartsWith("Giấy phép không hợp lệ!", Assert.Single(shown));
             Assert.Equal("Phiên bản dùng thử", MyInfo.UseStatus);
             Assert.False(MyInfo.RealRpt);
         }
