@@ -31,8 +31,8 @@ namespace BUSLayer
         private bool Handle = true;
 
         /// <summary>
-        /// Row numbers of rejected rows. SaveUnit, SaveSize and SaveCustomer add the loop index i.
-        /// The other methods add the row's "DevNum" column. The two kinds of number are not
+        /// Row numbers of rejected rows. SaveUnit, SaveSize and SaveCustomer (for a code already
+        /// used) add the loop index i. The other methods add the row's "DevNum" column. The two kinds of number are not
         /// interchangeable.
         /// </summary>
         public List<int> NumberError;
@@ -447,9 +447,8 @@ namespace BUSLayer
                             // Column 9 is a store name, matched exactly.
                             this.group_code = tmp[9].ToString();
                             var store = from p in db.tbl_store where p.store_name == this.group_code select p;
-                            // If no store has that name, the row is skipped without adding to
-                            // error or to the error lists. Any group or location created above for
-                            // the row stays saved.
+                            // If no store has that name, the row is rejected. Any group or
+                            // location created above for the row stays saved.
                             if (store.Count() > 0)
                             {
                                 int store_code = store.FirstOrDefault().store_id.Value;
@@ -489,6 +488,13 @@ namespace BUSLayer
 
                                 db.tbl_customers.Add(cusAdd);
                                 db.SaveChanges();
+                            }
+                            else
+                            {
+                                int tmpNum = tmp["DevNum"].ToString().ToInt32();
+                                GetError(tmpNum);
+                                GetError(string.Format("Dòng {0}, cửa hàng không tồn tại!", tmpNum));
+                                error++;
                             }
                         }
                     }
@@ -835,11 +841,9 @@ namespace BUSLayer
                                 }
                                 else
                                 {
-                                    // A store code that is not found adds 2 to error for this row.
                                     int tmpNum = tmp["DevNum"].ToString().ToInt32();
                                     GetError(tmpNum);
                                     GetError(string.Format("Dòng {0}, mã kho không tồn tại!", tmpNum));
-                                    error++;
                                     error++;
                                 }
                             }
@@ -866,8 +870,10 @@ namespace BUSLayer
                     else
                         Handle = true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    GetError(ex.Message);
+                    error++;
                     Handle = true;
                 }
                 return Handle;
@@ -934,9 +940,7 @@ namespace BUSLayer
                             {
                                 int tmpNum = tmp["DevNum"].ToString().ToInt32();
                                 GetError(tmpNum);
-                                // The message shows DevNum + 1, but NumberError gets DevNum.
-                                // Example: DevNum 4 is recorded as 4 and shown as row 5.
-                                GetError(string.Format("Dòng {0}, mã vạch không tồn tại!", tmpNum + 1));
+                                GetError(string.Format("Dòng {0}, mã vạch không tồn tại!", tmpNum));
                                 error++;
                             }
                         }
@@ -950,8 +954,11 @@ namespace BUSLayer
                     if (error < table.Rows.Count)
                         Handle = false;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    GetError(ex.Message);
+                    error++;
+                    return false;
                 }
                 return true;
             }
@@ -1017,9 +1024,7 @@ namespace BUSLayer
                             {
                                 int tmpNum = tmp["DevNum"].ToString().ToInt32();
                                 GetError(tmpNum);
-                                // Same numbering as the price list: the message uses DevNum + 1
-                                // while NumberError keeps DevNum.
-                                GetError(string.Format("Dòng {0}, mã vạch không tồn tại!", tmpNum + 1));
+                                GetError(string.Format("Dòng {0}, mã vạch không tồn tại!", tmpNum));
                                 error++;
                             }
                         }
@@ -1033,8 +1038,11 @@ namespace BUSLayer
                     if (error < table.Rows.Count)
                         Handle = false;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    GetError(ex.Message);
+                    error++;
+                    return false;
                 }
                 return true;
             }

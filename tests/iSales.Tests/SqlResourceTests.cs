@@ -148,6 +148,27 @@ namespace iSales.Tests
             }
         }
 
+        [Fact]
+        public void Price_list_imports_report_a_database_error_as_a_failure()
+        {
+            var rows = new DataTable();
+            foreach (var c in new[] { "barcode", "v1", "v2", "v3", "v4", "DevNum" }) rows.Columns.Add(c);
+            rows.Rows.Add("8930001", "1", "2", "3", "4", "1");
+            var import = new ImportContext();
+            int error = 0;
+            iSales_Entities db = uulti.iSalesUpdate();
+            Sent.Now.Value = new Call();
+            try
+            {
+                Assert.False(import.SaveData(ref db, new tbl_costs { costs_id = 1 }, ref error, rows));
+                Assert.Equal(1, error);
+                Assert.False(import.SaveData(ref db, new tbl_costs_imp { costs_id = 1 }, ref error, rows));
+                Assert.Equal(1, error);
+            }
+            finally { Sent.Now.Value = null; }
+            Assert.Equal(2, import.SomeError.Count);
+        }
+
         static Dictionary<string, HashSet<string>> ModelColumns()
         {
             XNamespace ns = "http://schemas.microsoft.com/ado/2009/11/edm/ssdl";
