@@ -129,7 +129,7 @@ namespace BUSLayer
                         System.Threading.Thread.Sleep(500);
                     }
 
-                    if (wait >= 10)
+                    if (wait > 10)
                     {
                         MessageManager.SetMessage("E003", "SSH Tunnel Error", "Không thể mở tunnel SSH đến SQL Server.", MessageType.Error);
                         return false;
@@ -175,7 +175,7 @@ namespace BUSLayer
                 while (!token.IsCancellationRequested)
                 {
                     System.Threading.Thread.Sleep(TimeSpan.FromSeconds(3));
-                    if (!IsConnected)
+                    if (!token.IsCancellationRequested && !IsConnected)
                     {
                         TryReconnect(config);
                     }
@@ -207,7 +207,7 @@ namespace BUSLayer
                 try
                 {
                     Disconnect(); // Phải đóng trước khi reconnect
-                    Connect(config);
+                    if (!Connect(config)) StartKeepAliveMonitor(config);
                 }
                 catch (Exception ex)
                 {

@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading.Tasks;
 using BUSLayer;
 using iSales.HeThong;
 using Xunit;
@@ -61,6 +65,30 @@ namespace iSales.Tests
 
             Assert.Equal("Phiên bản dùng thử", MyInfo.UseStatus);
             Assert.False(MyInfo.RealRpt);
+        }
+
+        [Fact]
+        public async Task A_failed_SSH_reconnect_leaves_the_tunnel_trying_again()
+        {
+            // An SSH server that hangs up at once; the keep-alive monitor reconnects this way when it finds the tunnel down.
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            var tunnel = new SshTunnelManager();
+            var config = new SshConfig { UseSsh = true, SshHost = "127.0.0.1", SshPort = ((IPEndPoint)server.LocalEndpoint).Port, SshUser = "u", SshPassword = "p", LocalPort = 1, RemoteHost = "127.0.0.1", RemotePort = 1433 };
+            try
+            {
+                var reconnect = Task.Run(() => typeof(SshTunnelManager).GetMethod("TryReconnect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tunnel, new object[] { config }));
+                (await server.AcceptTcpClientAsync()).Close();
+                await reconnect;
+                var again = server.AcceptTcpClientAsync();
+                Assert.Same(again, await Task.WhenAny(again, Task.Delay(TimeSpan.FromSeconds(10))));
+                (await again).Close();
+            }
+            finally
+            {
+                tunnel.Disconnect();
+                server.Stop();
+            }
         }
     }
 }
