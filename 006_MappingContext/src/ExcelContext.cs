@@ -153,14 +153,13 @@ namespace MappingContext
                 {
                     try
                     {
-                        // The row is indexed by the sheet column number j, so this only lines up
-                        // when FirstCol is 0. A missing row or cell throws here and is stored as
-                        // an empty string.
-                        Dr[(int)j] = Row2.GetCell(j).Value.ToString();
+                        // Table column j - FirstCol holds sheet column j. A missing row or cell
+                        // throws here and is stored as an empty string.
+                        Dr[(int)(j - IWorksheet1.FirstCol)] = Row2.GetCell(j).Value.ToString();
                     }
                     catch
                     {
-                        Dr[(int)j] = "";
+                        Dr[(int)(j - IWorksheet1.FirstCol)] = "";
                     }
                 }
                 Tbl.Rows.Add(Dr);
@@ -222,9 +221,9 @@ namespace MappingContext
             IRow Row = IWorksheet1.Rows.GetRow(0);
             for (uint i = IWorksheet1.FirstCol; i <= IWorksheet1.LastCol; i++)
             {
-                // The sheet column number is stored as ColNum, so it matches the index GetTable
-                // uses when FirstCol is 0. ColChek always starts false.
-                head.Rows.Add(i, Row.GetCell(i).Value.ToString(), false);
+                // ColNum is the column's index in the table GetTable returns. ColChek always
+                // starts false.
+                head.Rows.Add(i - IWorksheet1.FirstCol, Row.GetCell(i).Value.ToString(), false);
             }
             return head;
         }

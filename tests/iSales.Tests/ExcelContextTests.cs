@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using MappingContext;
+using Net.SourceForge.Koogra;
 using Xunit;
 
 namespace iSales.Tests
@@ -38,6 +41,31 @@ namespace iSales.Tests
             Assert.Equal("Mã", table.Columns[0].ColumnName);
             Assert.Equal("SP02", table.Rows[1][0]);
             Assert.Equal("Vở ô ly", table.Rows[1][1]);
+        }
+
+        // A sheet whose used cells start in column B, as Koogra gives it: FirstCol 1.
+        sealed class SheetFromB : IWorksheet, IRows
+        {
+            static readonly string[][] Cells = { new[] { null, "ma_hh", "ten_hh" }, new[] { null, "SP01", "Bút bi" } };
+            public uint FirstRow => 0; public uint LastRow => 1; public uint FirstCol => 1; public uint LastCol => 2;
+            public IRows Rows => this;
+            public IRow GetRow(uint index) => new Line { Cells = Cells[index] };
+            sealed class Line : IRow, ICell { public string[] Cells; public object Value { get; set; } public ICell GetCell(uint index) => new Line { Value = Cells[index] }; }
+        }
+
+        [Fact]
+        public void Reads_and_maps_a_sheet_whose_first_column_is_not_A()
+        {
+            var excel = new ExcelContext(Workbook);
+            typeof(ExcelContext).GetProperty("IWorksheet1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(excel, new SheetFromB());
+            var heads = excel.GetHeaders();
+            var map = excel.DefaultColumns(new Dictionary<uint, string> { { 0, "Tên" }, { 1, "Mã" } });
+            map.Rows[0]["Selected"] = heads.Rows[1]["ColNum"].ToString();
+            map.Rows[1]["Selected"] = heads.Rows[0]["ColNum"].ToString();
+
+            var table = excel.GetTable(map);
+
+            Assert.Equal(new object[] { "Bút bi", "SP01" }, table.Rows[0].ItemArray);
         }
     }
 }
