@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Net.Mail;
 using System.Reflection;
@@ -261,7 +262,7 @@ namespace BUSLayer
             {
                 string chars = "ZXCVBNMASDFGHJKLQWERTYUIOP";
                 var a = chars[random.Next(0, chars.Length)];
-                var b = random.Next().ToString().Substring(0, Number);
+                var b = string.Concat(Enumerable.Range(0, Number).Select(i => random.Next(10)));
                 var c = random.Next(0, Number);
                 StringBuilder d = new StringBuilder(b);
                 d.Remove(c, 1);
