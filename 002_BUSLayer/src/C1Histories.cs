@@ -107,9 +107,8 @@ namespace BUSLayer
             // DateReg; the day and time are ignored. Example: any date in March 2024 counts every
             // March 2024 row of that kind.
             int TypeInvoid = ((int)TypeOf);
-            // This context is not disposed here, unlike the one in RegInvoid.
-            db = new iSales_Entities(ConecctionString);
-            return db.tbl_C1Histories.Where(x => x.date_reg.Value.Month == DateReg.Month && x.date_reg.Value.Year == DateReg.Year && x.his_type == TypeInvoid).Count();
+            using (db = new iSales_Entities(ConecctionString))
+                return db.tbl_C1Histories.Where(x => x.date_reg.Value.Month == DateReg.Month && x.date_reg.Value.Year == DateReg.Year && x.his_type == TypeInvoid).Count();
         }
 
 

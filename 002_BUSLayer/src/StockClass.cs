@@ -139,7 +139,7 @@ namespace BUSLayer
         Bke_Muahang,
         [Description("Bảng kê xuất cửa hàng")]
         Bke_Chuyen,
-        [Description("Bảng kê xuất cửa hàng")]
+        [Description("Bảng kê bán hàng")]
         Bke_Banhang,
         [Description("Thống kê mua hàng")]
         Olap_Export,

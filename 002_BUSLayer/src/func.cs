@@ -286,7 +286,7 @@ namespace BUSLayer
         /// </summary>
         public static decimal Lay_GiaVon(string ConnectionString, int pro_id, int mont, int year)
         {
-            var m = new iSales_Entities(ConnectionString);
+            using var m = new iSales_Entities(ConnectionString);
             decimal res = 0;
             var get = m.tbl_sale_cost.Where(x => x.date_reg.Value.Month == mont
                 && x.date_reg.Value.Year == year);
@@ -310,7 +310,7 @@ namespace BUSLayer
         public static decimal Lay_SLTon(string ConnectionString, DateTime from, DateTime todate, int store_id, int pro_id)
         {
             decimal slt_Ton = 0;
-            var m = new iSales_Entities(ConnectionString);
+            using var m = new iSales_Entities(ConnectionString);
             var res = m.rpt_nxt_ngay(from, todate).ToList();
             if (res.Count() > 0)
             {
