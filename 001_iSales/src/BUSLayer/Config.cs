@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace BUSLayer
@@ -208,9 +209,9 @@ namespace BUSLayer
         }
         public static int def_store_sell
         {
-            // int.Parse throws when the setting is missing, because mySettingItem returns an empty
-            // string for a missing setting.
-            get { return int.Parse(ConfigApp.mySettingItem("def_store_sell")); }
+            // A missing setting (mySettingItem gives an empty string) or one that is not a number
+            // gives 0, the value frm_setting stores when no store is chosen.
+            get { return ConfigApp.mySettingItem("def_store_sell").ToInt32(); }
         }
 
 
@@ -321,23 +322,24 @@ namespace BUSLayer
         }
 
         /// <summary>
-        /// This quotes a value for a .cmd file. Double quotes are doubled, and '%' becomes '%%' so
-        /// the batch interpreter does not expand it as a variable.
+        /// This quotes a value as one argument of a command line: '"' becomes '\"', and the
+        /// backslashes before a '"' or at the end are doubled.
         /// </summary>
         private static string CmdArg(string value)
         {
-            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"").Replace("%", "%%") + "\"";
+            return "\"" + Regex.Replace(Regex.Replace(value ?? string.Empty, @"(\\*)""", @"$1$1\"""), @"(\\+)$", "$1$1") + "\"";
         }
 
         /// <summary>
-        /// Every operation reuses this one connection field. A successful Open replaces the
-        /// previous connection without closing it, and on failure it returns false with no message.
+        /// Every operation reuses this one connection field. Open closes the previous connection
+        /// before replacing it, and on failure it returns false with no message.
         /// </summary>
         public bool Open(string db)
         {
             connStr = string.Format("Server={0};Database={1};User Id={2};Password={3};", srv, db, uid, pwd);
             try
             {
+                conn?.Close();
                 conn = new SqlConnection(connStr);
                 conn.Open();
                 return true;
@@ -391,10 +393,10 @@ namespace BUSLayer
                     // A timeout of zero means no timeout, so a slow CREATE DATABASE on a large
                     // disk is not cut off.
                     cmd.CommandTimeout = 0;
-                    // Every "GO" in the batch becomes a newline, so the whole text runs as one
-                    // batch over SqlClient, which does not understand GO. Any "GO" inside a name
-                    // or path is also replaced.
-                    cmd.CommandText = sb.ToString().Replace("GO", "\n");
+                    // Every "\n GO" marker above becomes a newline, so the whole text runs as one
+                    // batch over SqlClient, which does not understand GO. A "GO" inside a name or
+                    // path is kept.
+                    cmd.CommandText = sb.ToString().Replace("\n GO", "\n");
                     cmd.ExecuteNonQuery();
                     this.conn.Close();
                     // The database is created on the default data path, so only the primary file
@@ -533,6 +535,7 @@ namespace BUSLayer
                             "BACKUP DATABASE {0} TO DISK = N'{1}' WITH FORMAT, MEDIANAME = 'Z_SQLServerBackups', NAME = N'Full Backup of {2}'",
                             SqlName(DB), SqlText(Dir), SqlText(DB)));
                     SqlCommand cmd = this.conn.CreateCommand();
+                    cmd.CommandTimeout = 0;
                     cmd.CommandText = sb.ToString();
                     cmd.ExecuteNonQuery();
                     return true;
@@ -556,14 +559,15 @@ namespace BUSLayer
                 {
                     StringBuilder sb = new StringBuilder();
                     // The database is forced to single-user, restored with REPLACE, and returned
-                    // to multi-user. If the restore fails, the statement that sets multi-user is
-                    // not reached.
+                    // to multi-user. If the restore fails, the CATCH sets multi-user and passes
+                    // the error on.
                     sb.Append(string.Format("ALTER DATABASE {0} SET SINGLE_USER WITH ROLLBACK IMMEDIATE", SqlName(Db)));
                     sb.Append("\n");
-                    sb.AppendLine(string.Format("RESTORE DATABASE {0} FROM DISK = N'{1}' WITH REPLACE", SqlName(Db), SqlText(File)));
-                    sb.Append("\n");
+                    sb.AppendLine(string.Format("BEGIN TRY RESTORE DATABASE {0} FROM DISK = N'{1}' WITH REPLACE END TRY", SqlName(Db), SqlText(File)));
+                    sb.AppendLine(string.Format("BEGIN CATCH ALTER DATABASE {0} SET MULTI_USER WITH ROLLBACK IMMEDIATE; THROW; END CATCH", SqlName(Db)));
                     sb.Append(string.Format("ALTER DATABASE {0} SET MULTI_USER WITH ROLLBACK IMMEDIATE", SqlName(Db)));
                     SqlCommand cmd = this.conn.CreateCommand();
+                    cmd.CommandTimeout = 0;
                     cmd.CommandText = sb.ToString();
                     cmd.ExecuteNonQuery();
                     return true;
@@ -608,6 +612,7 @@ namespace BUSLayer
                 }
                 else
                 {
+                    conn.Close();
                     return Create_Admin(serv, uid, pwd, DB_Name, PWD_ACC);
                 }
             }
@@ -637,6 +642,7 @@ namespace BUSLayer
                 var cmd = conn.CreateCommand();
                 cmd.CommandText = str;
                 cmd.ExecuteNonQuery();
+                conn.Close();
                 return true;
             }
             catch
@@ -668,6 +674,7 @@ namespace BUSLayer
                 }
                 else
                 {
+                    conn.Close();
                     return false;
                 }
             }
@@ -703,6 +710,7 @@ namespace BUSLayer
                 }
                 else
                 {
+                    conn.Close();
                     return false;
                 }
             }
@@ -739,9 +747,9 @@ namespace BUSLayer
                     if (File.Exists(fileDb))
                     {
                         StringBuilder sb = new StringBuilder();
-                        // "use" switches the batch to the new database before the package script
-                        // runs. The GO marker is turned into a newline below, like in
-                        // Create_Database.
+                        // "use" switches the connection to the new database before the package
+                        // script runs. Each batch between lines holding only GO runs on its own,
+                        // as sqlcmd runs them.
                         sb.AppendLine(string.Format("use {0}\n GO", SqlName(DBname)));
                         FileStream fs = File.OpenRead(fileDb);
                         BinaryReader reader = new BinaryReader(fs);
@@ -754,8 +762,12 @@ namespace BUSLayer
                         SqlCommand cmd = this.conn.CreateCommand();
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandTimeout = 0;
-                        cmd.CommandText = sb.ToString().Replace("GO", "\n");
-                        cmd.ExecuteNonQuery();
+                        foreach (string batch in Regex.Split(sb.ToString(), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                        {
+                            if (batch.Trim().Length == 0) continue;
+                            cmd.CommandText = batch;
+                            cmd.ExecuteNonQuery();
+                        }
                         this.conn.Close();
                         return true;
                     }
@@ -786,17 +798,19 @@ namespace BUSLayer
                         sb.AppendLine(reader.ReadString());
                         reader.Close();
                         fs.Close();
-                        // The script is written next to the executable and run by sqlcmd through a
-                        // generated .cmd file. The call returns true once the process starts,
-                        // without waiting for it or checking its result.
+                        // The script is written next to the executable and run by sqlcmd, given its
+                        // full path. The password reaches sqlcmd through SQLCMDPASSWORD, so no file
+                        // holds it. The call waits for sqlcmd and is true when it ends without error.
                         string fileTS = Path.Combine(Application.StartupPath, "pmcdgd18_sql_data.sql");
                         File.WriteAllText(fileTS, sb.ToString());
-                        string exe = string.Format("sqlcmd -U {2} -P {3}  -S {0} -i {1}", CmdArg(conn.DataSource),
-                            "pmcdgd18_sql_data.sql", CmdArg(uid), CmdArg(pwd));
-                        string file = Path.Combine(Application.StartupPath, "pmcdgd18_cmd_sql.cmd");
-                        File.WriteAllText(file, exe);
-                        System.Diagnostics.Process.Start(file);
-                        return true;
+                        var start = new System.Diagnostics.ProcessStartInfo("sqlcmd", string.Format("-U {1} -S {0} -i {2}",
+                            CmdArg(conn.DataSource), CmdArg(uid), CmdArg(fileTS))) { UseShellExecute = false };
+                        start.EnvironmentVariables["SQLCMDPASSWORD"] = pwd;
+                        using (var process = System.Diagnostics.Process.Start(start))
+                        {
+                            process.WaitForExit();
+                            return process.ExitCode == 0;
+                        }
                     }
                 }
             }

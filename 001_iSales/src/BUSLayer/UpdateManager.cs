@@ -19,7 +19,9 @@ namespace BUSLayer
             try
             {
                 // Tải XML
-                string xml = new WebClient().DownloadString(updateXmlUrl);
+                string xml;
+                using (var client = new WebClient())
+                    xml = client.DownloadString(updateXmlUrl);
                 XDocument doc = XDocument.Parse(xml);
                 string latestVersion = doc.Root.Element("version").Value;
 
@@ -110,9 +112,9 @@ namespace BUSLayer
                     Process.Start(updaterExe, args);
                     Application.Exit();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Không tìm thấy AutoUpdate.exe", "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Không thể chạy AutoUpdate.exe: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else

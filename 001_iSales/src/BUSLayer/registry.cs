@@ -21,12 +21,14 @@ namespace BUSLayer
         {
             try
             {
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(string.Format(@"SOFTWARE\{0}\{1}", this.ocmpany, this.osft));
-                // OK only when the value is "0". A missing key or value throws inside the try and
-                // yields Abort, and any other stored value yields None.
-                if (key.GetValue("firstrun").ToString() == "0")
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(string.Format(@"SOFTWARE\{0}\{1}", this.ocmpany, this.osft)))
                 {
-                    return DialogResult.OK;
+                    // OK only when the value is "0". A missing key or value throws inside the try and
+                    // yields Abort, and any other stored value yields None.
+                    if (key.GetValue("firstrun").ToString() == "0")
+                    {
+                        return DialogResult.OK;
+                    }
                 }
             }
             catch
@@ -47,8 +49,8 @@ namespace BUSLayer
                 {
                     // Writing "1" means FirstRun returns None on later starts.
                     key.SetValue("firstrun", "1", RegistryValueKind.String);
-                    // This stores the executable's folder as the installation path.
-                    key.SetValue("path", Application.StartupPath, RegistryValueKind.String);
+                    // This stores the given folder as the installation path.
+                    key.SetValue("path", _path, RegistryValueKind.String);
                     key.Close();
                     return true;
                 }
