@@ -111,7 +111,7 @@ namespace iSales.Tests
             S("iSales.BanHang.frm_BKE_BanHang_HH", false, "where restock  = 0", "datediff(d,'2024-03-05',date_reg) >=0", "datediff(d,date_reg,'2024-03-31') >=0 and s.store_id in (41,42)"),
             S("iSales.CongNo.frm_bang_ke_thutien", null, "[dbo].[tbl_stock_paid_detail]", "[from_store_id] IN (41, 42)", "[to_store_id] IN (41, 42)",
                 "(DATEDIFF (day, @p__linq__0, [Filter1].[date_reg])) >= 0", "(DATEDIFF (day, [Filter1].[date_reg], @p__linq__1)) >= 0", "\np__linq__0=2024-03-05\np__linq__1=2024-03-31"),
-            S("iSales.BanHang.frm_bang_ke_thu_tien", null, "d.date_reg >= '2024-03-05'", "d.date_reg <= '2024-03-31'", "d.store_id IN (41,42)"),
+            S("iSales.BanHang.frm_bang_ke_thu_tien", null, "d.date_reg >= '2024-03-05'", "datediff(day, d.date_reg, '2024-03-31') >= 0", "d.store_id IN (41,42)"),
             S("iSales.NhapHang.frm_bang_ke_tra_tien", null, "[dbo].[tbl_prov_stock_paid_detail]", "[store_id] IN (41, 42)",
                 "(DATEDIFF (day, @p__linq__0, [Filter1].[date_reg])) >= 0", "(DATEDIFF (day, [Filter1].[date_reg], @p__linq__1)) >= 0", "\np__linq__0=2024-03-05\np__linq__1=2024-03-31"),
             S("iSales.NXT.frm_Bke_NXT_CT", null, "date_reg < '2024-03-05'", "date_reg <= '2024-03-31'", "e.store_id in (41,42)"),

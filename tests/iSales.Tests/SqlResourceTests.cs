@@ -28,8 +28,8 @@ namespace iSales.Tests
         static SqlResourceTests() { DbInterception.Add(new Sent()); }
 
         // No SQL Server here: during a call a test makes, opening the connection is only announced
-        // (StateChange, as SqlConnection raises it) and the first reader command is kept instead of run.
-        sealed class Call { public bool Open; public string Sql; }
+        // (StateChange, as SqlConnection raises it) and the reader command is kept and answered by Reply, or refused.
+        sealed class Call { public bool Open; public string Sql; public DbDataReader Reply; }
 
         sealed class Sent : DatabaseLogFormatter
         {
@@ -51,7 +51,8 @@ namespace iSales.Tests
             {
                 if (Now.Value == null) return;
                 Now.Value.Sql = c.CommandText + string.Concat(c.Parameters.Cast<DbParameter>().Select(p => $"\n{p.ParameterName}={p.Value}"));
-                throw new NotSupportedException("no server");
+                if (Now.Value.Reply == null) throw new NotSupportedException("no server");
+                i.Result = Now.Value.Reply;
             }
         }
 
@@ -146,6 +147,37 @@ namespace iSales.Tests
                 foreach (var w in used)
                     Assert.True(Keywords.Contains(w.ToLowerInvariant()) || Columns.ContainsKey(w) || all.Contains(w) || defined.Contains(w), key + ": " + w);
             }
+        }
+
+        static Exception Fails(Action call, DbDataReader reply = null)
+        {
+            Sent.Now.Value = new Call { Reply = reply };
+            try { return Record.Exception(call); } finally { Sent.Now.Value = null; }
+        }
+
+        [Fact]
+        public void Debt_reports_take_all_stores_by_default_give_an_empty_list_for_no_rows_and_raise_the_servers_error()
+        {
+            // The receipts by invoice with their default stores: a list of ids or a sub-query in IN (...).
+            Assert.Matches(@"d\.store_id IN \((\d+(,\d+)*|select [^()]*)\)", Run(() => gowUltimate_queries.rpt_cong_no_phieu_thu_tien_theophieuxuat(F, T))());
+            var none = new DataTable();
+            foreach (var p in typeof(rpt_cong_no_thu_tien).GetProperties()) none.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            Assert.Null(Fails(() => Assert.Empty(gowUltimate_queries.rpt_cong_no_phieu_thu_tien(F, T, Stock)), none.CreateDataReader()));
+            Assert.All(new Action[]
+            {
+                () => gowUltimate_queries.rpt_no_cu_khach_hang_phieu_ban_hang(7001, 7002, 7003),
+                () => gowUltimate_queries.rpt_cong_no_kh(F, T, Stock),
+                () => gowUltimate_queries.rpt_cong_no_kh("7004", F, T, Stock),
+                () => gowUltimate_queries.rpt_cong_no_cu_kh_loaitruphieu(7001, F, T, Stock),
+                () => gowUltimate_queries.rpt_cong_no_kh_loaitrungay(F, T, X, Stock),
+                () => gowUltimate_queries.rpt_cong_no_phieu_thu_tien(F, T, Stock),
+                () => gowUltimate_queries.rpt_cong_no_phieu_thu_tien_theophieuxuat(F, T, "41,42"),
+                () => gowUltimate_queries.rpt_cong_no_ma_kh(F, T, 7001, Stock, Filter),
+                () => gowUltimate_queries.rpt_cong_no_nha_cung_cap(F, T),
+                () => gowUltimate_queries.rpt_cong_no_ma_nha_cung_cap(F, T, 7001),
+                () => gowUltimate_queries.rpt_cong_no_kh_thuno_ct(F, T, 7001, Stock, Filter),
+                () => gowUltimate_queries.rpt_cong_no_nhacc_trano_ct(F, T, 7001),
+            }, report => Assert.NotNull(Fails(report)));
         }
 
         static Dictionary<string, HashSet<string>> ModelColumns()

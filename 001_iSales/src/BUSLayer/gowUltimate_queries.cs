@@ -82,7 +82,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_no_cu_khach_hang>();
         }
@@ -100,7 +100,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result;
                 }
             }
-            catch { return null; }
+            catch { throw; }
 
             return new List<rpt_cong_no_khach_hang>();
         }
@@ -119,7 +119,7 @@ namespace BUSLayer
 
                 }
             }
-            catch { return null; }
+            catch { throw; }
 
             return new List<rpt_cong_no_khach_hang>();
         }
@@ -211,7 +211,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result.ToList();
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_khach_hang>();
         }
@@ -229,7 +229,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result.ToList();
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_khach_hang>();
         }
@@ -247,15 +247,15 @@ namespace BUSLayer
 
                     if (result.Count() > 0) return result.ToList();
 
-                    return null;
+                    return result;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_thu_tien>();
         }
 
-        public static IEnumerable<rpt_cong_no_thu_tien> rpt_cong_no_phieu_thu_tien_theophieuxuat(DateTime from, DateTime todate, string where_stock = "store_id > 0")
+        public static IEnumerable<rpt_cong_no_thu_tien> rpt_cong_no_phieu_thu_tien_theophieuxuat(DateTime from, DateTime todate, string where_stock = "select store_id from tbl_store where store_id > 0")
         {
             try
             {
@@ -291,7 +291,7 @@ namespace BUSLayer
                                             ON c.grp_cus_id = g.grp_cus_id
                                         WHERE 
                                             d.date_reg >= '" + string.Format("{0:yyyy-MM-dd}", from) + @"'
-                                            AND d.date_reg <= '" + string.Format("{0:yyyy-MM-dd}", todate) + @"'
+                                            AND datediff(day, d.date_reg, '" + string.Format("{0:yyyy-MM-dd}", todate) + @"') >= 0
                                             AND d.store_id IN (" + where_stock.Trim() + @")
                                             AND d.paid <> 0;
                                         ";
@@ -301,7 +301,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_thu_tien>();
         }
@@ -321,7 +321,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_khach_hang>();
         }
@@ -339,7 +339,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_nhacc>();
         }
@@ -357,7 +357,7 @@ namespace BUSLayer
                     if (result.Count() > 0) return result;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_nhacc>();
         }
@@ -375,7 +375,7 @@ namespace BUSLayer
                     if (result2.Count() > 0) return result2;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_kh_ct>();
         }
@@ -393,7 +393,7 @@ namespace BUSLayer
                     if (result2.Count() > 0) return result2;
                 }
             }
-            catch { }
+            catch { throw; }
 
             return new List<rpt_cong_no_nhacc_ct>();
         }
@@ -461,11 +461,12 @@ namespace BUSLayer
         {
             try
             {
-                var context = uulti.iSalesUpdateContext();
+                using (iSales_Entities context = uulti.iSalesUpdateContext())
+                {
+                    var result = context.rpt_chon_nhacc_no_dk().ToList(); 
 
-                var result = context.rpt_chon_nhacc_no_dk().ToList(); 
-
-                if (result.Count() > 0) return result.ToList();
+                    if (result.Count() > 0) return result.ToList();
+                }
             }
             catch { }
 

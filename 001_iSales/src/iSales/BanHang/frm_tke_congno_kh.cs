@@ -26,7 +26,6 @@ namespace iSales.BanHang
 
         protected override IList Nap(iSales_Entities db, DateTime tu, DateTime den, string ids)
         {
-            // The query gives null when it fails.
             return (IList)gowUltimate_queries.rpt_cong_no_kh(tu, den, WhereStock(ids))?.ToList() ?? new object[0];
         }
     }
