@@ -49,6 +49,7 @@ namespace BUSLayer
             {
                 cmd.CommandText = sql;
                 cmd.CommandType = CommandType.Text;
+                cmd.CommandTimeout = 0;
                 cmd.ExecuteNonQuery();
                 return true;
             }
@@ -65,12 +66,15 @@ namespace BUSLayer
             {
                 cmd.CommandText = sql;
                 cmd.CommandType = CommandType.Text;
-                SqlDataReader sread = cmd.ExecuteReader();
                 Table = new DataTable();
-                Table.Load(sread, LoadOption.OverwriteChanges);
+                using (SqlDataReader sread = cmd.ExecuteReader())
+                    Table.Load(sread, LoadOption.OverwriteChanges);
                 return 1;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                SqlExeption = NortaRa.Get_Exception(ex);
+            }
             return 0;
         }
 
@@ -82,7 +86,10 @@ namespace BUSLayer
                 cmd.CommandType = CommandType.Text;
                 return cmd.ExecuteReader();
             }
-            catch{}
+            catch (Exception ex)
+            {
+                SqlExeption = NortaRa.Get_Exception(ex);
+            }
             return null;
         }
 
@@ -102,7 +109,7 @@ namespace BUSLayer
                 StringBuilder sql = new StringBuilder();
                 string fileout = string.Format("{0}\\{1}.bak", Direct, filename);
                 sql.AppendLine(string.Format("BACKUP DATABASE {0} TO DISK = '{1}' WITH FORMAT, MEDIANAME = 'Z_SQLServerBackups', NAME = 'Full Backup of {2}'", QuoteName(DBName), QuoteText(fileout), QuoteText(DBName)));
-                sql.AppendLine(string.Format("use msdb\n exec sp_delete_database_backuphistory '{0}' ", QuoteText(DBName)));
+                sql.AppendLine(string.Format("exec msdb.dbo.sp_delete_database_backuphistory '{0}' ", QuoteText(DBName)));
                 NoneExec(sql.ToString());
                 if (File.Exists(fileout)) return true;
             }
@@ -122,7 +129,7 @@ namespace BUSLayer
             {
                 StringBuilder sql = new StringBuilder();
                 sql.AppendLine(string.Format("BACKUP DATABASE {0} TO DISK = '{1}' WITH FORMAT, MEDIANAME = 'Z_SQLServerBackups', NAME = 'Full Backup of {2}'", QuoteName(DBName), QuoteText(BakFile), QuoteText(DBName)));
-                sql.AppendLine(string.Format("use msdb\n exec sp_delete_database_backuphistory '{0}' ", QuoteText(DBName)));
+                sql.AppendLine(string.Format("exec msdb.dbo.sp_delete_database_backuphistory '{0}' ", QuoteText(DBName)));
                 NoneExec(sql.ToString());
                 if (File.Exists(BakFile)) return true;
             }
@@ -143,18 +150,20 @@ namespace BUSLayer
                 StringBuilder sql = new StringBuilder();
                 //Lay ten logic luu trong file backup nen hoi chi tiet
                 SqlCommand Comm = conn.CreateCommand();
+                Comm.CommandTimeout = 0;
                 Comm.CommandText = string.Format("RESTORE FILELISTONLY FROM DISK = N'{0}'", QuoteText(File));
                 SqlDataReader sreader = Comm.ExecuteReader();
                 DataTable _DataTable = new DataTable();
                 _DataTable.Load(sreader, LoadOption.OverwriteChanges);
                 //Soan cau lenh de restore:
                 DataTable DTname = GetLogicName(Db);
+                if (DTname.Rows.Count == 0) return false;
                 if (ChangeLogicName(Db, DTname.Rows[0][0].ToString(), _DataTable.Rows[0][0].ToString()))
                 {
                     sql.AppendLine(string.Format("ALTER DATABASE {0} SET SINGLE_USER WITH ROLLBACK IMMEDIATE", QuoteName(Db)));
                     sql.AppendLine(string.Format("RESTORE DATABASE {0} FROM DISK = N'{1}'\n WITH REPLACE", QuoteName(Db), QuoteText(File)));
                     sql.AppendLine(string.Format("ALTER DATABASE {0} SET MULTI_USER WITH ROLLBACK IMMEDIATE", QuoteName(Db)));
-                    sql.Append(string.Format("use msdb\nexec sp_delete_database_backuphistory '{0}' ", QuoteText(_DataTable.Rows[0][0].ToString())));
+                    sql.Append(string.Format("exec msdb.dbo.sp_delete_database_backuphistory '{0}' ", QuoteText(Db)));
                     Comm.CommandText = sql.ToString();
                     Comm.ExecuteNonQuery();
                     SqlExeption += "Changed logic name has been succeed fukl";
@@ -260,13 +269,14 @@ namespace BUSLayer
         {
             string sql = string.Format("SELECT name, physical_name FROM {0}.sys.database_files ", QuoteName(DBName));
             DataTable Table = new DataTable();
-            Table.Load(SqlReader(sql), LoadOption.OverwriteChanges);
+            SqlDataReader reader = SqlReader(sql);
+            if (reader != null) Table.Load(reader, LoadOption.OverwriteChanges);
             return Table;
         }
 
         private bool ChangeLogicName(string database, string OldName, string NewName)
         {
-            bool flag = false;
+            bool flag = OldName == NewName;
             if (OldName != NewName)
             {
                 StringBuilder sql = new StringBuilder();
