@@ -35,5 +35,20 @@ namespace iSales.Tests
             Assert.Equal("sa", read.UserID);
             Assert.Equal("p@ss;word", read.Password);
         }
+
+        [Fact]
+        public void SaveConfig_with_a_new_key_rewrites_the_file_the_object_was_built_with()
+        {
+            new iSalesConfig("srv", "catsa_data", "sa", "pw").SaveConfig("cfg.config");
+            var cfg = new iSalesConfig("cfg.config");
+            cfg.ReadConfig("cfg.config");
+
+            Assert.True(cfg.SaveConfig("new key"));
+
+            Assert.False(iSalesConfig.GetFile("new key"));
+            var read = new iSalesConfig("cfg.config");
+            read.ReadConfig("new key");
+            Assert.Equal("pw", read.Password);
+        }
     }
 }

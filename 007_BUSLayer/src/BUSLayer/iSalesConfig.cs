@@ -74,7 +74,7 @@ namespace BUSLayer
         public bool SaveConfig(string private_key)
         {
             bool flag = false;
-            ConfigFile = string.Format("{0}\\{1}", System.Environment.CurrentDirectory, private_key);
+            if (ConfigFile == "") ConfigFile = string.Format("{0}\\{1}", System.Environment.CurrentDirectory, private_key);
             System.IO.FileStream fs = System.IO.File.Create(TmpConfigFile);
             System.IO.BinaryWriter bw = new System.IO.BinaryWriter(fs);
             for (int i = 0; i < 100; i++)
