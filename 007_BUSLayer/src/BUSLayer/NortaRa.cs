@@ -112,13 +112,15 @@ namespace BUSLayer
             return false;
         }
 
+        private static System.Threading.Mutex singleInstance;
+
         /// <summary>
         /// True only when this call created the named mutex, and false when it already existed.
         /// </summary>
         public static bool CheckSingleInstance(string name)
         {
             bool createdNew = true;
-            new System.Threading.Mutex(true, name, out createdNew);
+            singleInstance = new System.Threading.Mutex(true, name, out createdNew);
             return createdNew;
         }
 
