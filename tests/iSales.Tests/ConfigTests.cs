@@ -54,5 +54,20 @@ namespace iSales.Tests
                 new MySQL();
             }
         }
+
+        [Fact]
+        public void SaveConfig_with_a_new_key_rewrites_the_file_the_object_was_built_with()
+        {
+            new iSalesConfig("srv", "catsa_data", "sa", "pw").SaveConfig("cfg.config");
+            var cfg = new iSalesConfig("cfg.config");
+            cfg.ReadConfig("cfg.config");
+
+            Assert.True(cfg.SaveConfig("new key"));
+
+            Assert.False(iSalesConfig.GetFile("new key"));
+            var read = new iSalesConfig("cfg.config");
+            read.ReadConfig("new key");
+            Assert.Equal("pw", read.Password);
+        }
     }
 }
