@@ -55,7 +55,7 @@ namespace iSales.HeThong
                 & ConfigApp.Insert_Setting("page_restock", "Khổ giấy phiếu xuất trả hàng", chk_page_restock.Checked ? "a4" : "k80", acc)
                 & ConfigApp.Insert_Setting("page_sell", "Khổ giấy hóa đơn bán hàng", chk_page_sell.Checked ? "a4" : "k80", acc)
                 & ConfigApp.Insert_Setting("def_sell_paymethod", "Bán hàng mặc định ghi nợ", chk_banno.Checked.ToString(), acc)
-                // def_store_sell is read with int.Parse, so it is always written.
+                // def_store_sell is always written, 0 when no store is chosen.
                 & ConfigApp.Insert_Setting("def_store_sell", "Cửa hàng bán mặc định", Convert.ToString(lk_cuahang.EditValue ?? 0), acc)
                 & ConfigApp.Insert_Setting("acc_bank", "Tài khoản ngân hàng", txt_taikhoan.Text, acc);
             Settings.Default.printer_name = txt_mayin.Text;
