@@ -98,6 +98,24 @@ namespace iSales.Tests
         }
 
         [Fact]
+        public void Dispatch_takes_a_discount_amount_on_a_line_without_quantity_and_deletes_the_selected_line()
+        {
+            var a = new PhieuXuatKho_CT { detail_id = 1, pro_id = 5, gia_vat = 20000m, amount = 2m, thanhtien = 40000m, per_discount = 0m };
+            var b = new PhieuXuatKho_CT { detail_id = 2, pro_id = 5, gia_vat = 20000m, amount = 0m, thanhtien = 0m, per_discount = 5m };
+            var f = Open(new iSales.XuatCH.frm_xuathang(0, false), new List<PhieuXuatKho_CT> { a, b, new PhieuXuatKho_CT { detail_id = 0 } });
+            ((GridLookUpEdit)Get(f, "cmb_chGiao")).EditValue = 1;
+            ((GridLookUpEdit)Get(f, "cmb_chNhan")).EditValue = 4;
+            var view = (GridView)Get(f, "gridView_ds");
+            view.SetRowCellValue(1, "val_discount", 5000m);
+            Assert.Equal(new decimal?[] { 5000m, 5m }, new[] { b.val_discount, b.per_discount });
+            view.ClearSelection();
+            view.SelectRow(1);
+            Call(f, "grid_ds_KeyDown", null, new KeyEventArgs(Keys.Delete));
+            Assert.Equal(new[] { a }, ((List<PhieuXuatKho_CT>)Get(f, "model")).Where(x => x.detail_id > 0));
+            f.Close();
+        }
+
+        [Fact]
         public void Return_reduces_what_the_customer_owes_by_the_value_of_the_goods_returned()
         {
             var f = Open(new iSales.KhachTraHang.frm_khachTrahang(0), new List<PhieuXuatKho_CT> { new PhieuXuatKho_CT { detail_id = 0 } });
@@ -112,6 +130,19 @@ namespace iSales.Tests
             Assert.Equal(2, ((List<PhieuXuatKho_CT>)Get(f, "model")).Count);
             f.Close();
             Assert.False(iSales.KhachTraHang.frm_khachTrahang.isOpened);
+        }
+
+        [Fact]
+        public void Dispatch_slip_print_form_frees_its_report_when_it_closes()
+        {
+            var f = new iSales.XuatCH.frm_rpt_xuat_CH_k80(7001, true) { MdiParent = main };
+            ((Timer)Get(f, "timer1")).Enabled = false;
+            f.Show();
+            Call(f, "InitReport");
+            bool freed = false;
+            ((System.ComponentModel.Component)Get(f, "rpt_xuat_cuahang")).Disposed += (s, e) => freed = true;
+            f.Close();
+            Assert.True(freed);
         }
     }
 }

@@ -12,6 +12,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using BUSLayer;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace iSales.Tests
@@ -64,6 +65,8 @@ namespace iSales.Tests
 
         static object[] Q(Type result, Func<string> sql, params string[] values) => new object[] { result, sql, values };
 
+        static T Slip<T>(XuatCH.frm_xuathang f, string name) => (T)typeof(XuatCH.frm_xuathang).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
         public static IEnumerable<object[]> Queries() => new[]
         {
             Q(typeof(tbl_store), () => catsa_queries.rpt_getStockShared(true, 7001), "1 = 1", "7001"),
@@ -75,6 +78,10 @@ namespace iSales.Tests
             // frm_xuathang's debt of the receiving store, up to today.
             Q(typeof(rpt_candoicongno_Result), Run(() => { using (var f = new XuatCH.frm_xuathang()) typeof(XuatCH.frm_xuathang).GetMethod("CongNoCH", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f, new object[] { 7002, 7001 }); }), DateTime.Now.ToString("yyyy-MM-dd"), "to_store_id = 7001"),
+            // frm_xuathang's check, on saving an edited slip, that its number is on no other dispatch slip.
+            Q(typeof(tbl_chward), Run(() => { using (var f = new XuatCH.frm_xuathang(7003)) { Slip<GridLookUpEdit>(f, "cmb_chGiao").EditValue = 1;
+                Slip<GridLookUpEdit>(f, "cmb_chNhan").EditValue = 4; Slip<TextEdit>(f, "txt_soCT").Text = "PXK-0001"; typeof(XuatCH.frm_xuathang).GetMethod("DLRong", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true }); } }),
+                "[tbl_chward]", "=PXK-0001", "=7003"),
             Q(typeof(rpt_no_cu_nhacc), Run(() => gowUltimate_queries.rpt_no_cu_nhacc(7001)), "7001"),
             Q(typeof(rpt_no_cu_nhacc), Run(() => gowUltimate_queries.rpt_no_cu_nhacc_phieu_chi(7001, 7002)), "7001", "7002"),
             Q(typeof(rpt_no_cu_khach_hang), Run(() => gowUltimate_queries.rpt_no_cu_khach_hang(7001, 7002)), "7001", "7002"),

@@ -37,6 +37,20 @@ namespace iSales.XuatCH
             base.OnLoad(e);
         }
 
+        /// <summary>
+        /// The report made for this print or preview is closed and freed with the form, so repeated
+        /// prints do not pile up open report documents.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (rpt_xuat_cuahang != null)
+            {
+                rpt_xuat_cuahang.Close();
+                rpt_xuat_cuahang.Dispose();
+            }
+            base.OnFormClosed(e);
+        }
+
         private void btn_dong_Click(object sender, EventArgs e)
         {
             this.Close();

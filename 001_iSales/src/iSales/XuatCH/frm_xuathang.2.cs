@@ -194,13 +194,13 @@ namespace iSales.XuatCH
                             using (iSales_Entities db = uulti.iSalesUpdateContext())
                             {
                                 tb = "Số chứng từ đã được sử dụng!";
-                                IEnumerable<tbl_inward> ctl;
+                                IEnumerable<tbl_chward> ctl;
                                 // When editing, the slip's own row is excluded by inward_id so
                                 // that keeping its current number does not count as a clash.
                                 if (isedit)
-                                    ctl = db.tbl_inward.Where(x => x.order_num == txt_soCT.Text && x.inward_id != inward_id).ToListAsync().Result;
+                                    ctl = db.tbl_chward.Where(x => x.order_num == txt_soCT.Text && x.chward_id != inward_id).ToListAsync().Result;
                                 else
-                                    ctl = db.tbl_inward.Where(x => x.order_num == txt_soCT.Text).ToListAsync().Result;
+                                    ctl = db.tbl_chward.Where(x => x.order_num == txt_soCT.Text).ToListAsync().Result;
 
                                 if (ctl.Count() > 0)
                                 {
@@ -256,6 +256,8 @@ namespace iSales.XuatCH
                             db.tbl_chward_detail.Add(new tbl_chward_detail() { detail_id = Rand.NextIn32(), quanty = item.amount, chward_id = tl.chward_id, note_detail = item.ghi_chu, per_dis = item.per_discount, val_dis = item.val_discount, pro_id = item.pro_id, amount = item.gia_vat, unit_id = item.unit_id, unit_quanty = item.unit_id });
                         db.SaveChanges();
                     }
+                    else
+                        throw new Exception("Tổng tiền phiếu bằng 0.\nDữ liệu chưa được lưu.");
                    
                     scope.Commit();
                     Alert.Okie("Đã lưu thành công!");
@@ -299,7 +301,7 @@ namespace iSales.XuatCH
                     {
                         // Saving replaces every stored line for this slip with the grid rows. New
                         // lines get fresh random ids, so the detail_id values loaded by NapDL are
-                        // not kept. This only runs when the total is non-zero.
+                        // not kept. A zero total saves nothing: LuuDL shows the error.
                         var ctl = db.tbl_chward_detail.Where(x => x.chward_id == inward_id).ToListAsync().Result;
                         if (ctl.Count() > 0)
                             foreach (var ctr in ctl)
@@ -310,6 +312,8 @@ namespace iSales.XuatCH
                             db.tbl_chward_detail.Add(new tbl_chward_detail() { detail_id = Rand.NextIn32(), quanty = item.amount, chward_id = tl.chward_id, note_detail = item.ghi_chu, per_dis = item.per_discount, val_dis = item.val_discount, pro_id = item.pro_id, amount = item.gia_vat, unit_id = item.unit_id, unit_quanty = item.unit_id });
                         db.SaveChanges();
                     }
+                    else
+                        throw new Exception("Tổng tiền phiếu bằng 0.\nDữ liệu chưa được lưu.");
                    
                     scope.Commit();
                     Alert.Okie("Đã lưu thành công!");

@@ -164,9 +164,8 @@ namespace iSales.XuatCH
                             val_discount = mFunctions.ToDecimal(e.Value.ToString());
                         sl.val_discount = val_discount;
                         // Reverse of the percentage rule: 20000 off a thanhtien of 200000 gives
-                        // per_discount 20. A thanhtien of 0 makes this decimal division throw
-                        // DivideByZeroException.
-                        sl.per_discount = sl.val_discount * thapphan / sl.thanhtien;
+                        // per_discount 10. A thanhtien of 0 keeps the percentage as it was.
+                        if (sl.thanhtien != 0) sl.per_discount = sl.val_discount * thapphan / sl.thanhtien;
                         sl.moneys = sl.thanhtien - sl.val_discount;
                     }
 
@@ -203,11 +202,10 @@ namespace iSales.XuatCH
                         {
                             var rowHandles = gridView_ds.GetRow(lst[0]);
                             var row = rowHandles as PhieuXuatKho_CT;
-                            // Removes the first line with the selected row's pro_id. The blank row
-                            // (detail_id 0) is never removed.
-                            var getDetail = model.Where(x => x.pro_id == row.pro_id);
-                            if (getDetail.Count() > 0 && row.detail_id > 0)
-                                model.Remove(getDetail.FirstOrDefault());
+                            // Removes the selected line. The blank row (detail_id 0) is never
+                            // removed.
+                            if (row.detail_id > 0)
+                                model.Remove(row);
 
                             // The grid always keeps at least one row to type into.
                             if (model.Count() == 0)
@@ -307,7 +305,7 @@ namespace iSales.XuatCH
                 if (cmb_chNhan.EditValue != null)
                 {
                     // Debt is looked up between the delivering store and the receiving store. Any
-                    // exception is swallowed, leaving the previous text.
+                    // exception clears the text, so no other store's debt stays shown.
                     int ch_id = mFunctions.ToInt32(cmb_chGiao.EditValue.ToString());
                     int ch_benmua_id = mFunctions.ToInt32(cmb_chNhan.EditValue.ToString());
                     var congNo = CongNoCH(ch_id, ch_benmua_id);
@@ -316,6 +314,7 @@ namespace iSales.XuatCH
             }
             catch
             {
+                txt_nocu.Text = "";
             }
         }
 

@@ -136,13 +136,13 @@ namespace iSales.XuatCH
         }
 
         private IEnumerable<tbl_product> dshangHoa = null;
-        private async Task NapHH()
+        private void NapHH()
         {
             using (iSales_Entities db = uulti.iSalesUpdateContext())
             {
                 // Only products with pro_hidden = 0 that belong to a cluster are offered.
                 string ssql = "Select * From tbl_product where pro_hidden = 0 and clus_id in (Select clus_id from tbl_cluster_product)";
-                dshangHoa = await db.Database.SqlQuery<tbl_product>(ssql).ToListAsync();
+                dshangHoa = db.Database.SqlQuery<tbl_product>(ssql).ToList();
                 // The same products are bound three times, sorted by barcode, code and name. All
                 // three use pro_id as the value, so picking by any column sets the same product.
                 var mavach = dshangHoa.OrderBy(x => x.barcode).ToList();
@@ -218,12 +218,9 @@ namespace iSales.XuatCH
                 cmb_chNhan.Properties.DataSource = chNhan;
                 cmb_chNhan.Properties.DisplayMember = "store_name";
                 cmb_chNhan.Properties.ValueMember = "store_id";
+                // The first store left in the list is selected; ID, the sending store, is not in it.
                 if (chNhan.Count() > 0)
-                {
-                    if (ID>0)
-                        cmb_chNhan.EditValue = ID;
-                    else cmb_chNhan.EditValue = chNhan.FirstOrDefault().store_id;
-                }
+                    cmb_chNhan.EditValue = chNhan.FirstOrDefault().store_id;
                 else cmb_chNhan.EditValue = null;
             }
         }
