@@ -46,8 +46,8 @@ namespace iSales
         {
             // Debt payment opens as a modal dialog rather than an MDI child, so it can be opened
             // more than once and blocks the main window until it closes.
-            CongNo.frm_thuno thu = new iSales.CongNo.frm_thuno(0, this);           
-            thu.ShowDialog();
+            using (CongNo.frm_thuno thu = new iSales.CongNo.frm_thuno(0, this))
+                thu.ShowDialog();
         }
 
         private void btn_TKE_phieuthu_ItemClick(object sender, ItemClickEventArgs e)

@@ -310,10 +310,9 @@ namespace iSales
 
         private void btn_hotroOnline_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The path is built from the process's current working directory, not from the
-            // executable's folder, so launching with a different working directory makes the tool
-            // impossible to find. The file name comes from the Teamviews resource.
-            string dir = string.Format("{0}\\{1}", Environment.CurrentDirectory, Properties.Resources.Teamviews);
+            // The tool is looked for in the program's folder, whatever the working directory. The
+            // file name comes from the Teamviews resource.
+            string dir = string.Format("{0}\\{1}", Application.StartupPath, Properties.Resources.Teamviews);
             // A missing file is ignored without any message to the user, and the click does
             // nothing.
             if (System.IO.File.Exists(dir)) Process.Start(dir);

@@ -259,9 +259,7 @@ namespace iSales
                 }
                 catch (Exception ex)
                 {
-                    // Errors are written only to the console, so a failed reset shows the user no
-                    // message in a windowed app.
-                    Console.WriteLine("Lỗi: " + ex.Message);
+                    Alert.Stop("Lỗi: " + ex.Message);
                 }
             }  
         }

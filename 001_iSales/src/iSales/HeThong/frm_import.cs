@@ -273,6 +273,7 @@ namespace iSales.HeThong
                     {
                         // When rows fail, db is replaced with a new context, so the changes from
                         // the failed check are dropped before the next try.
+                        db.Dispose();
                         db = BUSLayer.uulti.iSalesUpdate();
                         BUSLayer.Alert.Stop(string.Format("Có {0} dòng lỗi", error));
                         this.grid_dsError.DataSource = save.SomeError;
@@ -315,6 +316,7 @@ namespace iSales.HeThong
         private void Thread_Save(ref ImportContext save , ref bool hs , ref iSales_Entities db , DefColumns _model , ref int error , DataTable table)
         {
             BUSLayer.uulti.transaction?.Dispose();
+            db?.Dispose();
             db = BUSLayer.uulti.iSalesUpdate();
             db.Database.Connection.Open();
             BUSLayer.uulti.transaction = db.Database.BeginTransaction();
@@ -393,12 +395,13 @@ namespace iSales.HeThong
         }
 
         private List<int> rowhandle = new List<int>();
+        private static readonly Font errorFont = new Font("Arial", 13, FontStyle.Regular);
         private void gridView_grid_dataMapped_RowStyle(object sender, RowStyleEventArgs e)
         {
             // Highlights rows whose handle was reported as failing by the last check.
             if (rowhandle.Any(x => x == e.RowHandle))
             {
-                e.Appearance.Font = new Font("Arial", 13, FontStyle.Regular);
+                e.Appearance.Font = errorFont;
                 e.Appearance.BackColor = Color.Yellow;
             }
         }

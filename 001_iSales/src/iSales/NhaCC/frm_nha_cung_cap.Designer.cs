@@ -184,7 +184,7 @@ namespace iSales.NhaCC
             // grp_prov_name
             // 
             this.grp_prov_name.Caption = "Tên nhóm ncc";
-            this.grp_prov_name.FieldName = "prov_id";
+            this.grp_prov_name.FieldName = "nhom_cc";
             this.grp_prov_name.Name = "grp_prov_name";
             this.grp_prov_name.OptionsFilter.AutoFilterCondition = DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains;
             // 

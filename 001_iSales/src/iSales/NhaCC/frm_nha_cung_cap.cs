@@ -75,7 +75,7 @@ namespace iSales.NhaCC
                     grid_ds.DataSource = list;
                 }             
             }
-            catch { grid_ds.DataSource = new List<nhacungcap>(); }            
+            catch (Exception ex) { grid_ds.DataSource = new List<nhacungcap>(); Alert.Stop("Lỗi nạp dữ liệu!\n" + uulti.GetFullError(ex)); }            
         }
         private void frm_nha_cung_cap_Load(object sender, EventArgs e)
         {
@@ -119,9 +119,9 @@ namespace iSales.NhaCC
 
         private void gridView1_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
-            // Only the last clicked row is used. If the cast fails, the previous _id stays in
-            // effect.
-            try { var x = gridView1.GetRow(e.RowHandle); _id = ((nhacungcap)x).prov_id; } catch { }
+            // Only the last clicked row is used. A row that is not a supplier clears the
+            // selection.
+            try { var x = gridView1.GetRow(e.RowHandle); _id = ((nhacungcap)x).prov_id; } catch { _id = 0; }
         }
         private string get_name(int id)
         {
