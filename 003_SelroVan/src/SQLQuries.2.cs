@@ -12,8 +12,8 @@ public partial class SQLQuries
         /// </summary>
         private static string rpt_ton_kho_ngay_stock_list(string str_stock)
         {
-            // A null, empty or all-whitespace list skips the check and is returned as it is.
-            if (!string.IsNullOrWhiteSpace(str_stock) &&
+            // A null, empty or all-whitespace list is rejected as well: it would give "in ()".
+            if (string.IsNullOrWhiteSpace(str_stock) ||
                 !Regex.IsMatch(str_stock, @"^\s*(?:-?\d+|N?'(?:[^']|'')*')(?:\s*,\s*(?:-?\d+|N?'(?:[^']|'')*'))*\s*\z"))
                 throw new ArgumentException("Invalid store list.", "str_stock");
             // Any text that passes reaches the query exactly as given; nothing here trims, quotes
@@ -301,7 +301,7 @@ public partial class SQLQuries
                                                                                      select store_id,pro_id, amount
 							                                                        from	tbl_exward e inner join tbl_exward_detail d
 									                                                        on e.exward_id = d.exward_id
-							                                                        where	e.debtor = 0 and restock = 1 -- Khach tra hang cua ban le
+							                                                        where	restock = 1 -- Khach tra hang cua ban le
 										                                                        and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
 						                                                        and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
 								                                                        and e.store_id in ({0})

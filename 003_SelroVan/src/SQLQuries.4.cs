@@ -307,7 +307,7 @@ namespace SelroVan
                                                                                      select store_id,pro_id, amount
 							                                                            from	tbl_exward e inner join tbl_exward_detail d
 								                                                            on e.exward_id = d.exward_id
-							                                                            where	e.debtor = 0 and restock = 1 -- Khach tra hang cua ban le
+							                                                            where	restock = 1 -- Khach tra hang cua ban le
 								                                                            and datediff(d,'{1:yyyy-MM-dd}',date_reg) >= 0
 									                                                            and datediff(d,date_reg,'{2:yyyy-MM-dd}') >= 0
 										                                                            and e.store_id in ({0})

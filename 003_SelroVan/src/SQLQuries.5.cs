@@ -299,16 +299,16 @@ namespace SelroVan
 						                                                            on i.inward_id = d.inward_id
 					                                                            where restock = 0 --Nhập hàng hóa
 						                                                                and date_reg >= '{1:yyyy-MM-dd}'
-								                                                            and date_reg <= '{2:yyyy-MM-dd}'
+								                                                            and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 									                                                            and i.store_id in  ({0})
                                                                              union all
                                                                              --Nhap cua phieu khach hang tra hang
                                                                               select store_id,pro_id, amount
 					                                                            from	tbl_exward e inner join tbl_exward_detail d
 						                                                            on e.exward_id = d.exward_id
-					                                                            where	e.debtor = 0 and restock = 1 -- Khach tra hang cua ban le
+					                                                            where	restock = 1 -- Khach tra hang cua ban le
 						                                                            and date_reg >= '{1:yyyy-MM-dd}'
-								                                                            and date_reg <= '{2:yyyy-MM-dd}'
+								                                                            and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 									                                                            and e.store_id in ({0})
                                                                          )nhaptrk	 
                                                                             	Group By store_id,pro_id
@@ -340,7 +340,7 @@ namespace SelroVan
 						                                                        where restock = 1 --xuất trả cửa hàng
 									                                                        and  apply =1 --đã xác nhận
 										                                                        and date_reg >= '{1:yyyy-MM-dd}'
-													                                                        and date_reg <= '{2:yyyy-MM-dd}'	
+													                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')	
 					                                                        )u 
 					                                                        where u.store_id in ({0})
 			                                                        )nhap_tra_dk
@@ -371,7 +371,7 @@ namespace SelroVan
 						                                                        where restock = 0 --xuất cửa hàng
 									                                                        and  apply =1 --đã xác nhận
 										                                                        and date_reg >= '{1:yyyy-MM-dd}'
-														                                                        and date_reg <= '{2:yyyy-MM-dd}'
+														                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 					                                                        )h
 						                                                        where h.store_id in ({0})	
 			                                                        )nhap_xuat_ch_dk
@@ -402,7 +402,7 @@ namespace SelroVan
 						                                                        where restock = 1 --xuất trả cửa hàng
 									                                                        and  apply =1 --đã xác nhận
 										                                                        and date_reg >= '{1:yyyy-MM-dd}'
-																                                                        and date_reg <= '{2:yyyy-MM-dd}'
+																                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 					                                                        )l
 						                                                        where l.store_id in ({0})							
 			                                                        )xuat_tra_dk
@@ -433,7 +433,7 @@ namespace SelroVan
 						                                                        where restock = 0 --xuất cửa hàng
 									                                                        and  apply =1 --đã xác nhận
 										                                                        and date_reg >= '{1:yyyy-MM-dd}'
-													                                                        and date_reg <= '{2:yyyy-MM-dd}'
+													                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 					                                                        )p
 						                                                        where p.store_id in ({0})	
 			                                                        )xuat_CH_dk
@@ -460,7 +460,7 @@ namespace SelroVan
 						                                                        on e.exward_id = d.exward_id
 					                                                        where e.debtor = 0 and restock = 0 -- ban hang (Ban le)
 						                                                        and date_reg >= '{1:yyyy-MM-dd}'
-								                                                        and date_reg <= '{2:yyyy-MM-dd}'
+								                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 									                                                        and e.store_id in ({0})	
 			                                                        )ban_le_dk
 			                                                        group by store_id,pro_id
@@ -487,7 +487,7 @@ namespace SelroVan
 						                                                        on e.exward_id = d.exward_id
 					                                                        where d.freeGif = 1 and	restock = 0 -- ban hang (Ban le)
 						                                                        and date_reg >= '{1:yyyy-MM-dd}'
-								                                                        and date_reg <= '{2:yyyy-MM-dd}'
+								                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 									                                                        and e.store_id in ({0})	
 			                                                        )ban_le_qt
 			                                                        group by store_id,pro_id
@@ -514,7 +514,7 @@ namespace SelroVan
 						                                                        on e.exward_id = d.exward_id
 					                                                        where d.isOffice = 1 and	restock = 0 -- ban hang (Ban le)
 						                                                        and date_reg >= '{1:yyyy-MM-dd}'
-								                                                        and date_reg <= '{2:yyyy-MM-dd}'
+								                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 									                                                        and e.store_id in ({0})	
 			                                                        )ban_le_vp
 			                                                        group by store_id,pro_id
@@ -541,7 +541,7 @@ namespace SelroVan
 						                                                        on e.exward_id = d.exward_id
 					                                                        where e.debtor = 1 and	restock = 0 -- ban hang (Ban le)
 						                                                        and date_reg >= '{1:yyyy-MM-dd}'
-								                                                        and date_reg <= '{2:yyyy-MM-dd}'
+								                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 									                                                        and e.store_id in ({0})	
 			                                                        )ban_le_cn
 			                                                        group by store_id,pro_id
@@ -569,7 +569,7 @@ namespace SelroVan
 								                                                        inner join	tbl_invendetail d
 										                                                        on i.inven_id = d.inven_id
 						                                                        where date_reg >= '{1:yyyy-MM-dd}'
-								                                                        and date_reg <= '{2:yyyy-MM-dd}'
+								                                                        and date_reg < dateadd(d,1,'{2:yyyy-MM-dd}')
 											                                                        and i.store_id in ({0})	
 			                                                        )kk
 			                                                        group by store_id,pro_id

@@ -41,7 +41,7 @@ INNER JOIN tbl_store t ON c.store_id_to = t.store_id
 INNER JOIN tbl_employee em ON c.emp_id = em.emp_id
 WHERE c.restock IN (0, 1)
   AND c.date_reg >= '{0:yyyy-MM-dd}'
-  AND c.date_reg <= '{1:yyyy-MM-dd}'
+  AND c.date_reg < dateadd(d,1,'{1:yyyy-MM-dd}')
   AND (
         c.store_id_from IN ({2})
         OR
@@ -112,7 +112,7 @@ WHERE c.restock IN (0, 1)
 (
     SELECT
         i.*,
-        ROW_NUMBER() OVER(PARTITION BY d.detail_id ORDER BY d.detail_id) AS rn
+        ROW_NUMBER() OVER(PARTITION BY i.detail_id ORDER BY i.detail_id) AS rn
      FROM tbl_exward_detail i inner join tbl_exward e
 			on i.exward_id = e.exward_id
 	WHERE e.restock = 0

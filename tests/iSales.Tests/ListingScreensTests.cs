@@ -114,7 +114,7 @@ namespace iSales.Tests
             S("iSales.BanHang.frm_bang_ke_thu_tien", null, "d.date_reg >= '2024-03-05'", "d.date_reg <= '2024-03-31'", "d.store_id IN (41,42)"),
             S("iSales.NhapHang.frm_bang_ke_tra_tien", null, "[dbo].[tbl_prov_stock_paid_detail]", "[store_id] IN (41, 42)",
                 "(DATEDIFF (day, @p__linq__0, [Filter1].[date_reg])) >= 0", "(DATEDIFF (day, [Filter1].[date_reg], @p__linq__1)) >= 0", "\np__linq__0=2024-03-05\np__linq__1=2024-03-31"),
-            S("iSales.NXT.frm_Bke_NXT_CT", null, "date_reg < '2024-03-05'", "date_reg <= '2024-03-31'", "e.store_id in (41,42)"),
+            S("iSales.NXT.frm_Bke_NXT_CT", null, "date_reg < '2024-03-05'", "date_reg < dateadd(d,1,'2024-03-31')", "e.store_id in (41,42)"),
             S("iSales.CongNo.frm_Bke_Congno", null, "datediff(d, c.date_reg, '2024-03-05') > 0", "datediff(d, p.date_reg, '2024-03-31') >= 0",
                 "where (from_store_id in (41,42) or to_store_id in (41,42))"),
         };
