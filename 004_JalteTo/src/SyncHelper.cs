@@ -277,7 +277,7 @@ public class SyncHelper
         var agent = new SyncAgent(clientProvider, remoteOrchestrator);
         try
         {
-            var result = await agent.SynchronizeAsync(scopeName, setup, SyncType.Normal);
+            var result = await agent.SynchronizeAsync(scopeName, setup, SyncType.ReinitializeWithUpload);
             msg = $"✅ Reinitialize thành công {result.TotalChangesUploadedToServer} bản ghi, {result.TotalResolvedConflicts} xung đột được xử lý.";
 
             return (result.TotalChangesUploadedToServer, result.TotalResolvedConflicts);
