@@ -20,11 +20,11 @@ namespace iSales.Tests
 
         static ListingScreensTests() { DbInterception.Add(new Sent()); }
 
-        sealed class Call { public HashSet<DbConnection> Open = new HashSet<DbConnection>(); public List<string> Sql = new List<string>(); public Func<DbCommand, DbDataReader> Reply; }
+        internal sealed class Call { public HashSet<DbConnection> Open = new HashSet<DbConnection>(); public List<string> Sql = new List<string>(); public Func<DbCommand, DbDataReader> Reply; }
 
         // No SQL Server here: during a call, opening the connection and its transaction is only announced,
         // and each command is kept and answered by Reply, or refused.
-        sealed class Sent : DatabaseLogFormatter
+        internal sealed class Sent : DatabaseLogFormatter
         {
             internal static readonly AsyncLocal<Call> Now = new AsyncLocal<Call>();
             public Sent() : base(_ => { }) { }

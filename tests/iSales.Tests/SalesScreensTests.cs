@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BUSLayer;
 using DevExpress.XtraEditors;
@@ -40,6 +43,30 @@ namespace iSales.Tests
             f.GetType().GetField("model", Any).SetValue(f, lines);
             ((DevExpress.XtraGrid.GridControl)Get(f, "grid_ds")).DataSource = lines;
             return f;
+        }
+
+        /// <summary>
+        /// Runs the call with no server: each query is answered with the given entities of the table it reads (its
+        /// selected columns, or all of them for the program's own SQL), and a count with their number. Returns the queries.
+        /// </summary>
+        internal static List<string> Db(Action call, params object[] rows)
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(ListingScreensTests).TypeHandle);
+            var now = ListingScreensTests.Sent.Now.Value = new ListingScreensTests.Call { Reply = c =>
+            {
+                string sql = c.CommandText, all = Regex.Match(sql, @"SELECT (?:DISTINCT )?(\w)\.\*").Groups[1].Value;
+                var type = typeof(tbl_product).Assembly.GetType("BUSLayer." + Regex.Match(sql, all != "" ? @"(tbl_\w+) " + all + @"\b" : @"(?i)FROM \[?(?:dbo\]\.\[)?(tbl_\w+)").Groups[1].Value, true);
+                var mine = rows.Where(r => r.GetType() == type).ToList();
+                var table = new DataTable();
+                if (sql.Contains("COUNT(1)")) { table.Columns.Add("C1", typeof(int)); table.Rows.Add(mine.Count); return table.CreateDataReader(); }
+                var names = Regex.Matches(sql.Substring(0, sql.IndexOf("FROM", StringComparison.OrdinalIgnoreCase)), @"AS \[(\w+)\]").Cast<Match>().Select(m => type.GetProperty(m.Groups[1].Value)).ToList();
+                var props = names.Count > 0 ? names : type.GetProperties().ToList();
+                foreach (var p in props) table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+                foreach (var r in mine) table.Rows.Add(props.Select(p => p.GetValue(r) ?? DBNull.Value).ToArray());
+                return table.CreateDataReader();
+            } };
+            try { call(); } finally { ListingScreensTests.Sent.Now.Value = null; }
+            return now.Sql;
         }
 
         [Fact]
@@ -112,6 +139,67 @@ namespace iSales.Tests
             Assert.Equal(2, ((List<PhieuXuatKho_CT>)Get(f, "model")).Count);
             f.Close();
             Assert.False(iSales.KhachTraHang.frm_khachTrahang.isOpened);
+        }
+
+        [Fact]
+        public void Scanned_gifts_go_on_the_products_gift_line_and_sales_on_its_sold_line()
+        {
+            var gift = new PhieuXuatKho_CT { detail_id = 7, pro_id = 7, gia_vat = 10000m, _select = true, gifamt = 1m, thanhtien = 0m, per_discount = 0m, val_discount = 0m };
+            var model = new List<PhieuXuatKho_CT> { gift, new PhieuXuatKho_CT { detail_id = 0 } };
+            var f = Open(new iSales.BanHang.frm_banhang(0), model);
+            var product = new tbl_product { pro_id = 7, unit_id = 1, size_id = 1, val_per = 10000m, barcode = "8930007" };
+            foreach (var asGift in new[] { false, true })
+            {
+                ((CheckEdit)Get(f, "chk_gif")).Checked = asGift;
+                Text(f, "txt_soLuong").Text = "2";
+                Text(f, "txt_mavach").Text = product.barcode;
+                Db(() => Call(f, "txt_mavach_KeyDown", null, new KeyEventArgs(Keys.Enter)), product);
+            }
+            var sold = model.Single(x => x.pro_id == 7 && !x._select);
+            Assert.Equal(new decimal?[] { 0m, 3m, 0m, 2m, 20000m }, new decimal?[] { gift.amount, gift.gifamt, gift.thanhtien, sold.amount, sold.thanhtien });
+            // A discount typed on the gift line, which is worth 0, leaves its percent at 0.
+            ((GridView)Get(f, "gridView_ds")).SetRowCellValue(model.IndexOf(gift), "val_discount", 0m);
+            Assert.Equal(0m, gift.per_discount);
+            f.Close();
+        }
+
+        [Fact]
+        public void Reopened_sale_without_debtor_flag_or_gift_and_office_quantities_shows_its_lines()
+        {
+            var f = Open(new iSales.BanHang.frm_banhang(5), new List<PhieuXuatKho_CT>());
+            Db(() => Call(f, "XemPhieu", 5),
+                new tbl_exward { exward_id = 5, order_num = "X-CH01-250100000001", date_reg = new DateTime(2025, 1, 6), per_dis = 0m },
+                new tbl_exward_detail { detail_id = 1, exward_id = 5, pro_id = 7, amount = 2m, total = 10000m, val_discount = 0m },
+                new tbl_product { pro_id = 7, size_id = 1 });
+            var line = Assert.Single((List<PhieuXuatKho_CT>)Get(f, "model"));
+            Assert.Equal(new object[] { 2m, 0m, false, 0m, 20000m }, new object[] { line.amount, line.gifamt, line._select, line.officeAmt, line.moneys });
+            Assert.False(((Control)Get(f, "btn_inphieuNo")).Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Debt_receipt_of_one_line_is_updated_and_a_failed_lock_write_reaches_the_caller()
+        {
+            var f = Open(new iSales.BanHang.frm_thuno_khach_hang(0), new List<PhieuXuatKho_CT>());
+            var rows = new object[] {
+                new tbl_customers { cus_id = 3, cus_code = "KH01" },
+                new tbl_exward { exward_id = 5, cus_id = 3, date_reg = new DateTime(2025, 1, 6), per_dis = 0m, moneys = 20000m, debtor = true, debtLocked = false },
+                new tbl_exward_detail { detail_id = 1, exward_id = 5, pro_id = 7, amount = 2m, total = 10000m, val_discount = 0m },
+                new tbl_product { pro_id = 7 },
+                new tbl_cus_stock_paid_detail { exwardID = 5, pro_id = 7, cus_id = 3, paid = 20000m, amount = 2m } };
+            var customer = (GridLookUpEdit)Get(f, "cmb_tenKH");
+            Db(() =>
+            {
+                customer.Properties.DataSource = rows.Take(1).ToList();
+                customer.Properties.ValueMember = "cus_id";
+                customer.EditValue = 3;
+                ((GridLookUpEdit)Get(f, "cmb_debt")).EditValue = 5;
+            }, rows);
+            Assert.Single((List<PhieuXuatKho_CT>)Get(f, "model"));
+            // Updating the opened receipt goes to the database (none here), and so does its lock, whose failure is not dropped.
+            Assert.IsType<System.Data.SqlClient.SqlException>(Assert.Throws<TargetInvocationException>(() => Call(f, "CapNhatDL")).InnerException);
+            Assert.ThrowsAny<Exception>(() => Db(() => Call(f, "KhoaCT_No", 5), rows));
+            f.Close();
         }
     }
 }

@@ -61,14 +61,15 @@ namespace iSales.BanHang
                                 }
                                 item.val_discount = item.per_discount * item.thanhtien / du;
                                 item.moneys = item.thanhtien - item.val_discount;
-                                // Scanning a product already on the slip adds to that line instead
-                                // of making a second one. Its totals are recomputed with the
-                                // line's own price and discount.
-                                var lst = model.Where(x => x.pro_id == Info_pro.pro_id);
+                                // Scanning a product already on the slip adds to its line of the
+                                // same kind (gift or sold) instead of making a second one. Its
+                                // totals are recomputed with the line's own price and discount.
+                                var lst = model.Where(x => x.pro_id == Info_pro.pro_id && x._select == item._select);
                                 if (lst.Count() > 0)
                                 {
                                     var sp = lst.FirstOrDefault();
                                     sp.amount += info.amount;
+                                    sp.gifamt += info.gifamt;
                                     sp.thanhtien = sp.amount * sp.gia_vat;
                                     sp.val_discount = sp.per_discount * sp.thanhtien / du;
                                     sp.moneys = sp.thanhtien - sp.val_discount;
@@ -268,9 +269,8 @@ namespace iSales.BanHang
                         dis = mFunctions.ToDecimal(e.Value.ToString());
                     row.val_discount = dis;
                     // The percent is derived back from the amount, for example 15000 on 300000
-                    // gives 5. This throws DivideByZeroException when thanhtien is 0, as on gift
-                    // rows.
-                    row.per_discount = row.val_discount * du / row.thanhtien;
+                    // gives 5. A line worth 0, as a gift row, gets 0.
+                    row.per_discount = row.thanhtien == 0 ? 0 : row.val_discount * du / row.thanhtien;
                     row.moneys = row.thanhtien - row.val_discount;
                 }
                 grid_ds.RefreshDataSource();
@@ -334,8 +334,8 @@ namespace iSales.BanHang
 
                                         dt.tbl_exward.Remove(exw);
                                         dt.SaveChanges();
-                                        Alert.Okie("Đã xóa thành công!");
                                         transaction.Commit();
+                                        Alert.Okie("Đã xóa thành công!");
                                         btn_xoa.Enabled = false;
                                         btn_in.Enabled = false;
                                         btn_luu.Enabled = false;

@@ -192,7 +192,10 @@ namespace iSales.BanHang
                     cmb_makh.Properties.DisplayMember = "cus_code";
                     cmb_makh.Properties.ValueMember = "cus_id";
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    Alert.Stop("Lỗi nạp danh sách khách hàng!\n" + uulti.GetFullError(ex));
+                }
             }
         }
 
@@ -368,7 +371,7 @@ namespace iSales.BanHang
                             rdo_congno.EditValue = 2;
                             gridView_ds.Columns["officeAmt"].Visible = true;
                         }
-                        if (ph.debtor.Value) btn_inphieuNo.Visible = true;
+                        if (ph.debtor == true) btn_inphieuNo.Visible = true;
                     }
                     ssql = "SELECT t.*\r\n                                    FROM tbl_exward e\r\n                                    INNER JOIN tbl_exward_detail t ON e.exward_id = t.exward_id\r\n                                    WHERE e.exward_id = " + ID.ToString();
                     var ct = db.Database.SqlQuery<tbl_exward_detail>(ssql).ToList();
@@ -389,9 +392,9 @@ namespace iSales.BanHang
                                 {
                                     detail_id = item.detail_id,
                                     amount = item.amount.Value,
-                                    gifamt = item.freeAmt.Value,
-                                    _select = item.freeGif.Value,
-                                    officeAmt = item.officeAmt.Value,
+                                    gifamt = item.freeAmt ?? 0,
+                                    _select = item.freeGif == true,
+                                    officeAmt = item.officeAmt ?? 0,
                                     gia_vat = item.total,
                                     pro_id = item.pro_id.Value,
                                     size_id = hh.size_id.Value,
@@ -464,7 +467,7 @@ namespace iSales.BanHang
             if (rows.Count() > 0)
             {
                 foreach (PhieuXuatKho_CT row in rows)
-                    d += row.val_discount.Value;
+                    d += row.val_discount ?? 0;
             }
             return d;
         }

@@ -184,9 +184,9 @@ namespace iSales.BanHang
                 // The invoice locks only when the paid total equals moneys exactly. Anything short
                 // of that, or over it, leaves or sets it unlocked.
                 if (debt.moneys == debtsPaid)
-                    db.Database.ExecuteSqlCommandAsync("update  tbl_exward set debtLocked = 1 where  exward_id = {0}", ID);
+                    db.Database.ExecuteSqlCommand("update  tbl_exward set debtLocked = 1 where  exward_id = {0}", ID);
                 else
-                    db.Database.ExecuteSqlCommandAsync("update  tbl_exward set debtLocked = 0 where  exward_id = {0}", ID);
+                    db.Database.ExecuteSqlCommand("update  tbl_exward set debtLocked = 0 where  exward_id = {0}", ID);
             }
         }
 
@@ -284,7 +284,7 @@ namespace iSales.BanHang
 
         private void CapNhatDL()
         {
-            if (model.Count() > 1)
+            if (model.Count() > 0)
             {
                 decimal debtPay = 0;
                 if (cmb_tenKH.EditValue == null)
@@ -392,9 +392,8 @@ namespace iSales.BanHang
                     cmb_tenKH.EditValue = ID;
                     decimal diemByYear = 0;
                     decimal doanhSoByYear = 0;
-                    // DiffDays >= 0 keeps every invoice dated today or earlier, so the totals are
-                    // not limited to the current year.
-                    var listByYear = db.tbl_exward.Where(x => x.cus_id == ID && DbFunctions.DiffDays(x.date_reg, DateTime.Now) >= 0);
+                    // Invoices dated today or earlier in the current year.
+                    var listByYear = db.tbl_exward.Where(x => x.cus_id == ID && DbFunctions.DiffDays(x.date_reg, DateTime.Now) >= 0 && DbFunctions.DiffYears(x.date_reg, DateTime.Now) == 0);
                     foreach (var item in listByYear)
                     {
                         diemByYear += item.point.Value;

@@ -220,6 +220,7 @@ namespace iSales.KhachTraHang
 			{
                 if (!btn_xem.Enabled)
                     return;
+                db?.Dispose();
                 db = uulti.iSalesUpdateContext();
                 if (db != null)
                 {
@@ -426,6 +427,8 @@ namespace iSales.KhachTraHang
                 {
                     object _object = gridView1.GetRow(rows[0]);
                     rpt_xuatkho_vat_ngay_Result row = _object as rpt_xuatkho_vat_ngay_Result;
+                    // A group row has no voucher behind it.
+                    if (row == null) return;
                     frm_khachTrahang frm = new frm_khachTrahang(row.exward_id.Value);
                     frm.MdiParent = base.MdiParent;
                     frm.Text = row.order_num;
@@ -440,6 +443,7 @@ namespace iSales.KhachTraHang
 			{
 				components.Dispose();
 			}
+			if (disposing) db?.Dispose();
 			base.Dispose(disposing);
 		}
 
