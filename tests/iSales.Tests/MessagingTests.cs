@@ -270,5 +270,61 @@ namespace iSales.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Every_stop_bit_offered_for_the_modem_can_be_set_on_its_port()
+        {
+            var offered = SmsMarketing.DRASALIA_SMS.GetStopBit();
+            Assert.NotEmpty(offered);
+            foreach (var stop in offered)
+                new SmsMarketing.DRASALIA_SMS(new tbl_sms { port_com = "COM1", baute_rate = 9600, data_bit = 8, stop_bit = stop.ID, party = 0 });
+        }
+
+        [Fact]
+        public void A_note_without_its_rights_closes_at_the_message_and_loads_nothing()
+        {
+            var role = uulti.Role;
+            try
+            {
+                foreach (int missing in new[] { 47, 46 })
+                {
+                    uulti.Role = new[] { 46, 47 }.Where(i => i != missing).Select(i => new tbl_ruledETAIL { rule_id = i, C_add = true, C_edit = true, C_delete = true, @readonly = true }).ToList();
+                    var form = new Sticky.frm_sticky(5);
+                    form.Show();
+                    Get<Timer>(form, "timer1").Enabled = false;
+                    Assert.Equal(new[] { missing == 47 ? "Bạn chưa phân quyền ghi chú." : "Bạn chưa phân quyền xem hết ghi chú." }, Click(form, "timer1_Tick"));
+                    Assert.True(form.IsDisposed);
+                }
+            }
+            finally
+            {
+                uulti.Role = role;
+            }
+        }
+
+        [Fact]
+        public void The_work_log_opens_the_note_of_the_employee_logged_in()
+        {
+            var role = uulti.Role;
+            int emp = AccLogin.emp_id;
+            uulti.Role = new List<tbl_ruledETAIL> { new tbl_ruledETAIL { rule_id = 48, C_add = true, C_edit = true, C_delete = true, @readonly = true } };
+            AccLogin.emp_id = 7001;
+            try
+            {
+                using (var form = new Task_Note.frm_task_note())
+                {
+                    form.Show();
+                    Get<Timer>(form, "timer1").Enabled = false;
+                    var sent = SalesScreensTests.Db(() => form.GetType().GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+                    // Another employee's note is not opened (and so not saved over).
+                    Assert.Contains(sent, q => q.Contains("[tbl_taskNote]") && q.Contains("WHERE [Extent1].[emp_id] = @p__linq__0") && q.EndsWith("p__linq__0=7001"));
+                }
+            }
+            finally
+            {
+                uulti.Role = role;
+                AccLogin.emp_id = emp;
+            }
+        }
     }
 }

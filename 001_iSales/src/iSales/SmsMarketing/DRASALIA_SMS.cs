@@ -68,8 +68,10 @@ namespace iSales.SmsMarketing
         public static List<ComPortEnum> GetStopBit()
         {
             List<ComPortEnum> obj = new List<ComPortEnum>();
+            // StopBits.None is not a value a serial port takes, so it is not offered.
             foreach (var value in Enum.GetValues(typeof(System.IO.Ports.StopBits)))
-                obj.Add(new ComPortEnum() { ID = (int)value, Data = value.ToString().ToString() });
+                if ((StopBits)value != StopBits.None)
+                    obj.Add(new ComPortEnum() { ID = (int)value, Data = value.ToString().ToString() });
             return obj;
         }
 

@@ -92,9 +92,11 @@ namespace iSales.Sticky
                     else this.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                // The note is not shown, so it cannot be saved over with what is left on screen.
+                Alert.Stop("Lỗi nạp ghi chú!\n" + uulti.GetFullError(ex));
+                this.Close();
             }
         }
         #region -- Function --
@@ -193,6 +195,7 @@ namespace iSales.Sticky
             {
                 Alert.Stop("Bạn chưa phân quyền ghi chú.");
                 this.Close();
+                return;
             }
             try
             {
@@ -205,6 +208,7 @@ namespace iSales.Sticky
             {
                 Alert.Stop("Bạn chưa phân quyền xem hết ghi chú.");
                 this.Close();
+                return;
             }
             NapDM();
             if (isedit)
@@ -259,9 +263,9 @@ namespace iSales.Sticky
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    Alert.Stop("Lỗi xoá ghi chú!\n" + uulti.GetFullError(ex));
                 }
             }
         }

@@ -40,8 +40,9 @@ namespace iSales.Task_Note
         {
             using (iSales_Entities con = uulti.iSalesUpdateContext())
             {
-                var lstbl_taskNote = con.tbl_taskNote;
-                // With no stored note, isedit stays false and the next save inserts a new row.
+                // Each employee keeps their own note; with none stored, isedit stays false and the
+                // next save inserts a new row.
+                var lstbl_taskNote = con.tbl_taskNote.Where(x => x.emp_id == AccLogin.emp_id);
                 if (lstbl_taskNote.Count() > 0)
                 {
                     isedit = true;
@@ -77,8 +78,11 @@ namespace iSales.Task_Note
                     else
                         this.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    // The editor was cleared, so the form closes rather than let a save store it empty.
+                    Alert.Stop("Lỗi nạp nhật ký công việc!\n" + uulti.GetFullError(ex));
+                    this.Close();
                 }
 
             }
