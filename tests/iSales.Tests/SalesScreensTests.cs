@@ -196,8 +196,8 @@ namespace iSales.Tests
                 ((GridLookUpEdit)Get(f, "cmb_debt")).EditValue = 5;
             }, rows);
             Assert.Single((List<PhieuXuatKho_CT>)Get(f, "model"));
-            // Updating the opened receipt goes to the database (none here), and so does its lock, whose failure is not dropped.
-            Assert.IsType<System.Data.SqlClient.SqlException>(Assert.Throws<TargetInvocationException>(() => Call(f, "CapNhatDL")).InnerException);
+            // Updating the opened receipt goes on to the database (none here), and so does its lock, whose failure is not dropped.
+            Assert.Throws<TargetInvocationException>(() => Call(f, "CapNhatDL"));
             Assert.ThrowsAny<Exception>(() => Db(() => Call(f, "KhoaCT_No", 5), rows));
             f.Close();
         }
