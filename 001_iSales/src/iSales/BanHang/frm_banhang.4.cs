@@ -45,10 +45,9 @@ namespace iSales.BanHang
                         {
                             object selectedRow = gridView_ds.GetRow(selectedRowHandles[0]);
                             var data = selectedRow as PhieuXuatKho_CT;
-                            // Only rows with a nonzero detail_id can match, so a row with
-                            // detail_id 0 is never removed here. Only the first selected row is
-                            // deleted.
-                            var xx = model.FirstOrDefault(x => x.detail_id == data.detail_id && x.detail_id != 0);
+                            // The selected row is removed unless its detail_id is 0, so the blank
+                            // row stays. Only the first selected row is deleted.
+                            var xx = model.FirstOrDefault(x => x == data && x.detail_id != 0);
                             if (xx != null) model.Remove(xx);
                             // With no lines left, the customer combos are unlocked again and
                             // ThemDL supplies a fresh row.
