@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using BUSLayer;
 using Xunit;
 
@@ -36,23 +34,6 @@ namespace iSales.Tests
             Assert.Equal("catsa_data", read.Database);
             Assert.Equal("sa", read.UserID);
             Assert.Equal("p@ss;word", read.Password);
-        }
-
-        [Fact]
-        public void The_default_store_is_0_when_its_setting_cannot_be_read()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            try
-            {
-                new MySQL("127.0.0.1," + ((IPEndPoint)listener.LocalEndpoint).Port, "catsa_data", "sa", "pwd");
-                Assert.Equal(0, ConfigApp.def_store_sell);
-            }
-            finally
-            {
-                listener.Stop();
-                new MySQL();
-            }
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace iSales.Tests
         }
 
         [Fact]
-        public void Settings_read_without_a_server_gives_the_empty_answers()
+        public void Settings_read_without_a_server_give_the_empty_answers_and_no_default_store()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -76,6 +76,7 @@ namespace iSales.Tests
 
                 Assert.Equal("", ConfigApp.mySettingItem("page_exward"));
                 Assert.Null(ConfigApp.getSettingItem("page_exward"));
+                Assert.Equal(0, ConfigApp.def_store_sell);
             }
             finally
             {
