@@ -68,7 +68,7 @@ namespace iSales.Tests
         }
 
         [Fact]
-        public async Task A_failed_SSH_reconnect_leaves_the_tunnel_trying_again()
+        public void A_failed_SSH_reconnect_leaves_the_tunnel_trying_again()
         {
             // An SSH server that hangs up at once; the keep-alive monitor reconnects this way when it finds the tunnel down.
             var server = new TcpListener(IPAddress.Loopback, 0);
@@ -78,11 +78,11 @@ namespace iSales.Tests
             try
             {
                 var reconnect = Task.Run(() => typeof(SshTunnelManager).GetMethod("TryReconnect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tunnel, new object[] { config }));
-                (await server.AcceptTcpClientAsync()).Close();
-                await reconnect;
+                server.AcceptTcpClient().Close();
+                reconnect.Wait();
                 var again = server.AcceptTcpClientAsync();
-                Assert.Same(again, await Task.WhenAny(again, Task.Delay(TimeSpan.FromSeconds(10))));
-                (await again).Close();
+                Assert.True(again.Wait(TimeSpan.FromSeconds(10)));
+                again.Result.Close();
             }
             finally
             {
