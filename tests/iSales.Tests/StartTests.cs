@@ -71,6 +71,7 @@ namespace iSales.Tests
         public void A_failed_SSH_reconnect_leaves_the_tunnel_trying_again()
         {
             // An SSH server that hangs up at once; the keep-alive monitor reconnects this way when it finds the tunnel down.
+            // It waits rather than awaits, so the tests after it stay on the thread their windows run on.
             var server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             var tunnel = new SshTunnelManager();
