@@ -235,33 +235,12 @@ namespace iSales.Tests
             for (int i = 0; i < 12; i++) rows.Columns.Add("c" + i);
             rows.Columns.Add("DevNum");
             rows.Rows.Add("KH01", "Khách", "", "", "", "", "", "0", "Nhóm", "Không có", "", "Khu", "3");
-            var entities = typeof(iSales_Entities).GetProperties().Where(p => p.PropertyType.IsGenericType).ToDictionary(p => p.Name, p => p.PropertyType.GetGenericArguments()[0]);
-            // The server knows one employee, group and location, no customer KH01 and no store of that name.
-            Sent.Now.Value = new Call { Reply = c =>
-            {
-                var table = new DataTable();
-                string sql = c.CommandText, from = System.Text.RegularExpressions.Regex.Match(sql, @"FROM \[dbo\]\.\[(\w+)\]").Groups[1].Value;
-                if (sql.Contains("COUNT(1)"))
-                {
-                    table.Columns.Add("C1", typeof(int));
-                    table.Rows.Add(from == "tbl_customers" || from == "tbl_store" ? 0 : 1);
-                }
-                else
-                {
-                    foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql.Substring(0, sql.IndexOf("FROM")), @"AS \[(\w+)\]"))
-                    {
-                        var type = entities[from].GetProperty(m.Groups[1].Value).PropertyType;
-                        table.Columns.Add(m.Groups[1].Value, Nullable.GetUnderlyingType(type) ?? type);
-                    }
-                    table.Rows.Add(table.Columns.Cast<DataColumn>().Select(d => d.DataType == typeof(int) ? (object)1 : d.DataType.IsValueType ? Activator.CreateInstance(d.DataType) : DBNull.Value).ToArray());
-                }
-                return table.CreateDataReader();
-            } };
             var import = new ImportContext();
             int error = 0;
             iSales_Entities db = uulti.iSalesUpdate();
-            try { import.SaveData(ref db, DefColumns.Customer, ref error, rows); }
-            finally { Sent.Now.Value = null; }
+            // The server knows one employee, group and location, no customer KH01 and no store of that name.
+            SalesScreensTests.Db(() => import.SaveData(ref db, DefColumns.Customer, ref error, rows),
+                new tbl_employee { emp_id = 1 }, new tbl_group_customer { grp_cus_id = 1, grp_cus_name = "Nhóm" }, new tbl_CusLocation { localID = 1, localName = "Khu" });
 
             Assert.Equal(1, error);
             Assert.Equal(new[] { 3 }, import.NumberError);
